@@ -1,0 +1,4 @@
+namespace ElteRio.Windows.Theme
+{
+    public delegate void ThemeChanged(CTheme theme);
+}

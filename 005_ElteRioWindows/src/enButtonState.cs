@@ -1,0 +1,8 @@
+namespace ElteRio.Windows.Theme
+{
+    public enum enButtonState
+    {
+        Normal,
+        Pressed
+    }
+}

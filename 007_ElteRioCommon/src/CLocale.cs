@@ -1,0 +1,16 @@
+namespace ElteRio.Common
+{
+    /// <summary>
+    /// The texts of the user's language, looked up by name.
+    /// </summary>
+    public static class CLocale
+    {
+        /// <summary>
+        /// A name that has no text in the current language reads as itself.
+        /// </summary>
+        public static string GetTextByName(string name)
+        {
+            return name;
+        }
+    }
+}

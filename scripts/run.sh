@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# scripts/run.sh test  : installs what is missing, starts Xvfb and PostgreSQL, builds, runs all tests.
+# scripts/run.sh start : the same set-up, then builds and starts the program.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+
+if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
+    apt-get update
+    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb postgresql
+fi
+
+# A display for the forms.
+export DISPLAY="${DISPLAY:-:99}"
+if [ ! -e "/tmp/.X11-unix/X${DISPLAY#:}" ]; then
+    Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    for _ in $(seq 50); do [ -e "/tmp/.X11-unix/X${DISPLAY#:}" ] && break; sleep 0.1; done
+fi
+
+# PostgreSQL on loopback.
+if ! pg_isready -q -h 127.0.0.1; then
+    pg_ctlcluster "$(ls /etc/postgresql | sort -n | tail -1)" main start
+    for _ in $(seq 50); do pg_isready -q -h 127.0.0.1 && break; sleep 0.2; done
+fi
+
+# Paths written with backslashes (.\Reports\X.frx) resolve under Mono.
+export MONO_IOMAP=all
+
+case "${1:-}" in
+    test)
+        dotnet test tests/LinkedPOS.Tests.csproj
+        ;;
+    start)
+        dotnet build LinkedPOS.csproj
+        if [ ! -f bin/Debug/net48/LinkedPOS.exe ]; then
+            echo "The start (006 ElteRio/FenreTor/Program.cs) is not in the build yet: there is no LinkedPOS.exe to run." >&2
+            exit 1
+        fi
+        mono bin/Debug/net48/LinkedPOS.exe
+        ;;
+    *)
+        echo "usage: scripts/run.sh test|start" >&2
+        exit 2
+        ;;
+esac
