@@ -21,6 +21,12 @@ if ! pg_isready -q -h 127.0.0.1; then
     pg_ctlcluster "$(ls /etc/postgresql | sort -n | tail -1)" main start
     for _ in $(seq 50); do pg_isready -q -h 127.0.0.1 && break; sleep 0.2; done
 fi
+# The program's role and database (App.config); the role may create the tests' own databases.
+psql_admin() { su postgres -c "psql -tAc \"$1\""; }
+[ "$(psql_admin "SELECT 1 FROM pg_roles WHERE rolname = 'linkedpos'")" = 1 ] ||
+    psql_admin "CREATE ROLE linkedpos LOGIN CREATEDB PASSWORD 'linkedpos'"
+[ "$(psql_admin "SELECT 1 FROM pg_database WHERE datname = 'linkedpos'")" = 1 ] ||
+    psql_admin "CREATE DATABASE linkedpos OWNER linkedpos"
 
 # Paths written with backslashes (.\Reports\X.frx) resolve under Mono.
 export MONO_IOMAP=all

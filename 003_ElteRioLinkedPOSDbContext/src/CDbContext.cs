@@ -142,6 +142,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // to CreatedDate as the outer column name. The inner select has no
                             // ordering of its own. SerNo is the constant 1 on every row.
                             _DataTable = dbcQ.Query(string.Format("SELECT * FROM ({0}) tmpTbl ORDER BY CreatedDate ASC", db.Text));
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }
@@ -272,6 +273,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             "OfficeIdFK",
                             string.Join<int>(",", _RequestContext.Offices));
                             _DataTable = dbcQ.Query(string.Format("SELECT * FROM ({0}) tmpTbl ORDER BY CreatedDate ASC", db.Text));
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }
@@ -338,6 +340,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             db.AppendFormat(" AND {0}", dbcQ.BuildWhereClause(CDbContextUtility.ToDbFilter(tDbFilter)));
 
                             _DataTable = dbcQ.Query(db.Text);
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }
@@ -403,6 +406,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             db.AppendFormat(" AND {0}", dbcQ.BuildWhereClause(CDbContextUtility.ToDbFilter(tDbFilter)));
 
                             _DataTable = dbcQ.Query(db.Text);
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }
@@ -462,6 +466,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             // statement.
                             db.AppendFormat(" ORDER BY {0}.{1} ASC", "LedgerGeneral", "CreatedDate");
                             _DataTable = dbcQ.Query(db.Text);
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }
@@ -524,6 +529,7 @@ namespace ElteRio.LinkedPOS.DbContext
                             db.AppendFormat(" INNER JOIN {0} ON {0}.{1}={2}.{3}", "AccountingMainHeads", "MainHeadIdPK", "AccountingSubHeads", "MainHeadIdFK");
 
                             _DataTable = dbcQ.Query(db.Text);
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }
@@ -578,6 +584,7 @@ FROM AccountingMainHeads INNER JOIN
 	GROUP BY AccountingMainHeads.MainHeadIdPK
 ) LedgerGeneral ON LedgerGeneral.MainHeadIdPK=AccountingMainHeads.MainHeadIdPK", new DateTime(_EndingDate.Year,_EndingDate.Month,_EndingDate.Day,23,59,59));
                             _DataTable = dbcQ.Query(db.Text);
+                            enRC = enReturnCode.Success;
                         }
                     }
                 }

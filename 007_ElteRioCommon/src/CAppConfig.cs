@@ -1,0 +1,58 @@
+#region
+
+using System.Configuration;
+
+#endregion
+
+namespace ElteRio.Common
+{
+    /// <summary>
+    /// The program's settings, kept in the appSettings of its config file (LinkedPOS.exe.config).
+    /// A change is held in memory until SaveUpdate writes it to the file.
+    /// </summary>
+    public static class CAppConfig
+    {
+        private static Configuration m_Config;
+
+        private static KeyValueConfigurationCollection Settings
+        {
+            get
+            {
+                if (m_Config == null)
+                {
+                    m_Config = ConfigurationManager.OpenExeConfiguration(typeof(CAppConfig).Assembly.Location);
+                }
+                return m_Config.AppSettings.Settings;
+            }
+        }
+
+        private static string Get(string key)
+        {
+            return Settings[key]?.Value;
+        }
+
+        private static void Set(string key, string value)
+        {
+            if (Settings[key] == null)
+            {
+                Settings.Add(key, value);
+            }
+            else
+            {
+                Settings[key].Value = value;
+            }
+        }
+
+        public static string PrimaryDBMSType { get => Get("PrimaryDBMSType"); set => Set("PrimaryDBMSType", value); }
+        public static string PrimaryAuthentication { get => Get("PrimaryAuthentication"); set => Set("PrimaryAuthentication", value); }
+        public static string PrimaryDBMSHost { get => Get("PrimaryDBMSHost"); set => Set("PrimaryDBMSHost", value); }
+        public static string PrimaryDbName { get => Get("PrimaryDbName"); set => Set("PrimaryDbName", value); }
+        public static string PrimaryDbUser { get => Get("PrimaryDbUser"); set => Set("PrimaryDbUser", value); }
+        public static string PrimaryDbPwd { get => Get("PrimaryDbPwd"); set => Set("PrimaryDbPwd", value); }
+
+        public static void SaveUpdate()
+        {
+            m_Config?.Save(ConfigurationSaveMode.Modified);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElteRio.LinkedPOS.Common
+{
+    /// <summary>
+    /// What a general ledger entry comes from (LedgerGeneral.LedgerGeneralSourceTypeIdFK).
+    /// </summary>
+    public static class LedgerSourceType
+    {
+        public const int FoodOrder = 1;
+    }
+}

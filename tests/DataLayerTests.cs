@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ElteRio.Common;
+using ElteRio.DbClient;
+using ElteRio.LinkedPOS.DbContext;
+using ElteRio.LinkedPOS.Exceptions;
+using Xunit;
+
+namespace LinkedPOS.Tests
+{
+    public class DataLayerTests
+    {
+        public DataLayerTests()
+        {
+            TestDatabase.Use();
+            TestDatabase.Execute("DELETE FROM Accounts WHERE AccountIdPK > 17; DELETE FROM LedgerGeneral");
+        }
+
+        [Fact]
+        public void SchemaIsValidatedCreatedAndUpgraded()
+        {
+            TestDatabase.Execute("DROP DATABASE IF EXISTS " + TestDatabase.NAME + "_new");
+            CAppConfig.PrimaryDbName = TestDatabase.NAME + "_new";
+            try
+            {
+                using (var db = new CDbContext())
+                {
+                    Assert.Equal(enReturnCode.DBInitFailed, db.ValidateLinkedPOS());
+                }
+                CAppConfig.PrimaryDbName = TestDatabase.NAME;
+                TestDatabase.Execute("CREATE DATABASE " + TestDatabase.NAME + "_new");
+                CAppConfig.PrimaryDbName = TestDatabase.NAME + "_new";
+                using (var db = new CDbContext())
+                {
+                    Assert.Equal(enReturnCode.DBConfigFileNotExists, db.ValidateLinkedPOS());
+                    Assert.Equal(enReturnCode.Success, db.CreateOrUpgradeApplication());
+                    Assert.Equal(enReturnCode.Success, db.ValidateLinkedPOS());
+
+                    // An older schema, without a table that this one has, is brought up to date.
+                    TestDatabase.Execute("DROP TABLE OrderDeliveryAddress; UPDATE SchemaInfo SET SchemaHash = 'old'");
+                    Assert.Equal(enReturnCode.DBConfigFileNotExists, db.ValidateLinkedPOS());
+                    Assert.Equal(enReturnCode.Success, db.CreateOrUpgradeApplication());
+                    Assert.Equal(enReturnCode.Success, db.ValidateLinkedPOS());
+                    var seeded = new List<Accounts>();
+                    Assert.Equal(enReturnCode.Success, db.GetList(ref seeded));
+                    Assert.Equal(17, seeded.Count);
+                }
+            }
+            finally
+            {
+                CAppConfig.PrimaryDbName = TestDatabase.NAME;
+            }
+        }
+
+        [Fact]
+        public void EntityIsSavedReadBackAndUpdatedByKey()
+        {
+            using (var db = new CDbContext())
+            {
+                var account = new Accounts { SubHeadIdFK = 1, AccountCode = "1.1.9", AccountName = "Petty Cash" };
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(account));
+                Assert.True(account.AccountIdPK > 17);
+
+                Accounts read = null;
+                Assert.Equal(enReturnCode.Success, db.GetFirstOrDefault(ref read, new { AccountCode = "1.1.9" }));
+                Assert.Equal(account.AccountIdPK, read.AccountIdPK);
+                Assert.Equal("Petty Cash", read.AccountName);
+
+                read.AccountName = "Petty Cash Box";
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(read));
+                var all = new List<Accounts>();
+                db.GetList(ref all, new { AccountIdPK = read.AccountIdPK });
+                Assert.Equal("Petty Cash Box", Assert.Single(all).AccountName);
+
+                Accounts none = new Accounts();
+                Assert.Equal(enReturnCode.Success, db.GetFirstOrDefault(ref none, new { AccountCode = "9.9.9" }));
+                Assert.Null(none);
+            }
+        }
+
+        [Fact]
+        public void TransactionWithAFailingStatementLeavesNothingBehind()
+        {
+            using (var db = new CDbContext())
+            {
+                var list = new DbEntityList();
+                list.Insert(new Accounts { AccountIdPK = 101, AccountCode = "1.1.8", AccountName = "Bank" });
+                list.Update(new Accounts { AccountIdPK = 1, SubHeadIdFK = 1, AccountCode = "1.1.1", AccountName = "Cash In Hand" });
+                list.Insert(new Accounts { AccountIdPK = 101, AccountCode = "1.1.8", AccountName = "Bank again" });
+
+                Assert.Equal(enReturnCode.ERR_DATA_OPERATION_FAILED, db.SaveUpdateTransaction(list));
+
+                Accounts bank = null, cash = null;
+                db.GetFirstOrDefault(ref bank, new { AccountIdPK = 101 });
+                db.GetFirstOrDefault(ref cash, new { AccountIdPK = 1 });
+                Assert.Null(bank);
+                Assert.Equal("Cash", cash.AccountName);
+
+                list.RemoveAt(2);
+                list.Delete(new Accounts { AccountIdPK = 101 });
+                Assert.Equal(enReturnCode.Success, db.SaveUpdateTransaction(list));
+                db.GetFirstOrDefault(ref bank, new { AccountIdPK = 101 });
+                Assert.Null(bank);
+                TestDatabase.Execute("UPDATE Accounts SET AccountName = 'Cash' WHERE AccountIdPK = 1");
+            }
+        }
+
+        [Fact]
+        public void MaxIdOfAnEmptyTableLeavesTheValueAsItWas()
+        {
+            using (var db = new CDbContext())
+            {
+                int maxId = -1;
+                Assert.Equal(enReturnCode.Success, db.GetMaxId("LedgerGeneral", "LedgerGeneralIdPK", ref maxId));
+                Assert.Equal(-1, maxId);
+
+                TestDatabase.Execute("INSERT INTO LedgerGeneral (LedgerGeneralIdPK, AccountIdFK) VALUES (7, 1), (12, 1)");
+                Assert.Equal(enReturnCode.Success, db.GetMaxId("LedgerGeneral", "LedgerGeneralIdPK", ref maxId));
+                Assert.Equal(12, maxId);
+            }
+        }
+
+        [Fact]
+        public void WhereClauseTakesItsValuesAsParameters()
+        {
+            TestDatabase.Execute(@"INSERT INTO LedgerGeneral (LedgerGeneralIdPK, AccountIdFK, CreatedDate, EntryDescription) VALUES
+                (1, 1, '2026-03-01 10:00', 'it''s early'), (2, 1, '2026-03-05 10:00', 'in range'), (3, 2, '2026-03-05 11:00', 'other account')");
+            var filters = new List<CDFilter>
+            {
+                new CDFilter { FieldName = "CreatedDate", ContentType = enContentType.Date, CLRDataType = typeof(DateTime).ToString(), Operator = "Between" },
+                new CDFilter { FieldName = "AccountIdFK", ContentType = enContentType.Number, CLRDataType = typeof(int).ToString(), Operator = "EqualTo" },
+            };
+            filters[0].Values.Add(new DateTime(2026, 3, 2));
+            filters[0].Values.Add(new DateTime(2026, 3, 31));
+            filters[1].Values.Add("1");
+            filters[1].Values.Add("1");
+            var text = new CDFilter { FieldName = "EntryDescription", ContentType = enContentType.NarrowChar, CLRDataType = typeof(string).ToString(), Operator = "EqualTo" };
+            text.Values.Add("it's early");
+
+            using (var dbc = new CDbClient(ElteRio.LinkedPOS.DbContext.CDbContext.PrimaryDbSettings))
+            {
+                string where = dbc.BuildWhereClause(CDbContextUtility.ToDbFilter(filters));
+                Assert.DoesNotContain("2026", where);
+                Assert.DoesNotContain("WHERE", where);
+                var rows = dbc.Query("SELECT LedgerGeneralIdPK FROM LedgerGeneral WHERE " + where);
+                Assert.Equal(2, Assert.Single(rows.Rows.Cast<DataRow>())["LedgerGeneralIdPK"]);
+
+                rows = dbc.Query("SELECT LedgerGeneralIdPK FROM LedgerGeneral WHERE " + dbc.BuildWhereClause(CDbContextUtility.ToDbFilter(text)));
+                Assert.Equal(1, Assert.Single(rows.Rows.Cast<DataRow>())["LedgerGeneralIdPK"]);
+            }
+        }
+    }
+}
