@@ -6,6 +6,7 @@ using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -15,7 +16,7 @@ namespace LinkedPOS.Tests
         public DataLayerTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute("DELETE FROM Accounts WHERE AccountIdPK > 17; DELETE FROM LedgerGeneral");
+            TestDatabase.Execute("DELETE FROM Accounts WHERE AccountIdPK LIKE 'TEST%'; DELETE FROM LedgerGeneral; DELETE FROM UserRoles; DELETE FROM UserDesignations");
         }
 
         [Fact]
@@ -59,23 +60,23 @@ namespace LinkedPOS.Tests
         {
             using (var db = new CDbContext())
             {
-                var account = new Accounts { SubHeadIdFK = 1, AccountCode = "1.1.9", AccountName = "Petty Cash" };
-                Assert.Equal(enReturnCode.Success, db.SaveUpdate(account));
-                Assert.True(account.AccountIdPK > 17);
+                var role = new UserRoles { RoleName = "Cashier" };
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(role));
+                Assert.Equal(enReturnCode.Success, db.SaveUpdate(new UserRoles { RoleName = "Waiter" }));
+                Assert.Equal(1, role.RoleIdPK);
 
-                Accounts read = null;
-                Assert.Equal(enReturnCode.Success, db.GetFirstOrDefault(ref read, new { AccountCode = "1.1.9" }));
-                Assert.Equal(account.AccountIdPK, read.AccountIdPK);
-                Assert.Equal("Petty Cash", read.AccountName);
+                UserRoles read = null;
+                Assert.Equal(enReturnCode.Success, db.GetFirstOrDefault(ref read, new { RoleName = "Waiter" }));
+                Assert.Equal(2, read.RoleIdPK);
 
-                read.AccountName = "Petty Cash Box";
+                read.RoleName = "Head Waiter";
                 Assert.Equal(enReturnCode.Success, db.SaveUpdate(read));
-                var all = new List<Accounts>();
-                db.GetList(ref all, new { AccountIdPK = read.AccountIdPK });
-                Assert.Equal("Petty Cash Box", Assert.Single(all).AccountName);
+                var all = new List<UserRoles>();
+                db.GetList(ref all);
+                Assert.Equal(new[] { "Cashier", "Head Waiter" }, all.OrderBy(r => r.RoleIdPK).Select(r => r.RoleName));
 
-                Accounts none = new Accounts();
-                Assert.Equal(enReturnCode.Success, db.GetFirstOrDefault(ref none, new { AccountCode = "9.9.9" }));
+                UserRoles none = new UserRoles();
+                Assert.Equal(enReturnCode.Success, db.GetFirstOrDefault(ref none, new { RoleName = "Chef" }));
                 Assert.Null(none);
             }
         }
@@ -83,27 +84,30 @@ namespace LinkedPOS.Tests
         [Fact]
         public void TransactionWithAFailingStatementLeavesNothingBehind()
         {
+            string cashId = POSConstants.ACCOUNT_Cash.AccountIdPK;
             using (var db = new CDbContext())
             {
                 var list = new DbEntityList();
-                list.Insert(new Accounts { AccountIdPK = 101, AccountCode = "1.1.8", AccountName = "Bank" });
-                list.Update(new Accounts { AccountIdPK = 1, SubHeadIdFK = 1, AccountCode = "1.1.1", AccountName = "Cash In Hand" });
-                list.Insert(new Accounts { AccountIdPK = 101, AccountCode = "1.1.8", AccountName = "Bank again" });
+                list.Insert(new Accounts { AccountIdPK = "TEST-BANK", AccountCode = "1.1.8", AccountName = "Bank" });
+                list.Update(new Accounts { AccountIdPK = cashId, SubHeadIdFK = 1, AccountCode = "1.1.1", AccountName = "Cash In Hand" });
+                list.Insert(new Accounts { AccountIdPK = "TEST-BANK", AccountCode = "1.1.8", AccountName = "Bank again" });
 
                 Assert.Equal(enReturnCode.ERR_DATA_OPERATION_FAILED, db.SaveUpdateTransaction(list));
 
                 Accounts bank = null, cash = null;
-                db.GetFirstOrDefault(ref bank, new { AccountIdPK = 101 });
-                db.GetFirstOrDefault(ref cash, new { AccountIdPK = 1 });
+                db.GetFirstOrDefault(ref bank, new { AccountIdPK = "TEST-BANK" });
+                db.GetFirstOrDefault(ref cash, new { AccountIdPK = cashId });
                 Assert.Null(bank);
                 Assert.Equal("Cash", cash.AccountName);
 
                 list.RemoveAt(2);
-                list.Delete(new Accounts { AccountIdPK = 101 });
+                list.Delete(new Accounts { AccountIdPK = "TEST-BANK" });
                 Assert.Equal(enReturnCode.Success, db.SaveUpdateTransaction(list));
-                db.GetFirstOrDefault(ref bank, new { AccountIdPK = 101 });
+                db.GetFirstOrDefault(ref bank, new { AccountIdPK = "TEST-BANK" });
+                db.GetFirstOrDefault(ref cash, new { AccountIdPK = cashId });
                 Assert.Null(bank);
-                TestDatabase.Execute("UPDATE Accounts SET AccountName = 'Cash' WHERE AccountIdPK = 1");
+                Assert.Equal("Cash In Hand", cash.AccountName);
+                TestDatabase.Execute("UPDATE Accounts SET AccountName = 'Cash' WHERE AccountCode = '1.1.1'");
             }
         }
 
@@ -113,11 +117,11 @@ namespace LinkedPOS.Tests
             using (var db = new CDbContext())
             {
                 int maxId = -1;
-                Assert.Equal(enReturnCode.Success, db.GetMaxId("LedgerGeneral", "LedgerGeneralIdPK", ref maxId));
+                Assert.Equal(enReturnCode.Success, db.GetMaxId("UserDesignations", "DesignationIdPK", ref maxId));
                 Assert.Equal(-1, maxId);
 
-                TestDatabase.Execute("INSERT INTO LedgerGeneral (LedgerGeneralIdPK, AccountIdFK) VALUES (7, 1), (12, 1)");
-                Assert.Equal(enReturnCode.Success, db.GetMaxId("LedgerGeneral", "LedgerGeneralIdPK", ref maxId));
+                TestDatabase.Execute("INSERT INTO UserDesignations VALUES (7, 'Manager'), (12, 'Clerk')");
+                Assert.Equal(enReturnCode.Success, db.GetMaxId("UserDesignations", "DesignationIdPK", ref maxId));
                 Assert.Equal(12, maxId);
             }
         }
@@ -125,12 +129,12 @@ namespace LinkedPOS.Tests
         [Fact]
         public void WhereClauseTakesItsValuesAsParameters()
         {
-            TestDatabase.Execute(@"INSERT INTO LedgerGeneral (LedgerGeneralIdPK, AccountIdFK, CreatedDate, EntryDescription) VALUES
-                (1, 1, '2026-03-01 10:00', 'it''s early'), (2, 1, '2026-03-05 10:00', 'in range'), (3, 2, '2026-03-05 11:00', 'other account')");
+            TestDatabase.Execute(@"INSERT INTO LedgerGeneral (LedgerIdPK, OfficeIdFK, CreatedDate, EntryDescription) VALUES
+                ('L1', 1, '2026-03-01 10:00', 'it''s early'), ('L2', 1, '2026-03-05 10:00', 'in range'), ('L3', 2, '2026-03-05 11:00', 'other office')");
             var filters = new List<CDFilter>
             {
                 new CDFilter { FieldName = "CreatedDate", ContentType = enContentType.Date, CLRDataType = typeof(DateTime).ToString(), Operator = "Between" },
-                new CDFilter { FieldName = "AccountIdFK", ContentType = enContentType.Number, CLRDataType = typeof(int).ToString(), Operator = "EqualTo" },
+                new CDFilter { FieldName = "OfficeIdFK", ContentType = enContentType.Number, CLRDataType = typeof(int).ToString(), Operator = "EqualTo" },
             };
             filters[0].Values.Add(new DateTime(2026, 3, 2));
             filters[0].Values.Add(new DateTime(2026, 3, 31));
@@ -144,11 +148,11 @@ namespace LinkedPOS.Tests
                 string where = dbc.BuildWhereClause(CDbContextUtility.ToDbFilter(filters));
                 Assert.DoesNotContain("2026", where);
                 Assert.DoesNotContain("WHERE", where);
-                var rows = dbc.Query("SELECT LedgerGeneralIdPK FROM LedgerGeneral WHERE " + where);
-                Assert.Equal(2, Assert.Single(rows.Rows.Cast<DataRow>())["LedgerGeneralIdPK"]);
+                var rows = dbc.Query("SELECT LedgerIdPK FROM LedgerGeneral WHERE " + where);
+                Assert.Equal("L2", Assert.Single(rows.Rows.Cast<DataRow>())["LedgerIdPK"]);
 
-                rows = dbc.Query("SELECT LedgerGeneralIdPK FROM LedgerGeneral WHERE " + dbc.BuildWhereClause(CDbContextUtility.ToDbFilter(text)));
-                Assert.Equal(1, Assert.Single(rows.Rows.Cast<DataRow>())["LedgerGeneralIdPK"]);
+                rows = dbc.Query("SELECT LedgerIdPK FROM LedgerGeneral WHERE " + dbc.BuildWhereClause(CDbContextUtility.ToDbFilter(text)));
+                Assert.Equal("L1", Assert.Single(rows.Rows.Cast<DataRow>())["LedgerIdPK"]);
             }
         }
     }

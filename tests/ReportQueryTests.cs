@@ -4,6 +4,7 @@ using System.Linq;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -19,7 +20,7 @@ namespace LinkedPOS.Tests
         public ReportQueryTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE AccountIdPK > 17; DELETE FROM SaleOrderOnDelivery; DELETE FROM SaleOrders; DELETE FROM RestuOrders;
+            TestDatabase.Execute(@"DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE AccountIdPK LIKE 'TEST%'; DELETE FROM SaleOrderOnDelivery; DELETE FROM SaleOrders; DELETE FROM RestuOrders;
                 DELETE FROM OrderDeliveryDetails; DELETE FROM OrderDeliveryAddress; DELETE FROM OrgOffices WHERE OfficeIdPK > 1;
                 DELETE FROM OrgOfficeSalesDesks WHERE SalesDeskIdPK > 1; DELETE FROM UserProfile WHERE ProfileIdPK > 1;
                 INSERT INTO OrgOffices VALUES (2, 'BR', 'Branch');
@@ -44,9 +45,9 @@ namespace LinkedPOS.Tests
         {
             TestDatabase.Execute(@"INSERT INTO SaleOrders VALUES (1, 'INV-1'), (2, 'INV-2'), (3, 'INV-3');
                 INSERT INTO SaleOrderOnDelivery (SaleOrderForDeliveryIdPK, DeliveryOrderNumber, AccountIdFK, Total, CreatedDate, CreatedBy, DeliveredBy, DeliveredByFullName, OrderDeliveryStatusIdFK, OfficeIdFK, SalesDeskIdFK) VALUES
-                (1, 'D-1', 1, 100, '2026-05-03 09:00', 1, 2, 'Cashier One', 3, 1, 1),
-                (2, 'D-2', 1, 200, '2026-05-02 09:00', 2, 1, 'Administrator', 1, 2, 2),
-                (3, 'D-3', 1, 300, '2026-06-02 09:00', 1, 2, 'Cashier One', 1, 1, 1)");
+                (1, 'D-1', 'A', 100, '2026-05-03 09:00', 1, 2, 'Cashier One', 3, 1, 1),
+                (2, 'D-2', 'A', 200, '2026-05-02 09:00', 2, 1, 'Administrator', 1, 2, 2),
+                (3, 'D-3', 'A', 300, '2026-06-02 09:00', 1, 2, 'Cashier One', 1, 1, 1)");
             using (var db = new CDbContext())
             {
                 DataTable table = null;
@@ -74,9 +75,9 @@ namespace LinkedPOS.Tests
         public void RestaurantDeliveryOrdersFilterByDeskCreatorDelivererDatesAndOffices()
         {
             TestDatabase.Execute(@"INSERT INTO RestuOrders VALUES
-                (1, 'R-1', 1, 50, '2026-05-04 12:00', 1, 'Administrator', 1, 1),
-                (2, 'R-2', 1, 70, '2026-05-03 12:00', 2, 'Cashier One', 2, 2),
-                (3, 'R-3', 1, 90, '2026-04-30 12:00', 1, 'Administrator', 1, 1);
+                (1, 'R-1', 'A', 50, '2026-05-04 12:00', 1, 'Administrator', 1, 1),
+                (2, 'R-2', 'A', 70, '2026-05-03 12:00', 2, 'Cashier One', 2, 2),
+                (3, 'R-3', 'A', 90, '2026-04-30 12:00', 1, 'Administrator', 1, 1);
                 INSERT INTO OrderDeliveryAddress (OrderDeliveryAddressIdPK, City) VALUES (1, 'Lahore');
                 INSERT INTO OrderDeliveryDetails (OrderDeliveryDetailIdPK, DeliveryOrderNumber, OrderIdFK, OrderDeliveryAddressIdFK, CreatedBy, DeliveredBy, OrderDeliveryStatusIdFK) VALUES
                 (1, 'RD-1', 1, 1, 1, 2, 1), (2, 'RD-2', 2, 1, 2, 1, 1), (3, 'RD-3', 3, 1, 1, 2, 1)");
@@ -102,17 +103,17 @@ namespace LinkedPOS.Tests
         [Fact]
         public void SalesTaxDiscountAndBalanceSheetReportsReadTheLedger()
         {
-            // Accounts: 3 sales tax receivable, 5 sales tax payable, 6 another current liability,
-            // 12 sale discounts, 1 cash.
-            TestDatabase.Execute(@"INSERT INTO LedgerGeneral (LedgerGeneralIdPK, AccountIdFK, OfficeIdFK, CreatedDate, EntryDescription, Debit, Credit) VALUES
-                (1, 3, 1, '2026-05-02 10:00', 'tax paid on purchase', 15, 0),
-                (2, 5, 2, '2026-05-02 11:00', 'tax on sale', 0, 8),
-                (3, 6, 1, '2026-05-03 11:00', 'owner float', 0, 40),
-                (4, 12, 1, '2026-05-04 11:00', 'discount two', 5, 0),
-                (5, 12, 1, '2026-05-03 11:00', 'discount one', 3, 0),
-                (6, 1, 1, '2026-05-03 11:00', 'cash', 63, 0),
-                (7, 3, 1, '2026-06-02 10:00', 'tax paid in June', 99, 0),
-                (8, 1, 1, '2026-06-20 10:00', 'cash in June', 1000, 0)");
+            TestDatabase.Execute(string.Format(@"INSERT INTO LedgerGeneral (LedgerIdPK, AccountIdFK, OfficeIdFK, CreatedDate, EntryDescription, Debit, Credit) VALUES
+                ('1', '{0}', 1, '2026-05-02 10:00', 'tax paid on purchase', 15, 0),
+                ('2', '{1}', 2, '2026-05-02 11:00', 'tax on sale', 0, 8),
+                ('3', '{2}', 1, '2026-05-03 11:00', 'owner float', 0, 40),
+                ('4', '{3}', 1, '2026-05-04 11:00', 'discount two', 5, 0),
+                ('5', '{3}', 1, '2026-05-03 11:00', 'discount one', 3, 0),
+                ('6', '{4}', 1, '2026-05-03 11:00', 'cash', 63, 0),
+                ('7', '{0}', 1, '2026-06-02 10:00', 'tax paid in June', 99, 0),
+                ('8', '{4}', 1, '2026-06-20 10:00', 'cash in June', 1000, 0)",
+                POSConstants.ACCOUNT_Sales_Tax_Receivable.AccountIdPK, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK,
+                POSConstants.ACCOUNT_Advances_From_Owner_Cash_Float.AccountIdPK, POSConstants.ACCOUNT_Sale_Discounts.AccountIdPK, POSConstants.ACCOUNT_Cash.AccountIdPK));
             using (var db = new CDbContext())
             {
                 DataTable table = null;

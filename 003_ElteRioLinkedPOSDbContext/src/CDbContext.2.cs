@@ -144,8 +144,8 @@ namespace ElteRio.LinkedPOS.DbContext
         }
 
         /// <summary>
-        /// Inserts the entity, or updates the row of its key when there is one. An entity inserted
-        /// without a key (0) gets the next one, which is set on it.
+        /// Inserts the entity, or updates the row of its key when there is one. An entity saved
+        /// without a key (0, or empty text) gets a new one, which is set on it.
         /// </summary>
         public enReturnCode SaveUpdate<T>(T _Entity) where T : ILinkedPOSDbEntity
         {
@@ -191,6 +191,11 @@ namespace ElteRio.LinkedPOS.DbContext
         {
             Type type = entity.GetType();
             PropertyInfo key = Key(type);
+            if ((key.PropertyType == typeof(string)) && string.IsNullOrEmpty((string)key.GetValue(entity)))
+            {
+                // A text key left empty is given a new one, as the program makes them.
+                key.SetValue(entity, Guid.NewGuid().ToString());
+            }
             object keyValue = key.GetValue(entity);
             // A parameter belongs to one command, so each statement gets its own.
             Func<IEnumerable<NpgsqlParameter>> parameters = () => Columns(type).Select(p => new NpgsqlParameter("@" + p.Name, p.GetValue(entity) ?? DBNull.Value));
@@ -209,7 +214,9 @@ namespace ElteRio.LinkedPOS.DbContext
                 return;
             }
 
-            string keySql = (Convert.ToInt64(keyValue) > 0) ? "@" + key.Name : string.Format("(SELECT COALESCE(MAX({0}), 0) + 1 FROM {1})", key.Name, type.Name);
+            // A numeric key of 0 saved with SaveUpdate is a new row: it gets the next key.
+            bool nextKey = (action == enAction.Update) && (key.PropertyType != typeof(string)) && (Convert.ToInt64(keyValue) == 0);
+            string keySql = nextKey ? string.Format("(SELECT COALESCE(MAX({0}), 0) + 1 FROM {1})", key.Name, type.Name) : "@" + key.Name;
             object newKey = dbc.ExecuteScalar(string.Format("INSERT INTO {0} ({1}, {2}) VALUES ({3}, {4}) RETURNING {1}",
                                                             type.Name, key.Name, string.Join(", ", others), keySql, string.Join(", ", others.Select(c => "@" + c))),
                                               parameters());

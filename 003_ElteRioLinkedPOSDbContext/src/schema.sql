@@ -3,10 +3,217 @@
 
 CREATE TABLE IF NOT EXISTS SchemaInfo (SchemaHash varchar(64));
 
+-- CAccountingManager.NextTransactionNumber and NextEntrySequenceNumber.
+CREATE SEQUENCE IF NOT EXISTS TransactionNumbers;
+CREATE SEQUENCE IF NOT EXISTS EntrySequenceNumbers;
+
+-- Entity classes (ElteRio.LinkedPOS.DbContext).
+
 CREATE TABLE IF NOT EXISTS OrgOffices (
     OfficeIdPK integer PRIMARY KEY,
-    OfficeCode varchar(20),
-    OfficeName varchar(100));
+    OfficeCode varchar(255),
+    OfficeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS Accounts (
+    AccountIdPK varchar(255) PRIMARY KEY,
+    SubHeadIdFK integer,
+    AccountCode varchar(255),
+    AccountNumber varchar(255),
+    AccountName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LedgerGeneral (
+    LedgerIdPK varchar(255) PRIMARY KEY,
+    AccountIdFK varchar(255),
+    AccountTypeIdFK integer,
+    StartEndOfDayId varchar(255),
+    EntrySequenceNumber bigint,
+    TransactionNumber bigint,
+    EntryDescription varchar(255),
+    PaymentMode integer,
+    Debit numeric(18, 4) DEFAULT 0,
+    Credit numeric(18, 4) DEFAULT 0,
+    LedgerGeneralSourceTypeIdFK integer,
+    LedgerGeneralSourceSourceIdFK varchar(255),
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    CreatedBy integer,
+    CreatedDate timestamp,
+    Comments varchar(255),
+    CardOrBankOrVoucherName varchar(255),
+    NameOnCardOrAccountTitle varchar(255),
+    CardOrAccountNumber varchar(255),
+    InstrumentNumber varchar(255),
+    InstrumentIssueDate timestamp,
+    InstrumentExpiryDate timestamp,
+    InstrumentAmount numeric(18, 4) DEFAULT 0,
+    ApprovalNumber varchar(255),
+    ApprovalDateTime timestamp,
+    ApprovalAuthority varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTPropertyServices (
+    PropertyServiceIdPK integer PRIMARY KEY,
+    PropertyServiceName varchar(255));
+
+CREATE TABLE IF NOT EXISTS PropertyServiceTaxes (
+    PropertyServiceTaxIdPK varchar(255) PRIMARY KEY,
+    PropertyServiceIdFK integer,
+    TaxDefinitionIdFK varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTPropertyServiceFrequencies (
+    FrequencyIdPK integer PRIMARY KEY,
+    FrequencyName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTProperties (
+    PropertyIdPK integer PRIMARY KEY,
+    PropertyName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTProperties2 (
+    PropertyIdPK integer PRIMARY KEY,
+    PropertyName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTPropertyValues (
+    PropertyValueIdPK varchar(255) PRIMARY KEY,
+    PropertyName varchar(255),
+    PropertyValue varchar(255),
+    PropertyCode varchar(255),
+    PropertyGroup varchar(255),
+    DisplayOrder integer);
+
+CREATE TABLE IF NOT EXISTS LSTPropertyValues2 (
+    PropertyValueIdPK varchar(255) PRIMARY KEY,
+    PropertyName varchar(255),
+    PropertyValue varchar(255),
+    PropertyCode varchar(255),
+    PropertyGroup varchar(255),
+    DisplayOrder integer);
+
+CREATE TABLE IF NOT EXISTS LSTIdentityTypes (
+    IdentityTypeIdPK integer PRIMARY KEY,
+    IdentityTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS SyncTracking (
+    SyncTrackingIdPK varchar(255) PRIMARY KEY,
+    EntityState integer,
+    SyncEntityId integer,
+    SyncFlag integer,
+    RECID1NVARCHAR50 varchar(255),
+    RECID2NVARCHAR50 varchar(255),
+    RECID3NVARCHAR50 varchar(255),
+    RECID1NVARCHAR255 varchar(255),
+    RECID1INT integer,
+    OfficeIdFK integer,
+    CREATEDON timestamp,
+    TICKCOUNT bigint);
+
+CREATE TABLE IF NOT EXISTS DiscountCouponsIssued (
+    DiscountCouponIssuedIdPK varchar(255) PRIMARY KEY,
+    CouponNumber varchar(255),
+    DiscountCouponStatusIdFK integer,
+    ModifiedDate timestamp,
+    ModifiedBy integer,
+    AppliedDate timestamp,
+    AppliedBy integer);
+
+CREATE TABLE IF NOT EXISTS RestuOrderItems (
+    RestuOrderItemIdPK varchar(255) PRIMARY KEY,
+    ItemIdFK varchar(255),
+    ItemTotal numeric(18, 4) DEFAULT 0,
+    AverageItemTotalNetCost numeric(18, 4) DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS RestuOrderItemModifiers (
+    RestuOrderItemModifierIdPK varchar(255) PRIMARY KEY,
+    ItemIdFK varchar(255),
+    ModifierType integer,
+    ItemTotal numeric(18, 4) DEFAULT 0,
+    AverageItemTotalNetCost numeric(18, 4) DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS ItemStockTransfers (
+    ItemStockTransferIdPK varchar(255) PRIMARY KEY,
+    TransferFromOfficeIdFK integer,
+    TransferToOfficeIdFK integer,
+    OrderTotal numeric(18, 4) DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS HeadOfficeTransactions (
+    HeadOfficeTransactionIdPK varchar(255) PRIMARY KEY,
+    PaymentModeIdFK integer,
+    BankAccountIdFK varchar(255),
+    TransactionAmount numeric(18, 4) DEFAULT 0,
+    ApprovedByOfficeIdFK integer,
+    ApprovedBy integer,
+    ApprovedDateTime timestamp);
+
+CREATE TABLE IF NOT EXISTS LSTConditions (
+    ConditionIdPK integer PRIMARY KEY,
+    ConditionTypeIdFK integer,
+    ConditionName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTDiscountTypes (
+    DiscountTypeIdPK integer PRIMARY KEY,
+    DiscountTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTGiftVoucherTypes (
+    GiftVoucherTypeIdPK integer PRIMARY KEY,
+    GiftVoucherTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTDiscountCouponTypes (
+    DiscountCouponTypeIdPK integer PRIMARY KEY,
+    DiscountCouponTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTTaxTypes (
+    TaxTypeIdPK integer PRIMARY KEY,
+    TaxTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTOfficeTypes (
+    OfficeTypeIdPK integer PRIMARY KEY,
+    OfficeTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS UserRoles (
+    RoleIdPK integer PRIMARY KEY,
+    RoleName varchar(255));
+
+CREATE TABLE IF NOT EXISTS UserDesignations (
+    DesignationIdPK integer PRIMARY KEY,
+    DesignationName varchar(255));
+
+CREATE TABLE IF NOT EXISTS OrgRegions (
+    RegionIdPK integer PRIMARY KEY,
+    RegionName varchar(255));
+
+CREATE TABLE IF NOT EXISTS ItemDepartments (
+    DepartmentIdPK integer PRIMARY KEY,
+    DepartmentCode varchar(255),
+    DepartmentName varchar(255),
+    StatusIdFK integer);
+
+CREATE TABLE IF NOT EXISTS ItemSections (
+    SectionIdPK integer PRIMARY KEY,
+    SectionCode varchar(255),
+    SectionName varchar(255),
+    StatusIdFK integer);
+
+CREATE TABLE IF NOT EXISTS ItemCategories (
+    CategoryIdPK integer PRIMARY KEY,
+    CategoryCode varchar(255),
+    CategoryName varchar(255),
+    StatusIdFK integer);
+
+CREATE TABLE IF NOT EXISTS ItemSubCategories (
+    SubCategoryIdPK integer PRIMARY KEY,
+    SubCategoryCode varchar(255),
+    SubCategoryName varchar(255),
+    StatusIdFK integer);
+
+CREATE TABLE IF NOT EXISTS ItemBrands (
+    BrandIdPK integer PRIMARY KEY,
+    BrandName varchar(255),
+    StatusIdFK integer);
+
+CREATE TABLE IF NOT EXISTS ItemManufacturers (
+    ManufacturerIdPK integer PRIMARY KEY,
+    ManufacturerName varchar(255),
+    StatusIdFK integer);
+
+-- Tables the report queries read.
 
 CREATE TABLE IF NOT EXISTS OrgOfficeSalesDesks (
     SalesDeskIdPK integer PRIMARY KEY,
@@ -31,34 +238,18 @@ CREATE TABLE IF NOT EXISTS AccountingSubHeads (
     SubHeadTextId varchar(50),
     SubHeadName varchar(100));
 
-CREATE TABLE IF NOT EXISTS Accounts (
-    AccountIdPK integer PRIMARY KEY,
-    SubHeadIdFK integer,
-    AccountCode varchar(20),
-    AccountNumber varchar(20),
-    AccountName varchar(100));
-
-CREATE TABLE IF NOT EXISTS LedgerGeneral (
-    LedgerGeneralIdPK integer PRIMARY KEY,
-    AccountIdFK integer,
-    OfficeIdFK integer,
-    CreatedDate timestamp,
-    EntryDescription varchar(500),
-    Debit numeric(18, 4) DEFAULT 0,
-    Credit numeric(18, 4) DEFAULT 0);
-
 CREATE TABLE IF NOT EXISTS OrderDeliveryStatus (
     OrderDeliveryStatusIdPK integer PRIMARY KEY,
     OrderDeliveryStatusName varchar(50));
 
 CREATE TABLE IF NOT EXISTS SaleOrders (
-    SaleOrderIdPK integer PRIMARY KEY,
+    SaleOrderIdPK varchar(255) PRIMARY KEY,
     InvoiceNumber varchar(50));
 
 CREATE TABLE IF NOT EXISTS SaleOrderOnDelivery (
-    SaleOrderForDeliveryIdPK integer PRIMARY KEY,
+    SaleOrderForDeliveryIdPK varchar(255) PRIMARY KEY,
     DeliveryOrderNumber varchar(50),
-    AccountIdFK integer,
+    AccountIdFK varchar(255),
     Phone varchar(30),
     Mobile varchar(30),
     FlatOrHouse varchar(100),
@@ -77,9 +268,9 @@ CREATE TABLE IF NOT EXISTS SaleOrderOnDelivery (
     SalesDeskIdFK integer);
 
 CREATE TABLE IF NOT EXISTS RestuOrders (
-    RestuOrderIdPK integer PRIMARY KEY,
+    RestuOrderIdPK varchar(255) PRIMARY KEY,
     InvoiceNumber varchar(50),
-    AccountIdFK integer,
+    AccountIdFK varchar(255),
     GrandTotal numeric(18, 4) DEFAULT 0,
     CreatedDate timestamp,
     CreatedBy integer,
@@ -100,13 +291,17 @@ CREATE TABLE IF NOT EXISTS OrderDeliveryAddress (
 CREATE TABLE IF NOT EXISTS OrderDeliveryDetails (
     OrderDeliveryDetailIdPK integer PRIMARY KEY,
     DeliveryOrderNumber varchar(50),
-    OrderIdFK integer,
+    OrderIdFK varchar(255),
     OrderDeliveryAddressIdFK integer,
     CreatedBy integer,
     DeliveredAtDateTime timestamp,
     DeliveredBy integer,
     DeliveredByFullName varchar(100),
     OrderDeliveryStatusIdFK integer);
+
+CREATE TABLE IF NOT EXISTS Items (
+    ItemIdPK varchar(255) PRIMARY KEY,
+    ItemGroup varchar(255));
 
 -- Seed rows.
 
@@ -116,6 +311,15 @@ INSERT INTO UserProfile (ProfileIdPK, UserName, FullName) VALUES (1, 'Admin', 'A
 
 INSERT INTO OrderDeliveryStatus (OrderDeliveryStatusIdPK, OrderDeliveryStatusName) VALUES
     (1, 'Pending'), (2, 'Dispatched'), (3, 'Delivered'), (4, 'Cancelled') ON CONFLICT DO NOTHING;
+
+-- Customer conditions of the discount rules (CConstants.LP_DISCOUNT_CONDITIONS_*).
+INSERT INTO LSTConditions (ConditionIdPK, ConditionTypeIdFK, ConditionName) VALUES
+    (0, 1, 'Any'),
+    (1, 1, 'Specific products'),
+    (2, 1, 'Products by advanced options'),
+    (3, 1, 'Non-member customers'),
+    (4, 1, 'Member customers'),
+    (5, 1, 'Employees') ON CONFLICT DO NOTHING;
 
 -- The chart of accounts; POSConstants.ACCOUNT_* name these accounts.
 INSERT INTO AccountingMainHeads (MainHeadIdPK, MainHeadCode, MainHeadTextId, MainHeadName) VALUES
@@ -134,20 +338,20 @@ INSERT INTO AccountingSubHeads (SubHeadIdPK, MainHeadIdFK, SubHeadCode, SubHeadT
     (6, 5, '5.2', 'COST_OF_SALES', 'Cost Of Sales') ON CONFLICT DO NOTHING;
 
 INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
-    (1, 1, '1.1.1', '1.1.1', 'Cash'),
-    (2, 1, '1.1.2', '1.1.2', 'Inventories'),
-    (3, 1, '1.1.3', '1.1.3', 'Sales Tax Receivable'),
-    (4, 1, '1.1.4', '1.1.4', 'Head Office'),
-    (5, 2, '2.1.1', '2.1.1', 'Sales Tax Payable'),
-    (6, 2, '2.1.2', '2.1.2', 'Advances From Owner Cash Float'),
-    (7, 2, '2.1.3', '2.1.3', 'Tip'),
-    (8, 3, '3.1.1', '3.1.1', 'Owners Capital'),
-    (9, 4, '4.1.1', '4.1.1', 'Sales'),
-    (10, 4, '4.1.2', '4.1.2', 'Service Charges'),
-    (11, 4, '4.1.3', '4.1.3', 'Delivery Services'),
-    (12, 4, '4.1.4', '4.1.4', 'Sale Discounts'),
-    (13, 4, '4.1.5', '4.1.5', 'Coupon Discounts'),
-    (14, 5, '5.1.1', '5.1.1', 'Cash Short Over'),
-    (15, 5, '5.1.2', '5.1.2', 'Marketing And Promotion'),
-    (16, 5, '5.1.3', '5.1.3', 'Items NonStock Purchases'),
-    (17, 6, '5.2.1', '5.2.1', 'Cost Of Goods And Services Sold') ON CONFLICT DO NOTHING;
+    ('10000000-1000-1000-0000-000000000000', 1, '1.1.1', '1.1.1', 'Cash'),
+    ('10000000-1000-2000-0000-000000000000', 1, '1.1.2', '1.1.2', 'Inventories'),
+    ('10000000-1000-3000-0000-000000000000', 1, '1.1.3', '1.1.3', 'Sales Tax Receivable'),
+    ('10000000-1000-4000-0000-000000000000', 1, '1.1.4', '1.1.4', 'Head Office'),
+    ('20000000-1000-1000-0000-000000000000', 2, '2.1.1', '2.1.1', 'Sales Tax Payable'),
+    ('20000000-1000-2000-0000-000000000000', 2, '2.1.2', '2.1.2', 'Advances From Owner Cash Float'),
+    ('20000000-1000-3000-0000-000000000000', 2, '2.1.3', '2.1.3', 'Tip'),
+    ('30000000-1000-1000-0000-000000000000', 3, '3.1.1', '3.1.1', 'Owners Capital'),
+    ('40000000-1000-1000-0000-000000000000', 4, '4.1.1', '4.1.1', 'Sales'),
+    ('40000000-1000-2000-0000-000000000000', 4, '4.1.2', '4.1.2', 'Service Charges'),
+    ('40000000-1000-3000-0000-000000000000', 4, '4.1.3', '4.1.3', 'Delivery Services'),
+    ('40000000-1000-4000-0000-000000000000', 4, '4.1.4', '4.1.4', 'Sale Discounts'),
+    ('40000000-1000-5000-0000-000000000000', 4, '4.1.5', '4.1.5', 'Coupon Discounts'),
+    ('50000000-1000-1000-0000-000000000000', 5, '5.1.1', '5.1.1', 'Cash Short Over'),
+    ('50000000-1000-2000-0000-000000000000', 5, '5.1.2', '5.1.2', 'Marketing And Promotion'),
+    ('50000000-1000-3000-0000-000000000000', 5, '5.1.3', '5.1.3', 'Items NonStock Purchases'),
+    ('50000000-2000-1000-0000-000000000000', 6, '5.2.1', '5.2.1', 'Cost Of Goods And Services Sold') ON CONFLICT DO NOTHING;

@@ -129,7 +129,13 @@ namespace ElteRio.DbClient
         private string AddParameter(object value)
         {
             string name = "@w" + m_Parameters.Count;
-            m_Parameters.Add(new NpgsqlParameter(name, value ?? DBNull.Value));
+            NpgsqlParameter parameter = new NpgsqlParameter(name, value ?? DBNull.Value);
+            if (value is string)
+            {
+                // Text is passed untyped, so that '1' compares with a number column too.
+                parameter.NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Unknown;
+            }
+            m_Parameters.Add(parameter);
             return name;
         }
 

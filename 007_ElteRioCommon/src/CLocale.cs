@@ -12,5 +12,15 @@ namespace ElteRio.Common
         {
             return name;
         }
+
+        public static string GetTextByName(string name, string defaultText)
+        {
+            return defaultText;
+        }
+
+        /// <summary>
+        /// Amounts are rounded to this many decimals.
+        /// </summary>
+        public static int DigitsAfterDecimalInAmount { get; set; } = 2;
     }
 }

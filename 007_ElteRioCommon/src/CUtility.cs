@@ -10,6 +10,11 @@ namespace ElteRio.Common
 {
     public static class CUtility
     {
+        public static DateTime GetCurrentDateTime()
+        {
+            return CDT.GetCurrentDateTime();
+        }
+
         /// <summary>
         /// The outline of a rectangle with rounded corners of the given radius; null for an empty
         /// rectangle.

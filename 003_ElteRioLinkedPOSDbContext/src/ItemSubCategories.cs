@@ -1,0 +1,10 @@
+namespace ElteRio.LinkedPOS.DbContext
+{
+    public class ItemSubCategories : ILinkedPOSDbEntity
+    {
+        public int SubCategoryIdPK { get; set; }
+        public string SubCategoryCode { get; set; }
+        public string SubCategoryName { get; set; }
+        public int StatusIdFK { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElteRio.LinkedPOS.DbContext
+{
+    public class LSTDiscountCouponTypes : ILinkedPOSDbEntity
+    {
+        public int DiscountCouponTypeIdPK { get; set; }
+        public string DiscountCouponTypeName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElteRio.LinkedPOS.DbContext
+{
+    public class LSTPropertyServices : ILinkedPOSDbEntity
+    {
+        public int PropertyServiceIdPK { get; set; }
+        public string PropertyServiceName { get; set; }
+    }
+}

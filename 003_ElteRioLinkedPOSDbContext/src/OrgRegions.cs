@@ -1,0 +1,8 @@
+namespace ElteRio.LinkedPOS.DbContext
+{
+    public class OrgRegions : ILinkedPOSDbEntity
+    {
+        public int RegionIdPK { get; set; }
+        public string RegionName { get; set; }
+    }
+}

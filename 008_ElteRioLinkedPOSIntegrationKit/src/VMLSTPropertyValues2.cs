@@ -1,0 +1,9 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// The second set of item properties, kept in a table of its own; its rows are those of VMLSTPropertyValues.
+    /// </summary>
+    public class VMLSTPropertyValues2 : VMLSTPropertyValues
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public enum enItemType
+    {
+        Regular = 1,
+        Inventory = Regular,
+        NonStockItem = 2,
+        SERVICE = 3,
+        All = 0
+    }
+}

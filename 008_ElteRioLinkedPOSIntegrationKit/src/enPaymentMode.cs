@@ -1,0 +1,8 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public enum enPaymentMode
+    {
+        Cash = 1,
+        Coupon = 7
+    }
+}
