@@ -2,6 +2,8 @@
 
 using System.Collections.Generic;
 using ElteRio.Common;
+using ElteRio.LinkedPOS.DbContext;
+using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 
 #endregion
@@ -56,6 +58,50 @@ namespace ElteRio.LinkedPOS.AppContext
         public List<VMCacheIntItem> Brands { get; } = new List<VMCacheIntItem>();
         public List<VMCacheIntItem> Manufacturers { get; } = new List<VMCacheIntItem>();
         public List<VMCacheStrItem> PropertyValues { get; } = new List<VMCacheStrItem>();
+        public List<VMCacheStrItem> Countries { get; } = new List<VMCacheStrItem>();
+
+        public void RefreshCountriesCache(string _LanguageISO)
+        {
+            Countries.Clear();
+            using (CDbContext _dbContext = new CDbContext())
+            {
+                List<DbContext.Countries> _lstCountries = null;
+                if (_dbContext.GetCountries(_LanguageISO, ref _lstCountries) == enReturnCode.Success)
+                {
+                    foreach (DbContext.Countries _Country in _lstCountries)
+                    {
+                        Countries.Add(new VMCacheStrItem { Val = _Country.CountryIdPK, Txt = _Country.CountryName, OfcId = CDefinitions.COD_INVALID_INDEX });
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads every list of the cache anew, in the language given.
+        /// </summary>
+        public void RefreshAllCaches(string _LanguageISO)
+        {
+            RefreshCustomerConditionsCache(_LanguageISO);
+            RefreshVoucherConditionsCache(_LanguageISO);
+            RefreshDiscountTypesCache(_LanguageISO);
+            RefreshGiftVoucherTypesCache(_LanguageISO);
+            RefreshDiscountCouponTypesCache(_LanguageISO);
+            RefreshTaxTypesCache(_LanguageISO);
+            RefreshUserRolesCache(_LanguageISO);
+            RefreshUserDesignationsCache(_LanguageISO);
+            RefreshOrgRegionsCache(_LanguageISO);
+            RefreshOrgOfficesCache(_LanguageISO);
+            RefreshOrgOfficeTypesCache(_LanguageISO);
+            RefreshDepartmentsCache(_LanguageISO);
+            RefreshSectionsCache(_LanguageISO);
+            RefreshCategoriesCache(_LanguageISO);
+            RefreshSubCategoriesCache(_LanguageISO);
+            RefreshGroupsCache(_LanguageISO);
+            RefreshBrandsCache(_LanguageISO);
+            RefreshItemManufacturersCache(_LanguageISO);
+            RefreshItemPropertyValuesCache(_LanguageISO);
+            RefreshCountriesCache(_LanguageISO);
+        }
 
         /// <summary>
         /// The items and products that can be sold, by item id.

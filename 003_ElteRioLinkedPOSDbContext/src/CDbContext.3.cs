@@ -142,6 +142,11 @@ namespace ElteRio.LinkedPOS.DbContext
             return Lookup(_Filters, ref _List);
         }
 
+        public enReturnCode GetCountries(string _LanguageISO, ref List<Countries> _List)
+        {
+            return Lookup(null, ref _List);
+        }
+
         public enReturnCode GetCustomerConditions(string _LanguageISO, ref List<LSTConditions> _List)
         {
             return Lookup(new List<CDFilter> { EqualTo("ConditionTypeIdFK", 1) }, ref _List);

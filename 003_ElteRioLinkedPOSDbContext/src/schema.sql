@@ -213,17 +213,56 @@ CREATE TABLE IF NOT EXISTS ItemManufacturers (
     ManufacturerName varchar(255),
     StatusIdFK integer);
 
+CREATE TABLE IF NOT EXISTS UserProfile (
+    ProfileIdPK integer PRIMARY KEY,
+    UserName varchar(50),
+    FullName varchar(100),
+    Password varchar(64),
+    PinCode varchar(20),
+    MagneticCardInfo varchar(255),
+    FingerPrintTemplate bytea,
+    FaceImage bytea,
+    IsActive boolean DEFAULT true,
+    IsLockedOut boolean DEFAULT false,
+    IsSystemAdmin boolean DEFAULT false,
+    PasswordChangeRequired boolean DEFAULT false,
+    OfficeIdFK integer);
+
+CREATE TABLE IF NOT EXISTS Settings (
+    SettingIdPK varchar(255) PRIMARY KEY,
+    SettingName varchar(100),
+    SettingValue varchar(255),
+    SettingValueEx text,
+    OfficeIdFK integer,
+    UserId integer);
+
+CREATE TABLE IF NOT EXISTS AuditTrail (
+    AuditIdPK varchar(255) PRIMARY KEY,
+    ActionDate timestamp,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    ActionByUser varchar(100),
+    AuditEntity varchar(100),
+    Actions varchar(100),
+    Description text);
+
+CREATE TABLE IF NOT EXISTS Countries (
+    CountryIdPK varchar(2) PRIMARY KEY,
+    CountryName varchar(100));
+
+-- The texts of the program's languages, by text id (CLocale).
+CREATE TABLE IF NOT EXISTS Locale (
+    LanguageISO varchar(2),
+    TextId varchar(100),
+    LocaleText text,
+    PRIMARY KEY (LanguageISO, TextId));
+
 -- Tables the report queries read.
 
 CREATE TABLE IF NOT EXISTS OrgOfficeSalesDesks (
     SalesDeskIdPK integer PRIMARY KEY,
     OfficeIdFK integer,
     SalesDeskName varchar(100));
-
-CREATE TABLE IF NOT EXISTS UserProfile (
-    ProfileIdPK integer PRIMARY KEY,
-    UserName varchar(50),
-    FullName varchar(100));
 
 CREATE TABLE IF NOT EXISTS AccountingMainHeads (
     MainHeadIdPK integer PRIMARY KEY,
@@ -307,7 +346,21 @@ CREATE TABLE IF NOT EXISTS Items (
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;
 INSERT INTO OrgOfficeSalesDesks (SalesDeskIdPK, OfficeIdFK, SalesDeskName) VALUES (1, 1, 'Sales Desk 1') ON CONFLICT DO NOTHING;
-INSERT INTO UserProfile (ProfileIdPK, UserName, FullName) VALUES (1, 'Admin', 'Administrator') ON CONFLICT DO NOTHING;
+-- The Admin signs in with the password Admin, and is asked to change it.
+INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, IsSystemAdmin, PasswordChangeRequired, OfficeIdFK)
+    VALUES (1, 'Admin', 'Administrator', encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), true, true, true, 1) ON CONFLICT DO NOTHING;
+
+INSERT INTO Countries (CountryIdPK, CountryName) VALUES
+    ('AE', 'United Arab Emirates'), ('AU', 'Australia'), ('BD', 'Bangladesh'), ('CA', 'Canada'), ('CN', 'China'),
+    ('DE', 'Germany'), ('FR', 'France'), ('GB', 'United Kingdom'), ('IN', 'India'), ('MY', 'Malaysia'),
+    ('PK', 'Pakistan'), ('QA', 'Qatar'), ('SA', 'Saudi Arabia'), ('SE', 'Sweden'), ('TR', 'Turkey'),
+    ('US', 'United States') ON CONFLICT DO NOTHING;
+
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'SIGN_IN', 'Sign In'),
+    ('EN', 'SIGN_IN_ID', 'Sign In ID'),
+    ('EN', 'PASSWORD', 'Password'),
+    ('EN', 'CANCEL', 'Cancel') ON CONFLICT DO NOTHING;
 
 INSERT INTO OrderDeliveryStatus (OrderDeliveryStatusIdPK, OrderDeliveryStatusName) VALUES
     (1, 'Pending'), (2, 'Dispatched'), (3, 'Delivered'), (4, 'Cancelled') ON CONFLICT DO NOTHING;

@@ -1,5 +1,6 @@
 #region
 
+using System;
 using System.Configuration;
 
 #endregion
@@ -42,6 +43,27 @@ namespace ElteRio.Common
                 Settings[key].Value = value;
             }
         }
+
+        private static int GetInt(string key, int defaultValue)
+        {
+            return CTypeHelper.ToInt32(Get(key), defaultValue).Value;
+        }
+
+        private static bool GetBool(string key)
+        {
+            return CTypeHelper.ToBoolean(Get(key), false).Value;
+        }
+
+        public static string LangISO { get => Get("LangISO") ?? "EN"; set => Set("LangISO", value); }
+        public static Guid ProgID => Guid.TryParse(Get("ProgID"), out Guid id) ? id : Guid.Empty;
+        public static enClientMode ProgMode => (enClientMode)CTypeHelper.ToEnum(Get("ProgMode"), typeof(enClientMode), enClientMode.Editor);
+        public static string Theme { get => Get("Theme"); set => Set("Theme", value); }
+        public static int OfficeId { get => GetInt("OfficeId", 1); set => Set("OfficeId", value.ToString()); }
+        public static int SalesDeskId { get => GetInt("SalesDeskId", 1); set => Set("SalesDeskId", value.ToString()); }
+        public static bool AllowFingerPrintSignIn => GetBool("AllowFingerPrintSignIn");
+        public static bool AllowFaceRecognitionSignIn => GetBool("AllowFaceRecognitionSignIn");
+        public static bool AllowMageneticStripeCardSignIn => GetBool("AllowMageneticStripeCardSignIn");
+        public static int VideoDevice => GetInt("VideoDevice", -1);
 
         public static string PrimaryDBMSType { get => Get("PrimaryDBMSType"); set => Set("PrimaryDBMSType", value); }
         public static string PrimaryAuthentication { get => Get("PrimaryAuthentication"); set => Set("PrimaryAuthentication", value); }

@@ -23,6 +23,31 @@ namespace ElteRio.Common
             return (long?)Convert(value, typeof(long)) ?? defaultValue;
         }
 
+        public static bool? ToBoolean(object value, bool? defaultValue = null)
+        {
+            return (bool?)Convert(value, typeof(bool)) ?? defaultValue;
+        }
+
+        /// <summary>
+        /// The member of the enum that the value names or numbers, letter case aside.
+        /// </summary>
+        public static object ToEnum(object value, Type enumType, object defaultValue)
+        {
+            if ((value == null) || (value == DBNull.Value))
+            {
+                return defaultValue;
+            }
+            try
+            {
+                object member = (value is string text) ? Enum.Parse(enumType, text.Trim(), true) : Enum.ToObject(enumType, value);
+                return Enum.IsDefined(enumType, member) ? member : defaultValue;
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is OverflowException)
+            {
+                return defaultValue;
+            }
+        }
+
         private static object Convert(object value, Type type)
         {
             if ((value == null) || (value == DBNull.Value))

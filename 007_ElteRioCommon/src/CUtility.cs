@@ -3,6 +3,13 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Newtonsoft.Json;
 
 #endregion
 
@@ -14,6 +21,89 @@ namespace ElteRio.Common
         {
             return CDT.GetCurrentDateTime();
         }
+
+        /// <summary>
+        /// The folder the program runs from.
+        /// </summary>
+        public static DirectoryInfo ApplicationDirectory => new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+
+        /// <summary>
+        /// Runs the method on the thread that owns the control and waits for it; on the calling
+        /// thread when the control has no window yet.
+        /// </summary>
+        public static void InvokeUIMethod(Control control, UIMethodDelegate method)
+        {
+            if ((control != null) && control.IsHandleCreated && control.InvokeRequired)
+            {
+                control.Invoke(method);
+            }
+            else
+            {
+                method();
+            }
+        }
+
+        public static void InvokeUIMethod(Control control, Action method)
+        {
+            InvokeUIMethod(control, new UIMethodDelegate(method));
+        }
+
+        public static string Serialize(object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
+        public static T Deserialize<T>(string json)
+        {
+            return JsonConvert.DeserializeObject<T>(json);
+        }
+
+        #region The machine
+
+        public static string GetComputerName()
+        {
+            return Environment.MachineName;
+        }
+
+        public static string GetProcessUser()
+        {
+            return Environment.UserName;
+        }
+
+        /// <summary>
+        /// The machine's processor as the operating system names it.
+        /// </summary>
+        public static string GetProcessorId()
+        {
+            return Environment.GetEnvironmentVariable("PROCESSOR_IDENTIFIER") ?? (Environment.ProcessorCount + " x " + (Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit"));
+        }
+
+        private static NetworkInterface[] UpInterfaces()
+        {
+            return NetworkInterface.GetAllNetworkInterfaces()
+                                   .Where(n => (n.OperationalStatus == OperationalStatus.Up) && (n.NetworkInterfaceType != NetworkInterfaceType.Loopback))
+                                   .ToArray();
+        }
+
+        public static string GetMACAddress()
+        {
+            return UpInterfaces().Select(n => n.GetPhysicalAddress().ToString()).FirstOrDefault(a => a.Length > 0) ?? "";
+        }
+
+        public static string GetIPAddress()
+        {
+            return Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(a => (a.AddressFamily == AddressFamily.InterNetwork) && !IPAddress.IsLoopback(a))?.ToString() ?? "";
+        }
+
+        /// <summary>
+        /// Whether the machine has a network connection up, other than to itself.
+        /// </summary>
+        public static bool IsInternetAvailable()
+        {
+            return UpInterfaces().Length > 0;
+        }
+
+        #endregion
 
         /// <summary>
         /// The outline of a rectangle with rounded corners of the given radius; null for an empty

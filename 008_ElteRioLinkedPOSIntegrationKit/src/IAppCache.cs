@@ -13,5 +13,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         List<VMTaxDefinitions> ItemSaleTaxDefinations { get; }
         List<VMDiscountDefinitions> CustomerItemDiscountDefinations { get; }
+        List<ElteRio.Common.VMCacheStrItem> Countries { get; }
     }
 }

@@ -1,6 +1,8 @@
 #region
 
 using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 
@@ -16,6 +18,28 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         IAppCache Cache { get; }
         VMLanguage CurrentLanguage { get; }
         VMCurrentUser CurrentUser { get; }
+
+        enEdition Edition { get; }
+        enClientMode ClientMode { get; }
+        void SetEdition(enEdition _Edition);
+        void SetClientMode(enClientMode _ClientMode);
+
+        enReturnCode GetSettings(string _SettingName, ref VMSettings _Settings);
+        enReturnCode SaveUpdateSetting(VMSettings _Settings, List<int> _OfficeIds);
+        enReturnCode AddAuditEntry(VMAuditEntry _AuditEntry);
+        enReturnCode SetLanguage(string _LanguageISO);
+        enReturnCode GetLocaleDataTable(string _LanguageISO, ref DataTable _LocaleTable);
+
+        enReturnCode AuthenticateUser(string _LoginId, string _Password, CAuthProperties _AuthProperties, out VMCurrentUser _CurrentUser);
+        enReturnCode AuthenticateUser(int _UserId, CAuthProperties _AuthProperties, out VMCurrentUser _CurrentUser);
+        enReturnCode AuthenticateUserByMagneticCardInfo(string _CardInfo, CAuthProperties _AuthProperties, out VMCurrentUser _CurrentUser);
+        enReturnCode AuthenticateUserByPinCode(string _PinCode, CAuthProperties _AuthProperties, out VMCurrentUser _CurrentUser);
+        void SetAutnenticatedUser(VMCurrentUser _CurrentUser);
+        enReturnCode IsPasswordChangeRequired(out bool _Required);
+        enReturnCode ChangePassword(string _LoginId, string _NewPassword);
+        enReturnCode GetUsersFingerPrintTemplates(out Dictionary<string, byte[]> _Templates);
+        enReturnCode GetUsersFaceImagesTemplates(out List<int> _FaceIds, out Dictionary<int, string> _FaceNames, out List<Image> _Images);
+        enReturnCode GetOffice(int _OfficeId, out VMOrgOffices _Office);
 
         enReturnCode ValidateLinkedPOS();
         enReturnCode CreateOrUpgradeApplication(string _LanguageISO);

@@ -1,9 +1,11 @@
+using ElteRio.Common;
 using ElteRio.LinkedPOS.DbContext;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
-    /// The program's fixed records: the accounts of the chart of accounts that the code posts to,
+    /// The program's fixed records: the default office and user, and the accounts of the chart of
+    /// accounts that the code posts to,
     /// as schema.sql seeds them. An account's id is made from its code as the program makes branch
     /// account ids: 1.1.1 gives 10000000-1000-1000-0000-000000000000.
     /// </summary>
@@ -25,6 +27,15 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         {
             Cash = 1
         }
+
+        /// <summary>
+        /// The program's name and version; the start adds the licensed edition to the name.
+        /// </summary>
+        public static CAppInfo AppInfo { get; set; } = new CAppInfo("LinkedPOS", 26, 2, 0, 0);
+
+        public static readonly OrgOffices DefaultOffice = new OrgOffices { OfficeIdPK = 1, OfficeCode = "HO", OfficeName = "Head Office" };
+
+        public static readonly UserProfile DefaultUserProfile = new UserProfile { ProfileIdPK = 1, UserName = "Admin", FullName = "Administrator" };
 
         public static readonly Accounts ACCOUNT_Cash = new Accounts { AccountIdPK = "10000000-1000-1000-0000-000000000000", SubHeadIdFK = 1, AccountCode = "1.1.1", AccountNumber = "1.1.1", AccountName = "Cash" };
         public static readonly Accounts ACCOUNT_Inventories = new Accounts { AccountIdPK = "10000000-1000-2000-0000-000000000000", SubHeadIdFK = 1, AccountCode = "1.1.2", AccountNumber = "1.1.2", AccountName = "Inventories" };

@@ -72,6 +72,8 @@ namespace ElteRio.LinkedPOS.Exceptions
         POSLICExpired = 45,
         POSLICNotApplicable = 46,
         LPS_UserLockedOut = 47,
+        LPS_UserNotFound = 69,
+        LPS_InvalidPassword = 70,
         LPS_UserNotActive = 48,
         PropertyCodeNotSpecified = 49,
         PropertyNameNotSpecified = 50,

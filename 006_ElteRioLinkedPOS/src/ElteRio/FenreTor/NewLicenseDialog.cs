@@ -1,8 +1,8 @@
 using ElteRio.Common;
-using ElteRio.FenreTor.Common;
-using ElteRio.FenreTor.Exceptions;
-using ElteRio.FenreTor.IntegrationKit;
-using ElteRio.FenreTor.WhiteLabel;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.MessagingCommon;
 using ElteRio.WhiteLabel;
 using ElteRio.Windows;

@@ -1,7 +1,7 @@
 using ElteRio.Common;
-using ElteRio.FenreTor.Common;
-using ElteRio.FenreTor.Exceptions;
-using ElteRio.FenreTor.IntegrationKit;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.MachineLearning;
 using ElteRio.Windows;
 using ElteRio.WhiteLabel;
@@ -12,8 +12,8 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using ElteRio.FenreTor.Common;
-using ElteRio.FenreTor.AppContext;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.AppContext;
 using System.Web;
 
 namespace ElteRio.FenreTor

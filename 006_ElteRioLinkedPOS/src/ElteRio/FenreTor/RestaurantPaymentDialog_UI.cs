@@ -8,10 +8,10 @@ using System.Diagnostics.Eventing.Reader;
 using ElteRio.Windows;
 using ElteRio.WhiteLabel;
 using ElteRio.FenreTor;
-using ElteRio.FenreTor.Common;
-using ElteRio.FenreTor.AppContext;
-using ElteRio.FenreTor.DbContext;
-using ElteRio.FenreTor.WhiteLabel;
+using ElteRio.LinkedPOS.Common;
+using ElteRio.LinkedPOS.AppContext;
+using ElteRio.LinkedPOS.DbContext;
+using ElteRio.LinkedPOS.WhiteLabel;
 
 namespace ElteRio.FenreTor {
     public partial class RestaurantPaymentDialog : ThemedForm {

@@ -1,0 +1,4 @@
+namespace ElteRio.WhiteLabel
+{
+    public delegate void StartupMessage(string _Message);
+}

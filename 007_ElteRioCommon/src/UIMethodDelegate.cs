@@ -1,0 +1,4 @@
+namespace ElteRio.Common
+{
+    public delegate void UIMethodDelegate();
+}

@@ -1,0 +1,11 @@
+namespace ElteRio.Common
+{
+    public enum enSignInMode
+    {
+        PassWord,
+        PinCode,
+        MagneticCard,
+        FingerPrint,
+        FaceRecognition
+    }
+}
