@@ -27,11 +27,10 @@ namespace LinkedPOS.Tests
         {
             var fieldEx = new ComboBoxInt64ValueFieldEx();
             var field = new ComboBoxInt64ValueField();
-            foreach (var combo in new System.Windows.Forms.ComboBox[] { fieldEx, field })
-            {
-                combo.Items.Add(new { Text = "Small", Value = 10L });
-                combo.Items.Add(new { Text = "Large", Value = 5000000000L });
-            }
+            fieldEx.Items.Add(new { Text = "Small", Value = 10L });
+            fieldEx.Items.Add(new { Text = "Large", Value = 5000000000L });
+            field.AddItem(new { Text = "Small", Value = 10L });
+            field.AddItem(new { Text = "Large", Value = 5000000000L });
 
             fieldEx._SelectedValue = 5000000000L;
             field._SelectedValue = 10L;

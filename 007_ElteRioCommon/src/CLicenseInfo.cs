@@ -99,9 +99,8 @@ namespace ElteRio.Common
         public int Version => CTypeHelper.ToInt32(Line(1), 0).Value;
         public string LicenseId => Line(2);
         public long RegistrationNumber => CTypeHelper.ToInt64(Line(3), 0).Value;
-        public DateTime ValidFrom => Date(5);
-        public DateTime ValidTo => Date(6);
-        public DateTime SupportValidTo => Date(7);
+        public string ValidTo => Line(6);
+        public string SupportValidTo => Line(7);
         public int LicenseTypeId => CTypeHelper.ToInt32(Line(8), 0).Value;
         public int LicensePeriodTypeId => CTypeHelper.ToInt32(Line(9), 0).Value;
         public string NatureOfBusiness => Line(16);
@@ -116,7 +115,7 @@ namespace ElteRio.Common
         public byte[] Logo => (Line(34).Length > 4) ? Convert.FromBase64String(Line(34)) : null;
 
         public bool IsTrial => LicensePeriodTypeId == 0;
-        public bool IsTrialExpired => IsTrial && (ValidTo < CDT.GetCurrentDateTime());
+        public bool IsTrialExpired => IsTrial && (Date(6) < CDT.GetCurrentDateTime());
 
         public bool IsMagneticStripeReaderEnabled => Feature(0);
         public bool IsFingerPrintEnabled => Feature(1);

@@ -43,11 +43,6 @@ namespace ElteRio.Common
             }
         }
 
-        public static void InvokeUIMethod(Control control, Action method)
-        {
-            InvokeUIMethod(control, new UIMethodDelegate(method));
-        }
-
         public static string Serialize(object value)
         {
             return JsonConvert.SerializeObject(value);

@@ -15,6 +15,6 @@ namespace ElteRio.WhiteLabel
         public const string ContactEmail = "support@possystem.example";
         public const string ReferredBy = "";
 
-        public static Icon SystemIcon => SystemIcons.Application;
+        public static Icon SystemIcon => ElteRio.LinkedPOS.WhiteLabel.Properties.Resources.pos_system_icon;
     }
 }

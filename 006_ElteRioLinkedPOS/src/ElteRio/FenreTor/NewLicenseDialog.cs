@@ -199,14 +199,17 @@ namespace ElteRio.FenreTor
                                              dlgProgress.ProgressMessages.Enqueue(String.Format("{0} {{ {1} }}.", m_Message, fldEmail._Value));
                                              break;
                                         case enServerReturnCode.ERR_LICENSE_NOT_FOUND:
+                                             m_Code = -2;
                                              m_Message = CLocale.GetTextByName("ERR_LICENSE_NOT_FOUND", "License not found. Please visit website www.vendor.example to contact vendor.");
                                              dlgProgress.ProgressMessages.Enqueue(m_Message);
                                              break;
                                         case enServerReturnCode.ERR_LICENSE_UPGRADE_NOT_AUTHORIZED:
+                                             m_Code = -2;
                                              m_Message = CLocale.GetTextByName("ERR_LICENSE_UPGRADE_NOT_AUTHORIZED", "License upgrade not authorized. Please visit website www.vendor.example to contact vendor.");
                                              dlgProgress.ProgressMessages.Enqueue(m_Message);
                                              break;
                                         default:
+                                             m_Code = -2;
                                              m_Message = CLocale.GetTextByName("ERR_INVALID_REQUEST", "Invalid request.");
                                              dlgProgress.ProgressMessages.Enqueue(m_Message);
                                              break;

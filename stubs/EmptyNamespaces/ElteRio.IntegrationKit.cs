@@ -1,0 +1,8 @@
+// Stand-in: the namespace ElteRio.IntegrationKit, which AppMainWindowEx.ReportsMenu.cs names in a using line and takes nothing from.
+// A namespace exists only through a type in it.
+namespace ElteRio.IntegrationKit
+{
+    public static class NamespacePlaceholder
+    {
+    }
+}

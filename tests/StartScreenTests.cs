@@ -1,0 +1,93 @@
+using System.Linq;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.FenreTor;
+using ElteRio.Windows;
+using Xunit;
+
+namespace LinkedPOS.Tests
+{
+    /// <summary>
+    /// The start's windows, driven as a user drives them.
+    /// </summary>
+    public class StartScreenTests
+    {
+        public StartScreenTests()
+        {
+            TestDatabase.Use();
+            TestDatabase.Execute(@"UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
+                DELETE FROM UserProfile WHERE ProfileIdPK > 1;
+                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, IsActive, OfficeIdFK, PinCode) VALUES (7, 'Waiter', 'Head Waiter', true, 1, '2468')");
+            // The language's texts, as the splash loads them.
+            System.Data.DataTable texts = null;
+            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
+            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
+            CLocale.LocaleSource = texts;
+        }
+
+        private static bool SignInWith(Form form, string id, string password)
+        {
+            if (!(form is UserAuthenticationDialog))
+            {
+                return false;
+            }
+            UiDriver.Field<TextBoxField>(form, "fldSignInId")._Value = id;
+            UiDriver.Field<PasswordField>(form, "fldPassword")._Value = password;
+            UiDriver.Field<ButtonEx>(form, "btnSignIn").PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void SignInMakesTheUserCurrentAtThisOfficeAndDesk()
+        {
+            bool signedIn = false;
+            var messages = UiDriver.Run(() => signedIn = CUserAuth.SignIn(), form => SignInWith(form, "Admin", "Admin"));
+
+            Assert.True(signedIn, string.Join("|", messages));
+            Assert.Equal("Administrator", CClientContext.Current.LinkedPOS.CurrentUser.FullName);
+            Assert.Equal(CAppConfig.OfficeId, CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice);
+            Assert.Equal(CAppConfig.SalesDeskId, CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDesk);
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedWithTheDialogsMessage()
+        {
+            using (var dialog = new UserAuthenticationDialog())
+            {
+                dialog.Show();
+                var messages = UiDriver.Run(() => SignInWith(dialog, "Admin", "wrong"));
+                Assert.Equal(new[] { "SignIn ID or Password is incorrect." }, messages);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+
+                messages = UiDriver.Run(() => SignInWith(dialog, "", "Admin"));
+                Assert.Equal("Sign In ID is empty. Please enter Sign In ID.", messages.Single());
+            }
+        }
+
+        [Fact]
+        public void PinSignInIsOfferedWhenAllowed()
+        {
+            CRuntimeSettings.AllowPinCodeSignIn = true;
+            bool signedIn = false;
+            UiDriver.Run(() => signedIn = CUserAuth.SignIn(), form =>
+            {
+                if (form is UserAuthenticationDialog)
+                {
+                    UiDriver.Field<Button>(form, "btnPin").PerformClick();
+                    return true;
+                }
+                if (form is PinCodeSignInDialog)
+                {
+                    UiDriver.Field<PasswordField>(form, "fldPinCode")._Value = "2468";
+                    UiDriver.Field<ButtonEx>(form, "btnSignIn").PerformClick();
+                    return true;
+                }
+                return false;
+            });
+            CRuntimeSettings.AllowPinCodeSignIn = false;
+
+            Assert.True(signedIn);
+            Assert.Equal("Head Waiter", CClientContext.Current.LinkedPOS.CurrentUser.FullName);
+        }
+    }
+}

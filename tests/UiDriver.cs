@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace LinkedPOS.Tests
+{
+    /// <summary>
+    /// Drives windows as a user would: while an action that may show modal windows runs, each
+    /// open window is handed to the test in turn, and message boxes are read and closed.
+    /// </summary>
+    public static class UiDriver
+    {
+        /// <summary>
+        /// Runs the action; every 100 ms each open window (not a message box) goes to onForm,
+        /// which acts on it and says whether it has done so. Gives the texts of the message boxes
+        /// that were shown.
+        /// </summary>
+        public static List<string> Run(Action action, Func<Form, bool> onForm = null, int timeoutSeconds = 30)
+        {
+            var messages = new List<string>();
+            var handled = new HashSet<Form>();
+            DateTime deadline = DateTime.Now.AddSeconds(timeoutSeconds);
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                            form.Close();
+                        }
+                        else if ((onForm != null) && !handled.Contains(form) && onForm(form))
+                        {
+                            handled.Add(form);
+                        }
+                        else if (DateTime.Now > deadline)
+                        {
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        /// <summary>
+        /// A window's control by its field name.
+        /// </summary>
+        public static T Field<T>(object window, string name)
+        {
+            for (Type type = window.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T)field.GetValue(window);
+                }
+            }
+            throw new MissingFieldException(window.GetType().Name, name);
+        }
+    }
+}
