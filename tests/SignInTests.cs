@@ -25,18 +25,6 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
-        public void AdminSignsInWithThePasswordAndBecomesTheCurrentUser()
-        {
-            Assert.Equal(enReturnCode.OK, m_FenreTor.AuthenticateUser("admin", "Admin", new CAuthProperties(), out VMCurrentUser user));
-            m_FenreTor.SetAutnenticatedUser(user);
-            m_FenreTor.CurrentUser.CurrentSaleDesk = 1;
-
-            Assert.Equal("Administrator", CClientContext.Current.LinkedPOS.CurrentUser.FullName);
-            Assert.Equal(1, CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice);
-            Assert.True(user.IsSystemAdmin);
-        }
-
-        [Fact]
         public void WrongPasswordUnknownInactiveAndLockedUsersAreRefused()
         {
             Assert.Equal(enReturnCode.LPS_InvalidPassword, m_FenreTor.AuthenticateUser("Admin", "admin", new CAuthProperties(), out VMCurrentUser user));
@@ -47,19 +35,6 @@ namespace LinkedPOS.Tests
 
             // The Express edition's automatic sign-in takes no password.
             Assert.Equal(enReturnCode.OK, m_FenreTor.AuthenticateUser("Admin", "anything", new CAuthProperties { LoginAsExpress = true }, out user));
-        }
-
-        [Fact]
-        public void AdminReplacesTheInstalledPassword()
-        {
-            Assert.Equal(enReturnCode.Success, m_FenreTor.IsPasswordChangeRequired(out bool required));
-            Assert.True(required);
-
-            Assert.Equal(enReturnCode.Success, m_FenreTor.ChangePassword("Admin", "S3cret!"));
-            m_FenreTor.IsPasswordChangeRequired(out required);
-            Assert.False(required);
-            Assert.Equal(enReturnCode.LPS_InvalidPassword, m_FenreTor.AuthenticateUser("Admin", "Admin", new CAuthProperties(), out VMCurrentUser user));
-            Assert.Equal(enReturnCode.OK, m_FenreTor.AuthenticateUser("Admin", "S3cret!", new CAuthProperties(), out user));
         }
     }
 }

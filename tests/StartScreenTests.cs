@@ -89,5 +89,25 @@ namespace LinkedPOS.Tests
             Assert.True(signedIn);
             Assert.Equal("Head Waiter", CClientContext.Current.LinkedPOS.CurrentUser.FullName);
         }
+    
+        [Fact]
+        public void InstalledPasswordIsReplacedAfterTypingItTwice()
+        {
+            using (var dialog = new SetPasswordDialog { LoginId = "Admin" })
+            {
+                dialog.Show();
+                UiDriver.Field<PasswordField>(dialog, "fldPassword")._Value = "N3w-pass";
+                UiDriver.Field<PasswordField>(dialog, "fldConfirmPassword")._Value = "N3w-pas";
+                var messages = UiDriver.Run(() => UiDriver.Field<ButtonEx>(dialog, "btnSave").PerformClick());
+                Assert.Equal(new[] { "The passwords do not match." }, messages);
+
+                UiDriver.Field<PasswordField>(dialog, "fldConfirmPassword")._Value = "N3w-pass";
+                UiDriver.Field<ButtonEx>(dialog, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            CClientContext.Current.FenreTor.IsPasswordChangeRequired(out bool required);
+            Assert.False(required);
+            Assert.Equal(ElteRio.LinkedPOS.Exceptions.enReturnCode.OK, CClientContext.Current.FenreTor.AuthenticateUser("Admin", "N3w-pass", new CAuthProperties(), out VMCurrentUser user));
+        }
     }
 }

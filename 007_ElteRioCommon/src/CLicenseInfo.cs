@@ -43,11 +43,19 @@ namespace ElteRio.Common
         public bool ExistLicenseFile => IsLicenseFileExists();
 
         /// <summary>
-        /// Takes the licence's lines and asks the licence server to confirm them.
+        /// Takes the licence's lines and has them confirmed.
         /// </summary>
         public void SetLicenseInfo(string _LicenseInfo)
         {
             m_Lines = (_LicenseInfo ?? "").Replace("\r", "").Split('\n');
+            Confirm();
+        }
+
+        /// <summary>
+        /// Asks the licence server to confirm the licence.
+        /// </summary>
+        public void Confirm()
+        {
             IsValid = false;
             ErrorCode = enReturnCode.POSLICNotFound;
             if (string.IsNullOrWhiteSpace(LicenseId))
