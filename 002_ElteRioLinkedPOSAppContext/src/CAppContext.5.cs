@@ -18,6 +18,12 @@ namespace ElteRio.LinkedPOS.AppContext
     public partial class CAppContext
     {
         private readonly CDbContext m_DbContext = new CDbContext();
+
+        /// <summary>
+        /// The data layer, under both names its callers give it.
+        /// </summary>
+        public CDbContext DBC => m_DbContext;
+        public CDbContext DataStore => m_DbContext;
         private readonly CRequestContext m_RequestContext = new CRequestContext { LanguageISO2 = "en" };
 
         public CAppContext()

@@ -252,6 +252,25 @@ namespace ElteRio.LinkedPOS.AppContext
             return rc;
         }
 
+        /// <summary>
+        /// Success when the signed-in user holds any of the given permissions; the system
+        /// administrator holds them all.
+        /// </summary>
+        public enReturnCode CheckAnyPermissions(params ushort[] _PermissionIds)
+        {
+            if (CurrentUser == null)
+            {
+                return enReturnCode.PermissionDenied;
+            }
+            if (CurrentUser.IsSystemAdmin)
+            {
+                return enReturnCode.Success;
+            }
+            List<UserPermissions> granted = null;
+            m_DbContext.GetList(ref granted, new { ProfileIdFK = CurrentUser.UserId });
+            return (granted ?? new List<UserPermissions>()).Any(g => _PermissionIds.Contains((ushort)g.PermissionId)) ? enReturnCode.Success : enReturnCode.PermissionDenied;
+        }
+
         public enReturnCode GetOffice(int _OfficeId, out VMOrgOffices _Office)
         {
             OrgOffices office = null;

@@ -86,6 +86,34 @@ namespace ElteRio.LinkedPOS.DbContext
         }
 
         /// <summary>
+        /// Writes every table of the database, with its schema, to an XML file of its name in the
+        /// directory; _OnTable is told of each table after it is written.
+        /// </summary>
+        public enReturnCode BackupTables(string _Directory, Action<string, int, int> _OnTable)
+        {
+            try
+            {
+                Directory.CreateDirectory(_Directory);
+                using (CDbClient dbc = new CDbClient(PrimaryDbSettings))
+                {
+                    List<string> tables = dbc.Query("SELECT table_name FROM information_schema.tables WHERE table_schema = 'public' ORDER BY table_name").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
+                    for (int i = 0; i < tables.Count; i++)
+                    {
+                        DataTable table = dbc.Query("SELECT * FROM " + tables[i]);
+                        table.TableName = tables[i];
+                        table.WriteXml(Path.Combine(_Directory, tables[i] + ".xml"), XmlWriteMode.WriteSchema);
+                        _OnTable(tables[i], table.Rows.Count, (i + 1) * 100 / tables.Count);
+                    }
+                }
+                return enReturnCode.Success;
+            }
+            catch (Exception ex)
+            {
+                return HandleException(ex);
+            }
+        }
+
+        /// <summary>
         /// All rows of T's table, or those whose columns equal the properties of match.
         /// </summary>
         public enReturnCode GetList<T>(ref List<T> _List, object match = null) where T : ILinkedPOSDbEntity, new()

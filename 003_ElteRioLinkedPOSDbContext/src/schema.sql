@@ -228,6 +228,11 @@ CREATE TABLE IF NOT EXISTS UserProfile (
     PasswordChangeRequired boolean DEFAULT false,
     OfficeIdFK integer);
 
+CREATE TABLE IF NOT EXISTS UserPermissions (
+    UserPermissionIdPK integer PRIMARY KEY,
+    ProfileIdFK integer,
+    PermissionId integer);
+
 CREATE TABLE IF NOT EXISTS Settings (
     SettingIdPK varchar(255) PRIMARY KEY,
     SettingName varchar(100),
@@ -262,7 +267,20 @@ CREATE TABLE IF NOT EXISTS Locale (
 CREATE TABLE IF NOT EXISTS OrgOfficeSalesDesks (
     SalesDeskIdPK integer PRIMARY KEY,
     OfficeIdFK integer,
-    SalesDeskName varchar(100));
+    SalesDeskName varchar(100),
+    SystemName varchar(255),
+    ProcessorID varchar(255),
+    MacAddress varchar(255));
+
+CREATE TABLE IF NOT EXISTS AccountingStartEndOfDay (
+    StartEndOfDayIdPK varchar(255) PRIMARY KEY,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    StartedByUserId integer,
+    StartedOn timestamp,
+    StartingCash numeric(18, 4) DEFAULT 0,
+    EndedByUserId integer,
+    EndedOn timestamp);
 
 CREATE TABLE IF NOT EXISTS AccountingMainHeads (
     MainHeadIdPK integer PRIMARY KEY,
@@ -346,6 +364,8 @@ CREATE TABLE IF NOT EXISTS Items (
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;
 INSERT INTO OrgOfficeSalesDesks (SalesDeskIdPK, OfficeIdFK, SalesDeskName) VALUES (1, 1, 'Sales Desk 1') ON CONFLICT DO NOTHING;
+INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (1, 'Waiter') ON CONFLICT DO NOTHING;
+INSERT INTO UserDesignations (DesignationIdPK, DesignationName) VALUES (1, 'Waiter') ON CONFLICT DO NOTHING;
 -- The Admin signs in with the password Admin, and is asked to change it.
 INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, IsSystemAdmin, PasswordChangeRequired, OfficeIdFK)
     VALUES (1, 'Admin', 'Administrator', encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), true, true, true, 1) ON CONFLICT DO NOTHING;

@@ -33,5 +33,18 @@ namespace ElteRio.Windows
         {
             Show(text, owner, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+
+        public static void Error(string text, IWin32Window owner = null)
+        {
+            Err(text, owner);
+        }
+
+        /// <summary>
+        /// A yes-or-no question under the title given, or the program's name.
+        /// </summary>
+        public static DialogResult Question(string text, string title = null, IWin32Window owner = null)
+        {
+            return MessageBox.Show(owner, text, title ?? WLConstants.POSName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ElteRio.Common;
+using ElteRio.WhiteLabel;
 
 #endregion
 
@@ -17,6 +18,8 @@ namespace ElteRio.Windows
     {
         private static WaitDialog m_Current;
 
+        private readonly Label m_Message;
+
         private WaitDialog(string title, string message)
         {
             Text = title;
@@ -24,7 +27,8 @@ namespace ElteRio.Windows
             FormBorderStyle = FormBorderStyle.FixedDialog;
             ControlBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = message });
+            m_Message = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = message };
+            Controls.Add(m_Message);
         }
 
         /// <summary>
@@ -35,6 +39,37 @@ namespace ElteRio.Windows
             HideWaitDialog();
             m_Current = new WaitDialog(title, message);
             m_Current.Show();
+        }
+
+        public static void ShowWaitDialog(string message)
+        {
+            ShowWaitDialog(WLConstants.POSName, message);
+        }
+
+        /// <summary>
+        /// Runs the work on this thread while the window shows.
+        /// </summary>
+        public static void ShowWaitDialog(string title, string message, UIMethodDelegate work)
+        {
+            ShowWaitDialog(title, message);
+            try
+            {
+                Application.DoEvents();
+                work();
+            }
+            finally
+            {
+                HideWaitDialog();
+            }
+        }
+
+        /// <summary>
+        /// Runs the work on a worker thread while the window shows; the window closes when the
+        /// work is done, or before when the work hides it.
+        /// </summary>
+        public static void ShowWaitDialog(UIMethodDelegate work, string title, bool _CloseWhenDone)
+        {
+            ShowWaitDialog(null, title, title, work);
         }
 
         /// <summary>
@@ -54,19 +89,44 @@ namespace ElteRio.Windows
                     {
                         CLoggingHelper.INSTANCE.Write(ex);
                     }
-                    CUtility.InvokeUIMethod(dlg, dlg.Close);
+                    if (!dlg.IsDisposed)
+                    {
+                        CUtility.InvokeUIMethod(dlg, dlg.Close);
+                    }
                 }) { IsBackground = true }.Start();
+                m_Current = dlg;
                 dlg.ShowDialog(owner);
+                m_Current = null;
             }
         }
 
+        /// <summary>
+        /// Closes the window that is shown, from any thread.
+        /// </summary>
         public static void HideWaitDialog()
         {
-            if (m_Current != null)
+            WaitDialog current = m_Current;
+            m_Current = null;
+            if (current != null)
             {
-                m_Current.Close();
-                m_Current.Dispose();
-                m_Current = null;
+                CUtility.InvokeUIMethod(current, current.Close);
+            }
+        }
+
+        public static void CloseWaitDialog()
+        {
+            HideWaitDialog();
+        }
+
+        /// <summary>
+        /// Shows another message in the window that is shown, from any thread.
+        /// </summary>
+        public static void UpdateWaitDialogMessage(string _Message)
+        {
+            WaitDialog current = m_Current;
+            if (current != null)
+            {
+                CUtility.InvokeUIMethod(current, () => current.m_Message.Text = _Message);
             }
         }
     }

@@ -27,13 +27,13 @@ namespace ElteRio.LinkedPOS
 
 		public static readonly Queue<string> StatusMessages = new Queue<string>();
 
-		private static List<CFilter> m_SuppliersFilters = null;
+		private List<CFilter> m_SuppliersFilters = null;
 
-		private static CSelectedFilter m_SuppliersSelectedFilter = null;
+		private CSelectedFilter m_SuppliersSelectedFilter = null;
 
-		private static List<CFilter> m_CustomersFilters = null;
+		private List<CFilter> m_CustomersFilters = null;
 
-		private static CSelectedFilter m_CustomersSelectedFilter = null;
+		private CSelectedFilter m_CustomersSelectedFilter = null;
 
 		/// <summary>
 		/// Readonly so every licence check locks the same object.

@@ -273,7 +273,7 @@ namespace ElteRio.LinkedPOS
 					// The prompt appears only if the lookup succeeds and finds an open
 					// start-of-day entry (an ID with no EndedOn). Declining, or a failed lookup,
 					// goes straight on to the switch.
-					if (CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(accountingEndOfDayDialog.StartEndOfDayId, ref obj) == 0 && obj != null && !string.IsNullOrWhiteSpace(((VMAccountingStartEndOfDay)obj).StartEndOfDayId) && !((VMAccountingStartEndOfDay)obj).EndedOn.HasValue && Msg.Question(CLocale.GetTextByName("QSTN_DO_YOU_WANT_TO_RUN_END_OF_DAY", "Do you want to run End of Day accounts before exit?"), null, this) == DialogResult.Yes)
+					if (CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(accountingEndOfDayDialog.StartEndOfDayId, out obj) == 0 && obj != null && !string.IsNullOrWhiteSpace(((VMAccountingStartEndOfDay)obj).StartEndOfDayId) && !((VMAccountingStartEndOfDay)obj).EndedOn.HasValue && Msg.Question(CLocale.GetTextByName("QSTN_DO_YOU_WANT_TO_RUN_END_OF_DAY", "Do you want to run End of Day accounts before exit?"), null, this) == DialogResult.Yes)
 					{
 						accountingEndOfDayDialog.ShowDialog(this);
 					}

@@ -5,6 +5,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.Common;
+using ElteRio.FenreTor;
 
 namespace ElteRio.LinkedPOS 
 {

@@ -439,7 +439,7 @@ namespace ElteRio.LinkedPOS
                             // returns no record or a record with an empty id, the exit continues
                             // without a prompt.
                             if (CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(endofdayDlg.StartEndOfDayId,
-                                    ref startOfDayRecord) ==
+                                    out startOfDayRecord) ==
                                 enReturnCode.EXEC_OK && startOfDayRecord != null &&
                                 !String.IsNullOrWhiteSpace(startOfDayRecord.StartEndOfDayId))
                             {

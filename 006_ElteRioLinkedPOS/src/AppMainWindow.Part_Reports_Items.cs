@@ -58,9 +58,11 @@ namespace ElteRio.LinkedPOS
                 // The print handler is called from inside the report window with the email address
                 // and PDF choice the user made there. This report takes no extra arguments, so
                 // null is passed as the argument list.
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
-                    return PrintReport(emailAddress, isPdf,
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintItemsUnderStockReport,
                                         null);
                 };
@@ -105,9 +107,11 @@ namespace ElteRio.LinkedPOS
 
             using (ReportDataWindow frm = new ReportDataWindow() { ReportTitle = CLocale.GetTextByName("ITEMS_EXPRY", "Items Expiry"), ReportData = dtItemsExpiryData })
             {
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
-                    return PrintReport(emailAddress, isPdf,
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintItemsExpiryReport,
                                         null);
                 };
@@ -163,9 +167,11 @@ namespace ElteRio.LinkedPOS
 
             using (ReportDataWindow frm = new ReportDataWindow() { ReportTitle = CLocale.GetTextByName("ITEMS_EXPRY", "Items Expiry"), ReportData = dtItemsExpiryData })
             {
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
-                    return PrintReport(emailAddress, isPdf,
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintItemsExpiryReport,
                                         null);
                 };
@@ -226,9 +232,11 @@ namespace ElteRio.LinkedPOS
             {
                 // The argument array holds start date then end date, the order the print method is
                 // handed them in.
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
-                    return PrintReport(emailAddress, isPdf,
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintItemsMovementReport,
                                         new object[] { StartDate, EndDate });
                 };
@@ -297,11 +305,13 @@ namespace ElteRio.LinkedPOS
 
             using (ReportDataWindow frm = new ReportDataWindow() { ReportTitle = CLocale.GetTextByName("PURCHASE_ORDERS_LIST", "Purchase Orders List"), ReportData = dtPurchaseOrderReportData })
             {
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
                     // The order type and dates here are the same values used for the preview
                     // fetch, in the order orderType, fromDate, toDate.
-                    return PrintReport(emailAddress, isPdf,
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintPurchaseOrderReport,
                                         new object[] { orderType, fromDate, toDate });
                 };
@@ -370,11 +380,13 @@ namespace ElteRio.LinkedPOS
 
             using (ReportDataWindow frm = new ReportDataWindow() { ReportTitle = CLocale.GetTextByName("PURCHASE_ORDERS_LIST", "Purchase Orders List"), ReportData = dtSupplierPurchaseOrderReportData })
             {
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
                     // The array order is supplierId, fromDate, toDate, matching the values used
                     // for the preview fetch.
-                    return PrintReport(emailAddress, isPdf,
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintSupplierPurchaseOrderReport,
                                         new object[] { supplierId, fromDate, toDate });
                 };
@@ -511,9 +523,11 @@ namespace ElteRio.LinkedPOS
 
             using (ReportDataWindow frm = new ReportDataWindow() { ReportTitle = CLocale.GetTextByName("PURCHASE_ORDERS_RETURNED_LIST", "Purchase Orders Returned List"), ReportData = dtPurchaseOrderList })
             {
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
-                    return PrintReport(emailAddress, isPdf,
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintPurchaseReturnsReport,
                                         new object[] { fromDate, toDate });
                 };
@@ -596,11 +610,13 @@ namespace ElteRio.LinkedPOS
 
             using (ReportDataWindow frm = new ReportDataWindow() { ReportTitle = CLocale.GetTextByName("ITEMS_PURCHASES", "Items Purchases"), ReportData = dtItemsPurchasesReportData })
             {
-                frm.OnPrintReportData += delegate (string emailAddress, bool isPdf)
+                frm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    string emailAddress = e1.EmailAddress;
+                    bool isPdf = e1.IsPdf;
                     // The array order is report type, fromDate, toDate, bIsSummary, so the summary
                     // flag reaches the printed output only.
-                    return PrintReport(emailAddress, isPdf,
+                    PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintItemsPurchasesReport,
                                         new object[] { itemSalesReportType, fromDate, toDate, bIsSummary });
                 };

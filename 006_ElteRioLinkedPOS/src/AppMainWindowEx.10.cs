@@ -93,8 +93,9 @@ namespace ElteRio.LinkedPOS
 
                 // This runs each time the user asks the grid to print. It reuses the table and the
                 // range that were fetched when the window opened.
-                rdWnd.OnPrintReportData += delegate(object s, RPTColumnSettings[] columnSettings)
+                rdWnd.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    RPTColumnSettings[] columnSettings = e1.ColumnSettings;
                     PrintReceiptRetailWindArchOptions retailOption;
 
                     using (EditRWAOptionsDialog editRWAForm = new EditRWAOptionsDialog())
@@ -184,8 +185,9 @@ namespace ElteRio.LinkedPOS
                 // converted for printing.
                 rdWnd.HideColumns = new[] { "SerNo", "OrderType", "PaymentModeIdFK" };
 
-                rdWnd.OnPrintReportData += delegate(object s, RPTColumnSettings[] columnSettings)
+                rdWnd.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    RPTColumnSettings[] columnSettings = e1.ColumnSettings;
                     PrintReceiptRetailWindArchOptions retailOption;
 
                     using (EditRWAOptionsDialog editRWAForm = new EditRWAOptionsDialog())
@@ -276,8 +278,9 @@ namespace ElteRio.LinkedPOS
                 // shown.
                 rdWnd.HideColumns = new[] { "SerNo" };
 
-                rdWnd.OnPrintReportData += delegate(object s, RPTColumnSettings[] columnSettings)
+                rdWnd.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    RPTColumnSettings[] columnSettings = e1.ColumnSettings;
                     // Restaurant reports take RestuOption from the shared options dialog, while
                     // retail reports take RetailOption.
                     PrintReceiptRestuWindArchOptions restuOption;
@@ -364,8 +367,9 @@ namespace ElteRio.LinkedPOS
                 // No HideColumns is set, so every column returned by the statement query is shown.
                 rdWnd.ReportData = dtCustomerSalesSummary;
 
-                rdWnd.OnPrintReportData += delegate(object s, RPTColumnSettings[] columnSettings)
+                rdWnd.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    RPTColumnSettings[] columnSettings = e1.ColumnSettings;
                     PrintReceiptRestuWindArchOptions restuOption;
 
                     using (EditRWAOptionsDialog editRWAForm = new EditRWAOptionsDialog())
@@ -416,7 +420,7 @@ namespace ElteRio.LinkedPOS
                 {
                     // The lookup is by order number alone. The first argument is null, and the
                     // result comes back through the ref parameter.
-                    CClientContext.Current.LinkedPOS.GetRestuOrder(null, dlg.RestuOrderNumber, ref vmRestuOrder);
+                    CClientContext.Current.LinkedPOS.GetRestuOrder(null, dlg.RestuOrderNumber, out vmRestuOrder);
                 });
 
                 // If the order or its item list is null, the comparison is false, so neither case
@@ -515,8 +519,9 @@ namespace ElteRio.LinkedPOS
                 // No HideColumns is set, so every column returned by the fetch is shown.
                 rdWnd.ReportData = dtItemsSalesReportData;
 
-                rdWnd.OnPrintReportData += delegate(object s, RPTColumnSettings[] columnSettings)
+                rdWnd.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    RPTColumnSettings[] columnSettings = e1.ColumnSettings;
                     PrintReceiptRestuWindArchOptions restuOption;
 
                     using (EditRWAOptionsDialog editRWAForm = new EditRWAOptionsDialog())

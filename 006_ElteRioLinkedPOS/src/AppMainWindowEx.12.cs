@@ -100,8 +100,11 @@ namespace ElteRio.LinkedPOS
 			{
 				// The printed list gets the two localized company summary lines as headers. No
 				// filter is passed through here, unlike the sales tax report.
-				reportDataWindow.OnPrintReportData += delegate(FastReport.Report r, DataTable data, CFilter dataFilter, EventArgs e2)
+				reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
 				{
+					FastReport.Report r = new FastReport.Report();
+					DataTable data = e1.ReportData;
+					CFilter dataFilter = e1.DataFilter;
 					CReportManagerEx.ListReport(r, CLocale.GetTextByName("SALE_TAX_ON_PURCHASES", "Sale Tax On Purchases"), CLocale.GetTextByName("SALE_TAX_ON_PURCHASES", "Sale Tax On Purchases"), data, CClientGlobal.MainWindowInstance, null, AddedFieldFlags.None, "", CLocale.GetTextByName("COMPANY_SUMMARY_LINE_1_HEADER", "COMPANY ADDRESS TAX INFO LINE1"), CLocale.GetTextByName("COMPANY_SUMMARY_LINE_2_HEADER", "COMPANY ADDRESS TAX INFO LINE2"));
 				};
 				reportDataWindow.ShowDialog(this);
@@ -191,8 +194,11 @@ namespace ElteRio.LinkedPOS
 					ReportData = dtTaxData
 				})
 				{
-					reportDataWindow.OnPrintReportData += delegate(FastReport.Report r, DataTable data, CFilter dataFilter, EventArgs e2)
+					reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
 					{
+						FastReport.Report r = new FastReport.Report();
+						DataTable data = e1.ReportData;
+						CFilter dataFilter = e1.DataFilter;
 						// The header lines read "<company>, Sales Tax: #<registration no>". The
 						// active data filter is passed through to the printed report.
 						CReportManagerEx.ListReport(r, CLocale.GetTextByName("SALE_TAX", "Sales Tax"), CLocale.GetTextByName("SALE_TAX", "Sales Tax"), data, CClientGlobal.MainWindowInstance, dataFilter, AddedFieldFlags.None, "", taxDefinition.CompanyName + ", " + CLocale.GetTextByName("SALE_TAX", "Sales Tax") + ": #" + taxDefinition.RegistrationNo, taxDefinition.CompanyName + ", " + CLocale.GetTextByName("SALE_TAX", "Sales Tax") + ": #" + taxDefinition.RegistrationNo);

@@ -9,6 +9,7 @@ using ElteRio.LinkedPOS.DbContext.MFoodCart.DAO;
 using ElteRio.LinkedPOS.DbModel.MFoodCart;
 using ElteRio.Common;
 using ElteRio.Windows;
+using ElteRio.FenreTor;
 
 namespace ElteRio.LinkedPOS
 {
@@ -172,12 +173,12 @@ namespace ElteRio.LinkedPOS
                 {
                     this.Invoke((Action)(() =>
                         {
-                            WaitDialog.Hide();
+                            WaitDialog.HideWaitDialog();
                         }));
                 }
                 else
                 {
-                    WaitDialog.Hide();
+                    WaitDialog.HideWaitDialog();
                 }
             });
 

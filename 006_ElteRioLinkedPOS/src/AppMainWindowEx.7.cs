@@ -129,19 +129,6 @@ namespace ElteRio.LinkedPOS {
 			// once the dialog closes.
 			using (rdw)
 			{
-				rdw.OnPrintReportData += new PrintReportData((printSource, args, index, count) =>
-				{
-					var source = args.PageSource;
-					RectangleF rect = source.Bounds;
-					var gr = args.Graphics;
-					Image logo = CPictureHelper.GetClientLogo(2);
-					// Scales the logo to 140 units high and keeps its aspect ratio. Example: a
-					// 400x200 logo is drawn as 280x140. The IsEmpty check prevents dividing by
-					// zero when the height is 0.
-					if (logo != null && !logo.Size.IsEmpty)
-						gr.DrawImage(logo, 0, 0, logo.Width * 140 / logo.Height, 140);
-				});
-
 				rdw.ShowDialog(this);
 			}
 		}
@@ -305,15 +292,6 @@ namespace ElteRio.LinkedPOS {
 					};
 					using (rdw)
 					{
-						rdw.OnPrintReportData += new PrintReportData((printSource, args, index, count) =>
-						{
-							var source = args.PageSource;
-							RectangleF rect = source.Bounds;
-							rect.X = args.MarginBounds.X;
-							rect.Y = args.MarginBounds.Y;
-							rect.Width = printSource.ReportPageWidth - args.MarginBounds.X;
-							rect.Height = printSource.ReportPageHeight - args.MarginBounds.Y;
-						});
 						rdw.ShowDialog(this);
 					}
 				}
@@ -397,16 +375,6 @@ namespace ElteRio.LinkedPOS {
 					rdw.ReportData = dtBranchSalesItemWiseData;
 					using (rdw)
 					{
-						rdw.OnPrintReportData += new PrintReportData((printSource, args, index, count) =>
-						{
-							var source = args.PageSource;
-							RectangleF rect = source.Bounds;
-							rect.X = args.MarginBounds.X;
-							rect.Y = args.MarginBounds.Y;
-							rect.Width = printSource.ReportPageWidth - args.MarginBounds.X;
-							rect.Height = printSource.ReportPageHeight - args.MarginBounds.Y;
-						});
-
 						rdw.ShowDialog(this);
 					}
 				}
@@ -597,16 +565,6 @@ namespace ElteRio.LinkedPOS {
 					rdw.ReportData = dt;
 					using (rdw)
 					{
-						rdw.OnPrintReportData += new PrintReportData((printSource, args, index, count) =>
-						{
-							var source = args.PageSource;
-							RectangleF rect = source.Bounds;
-							rect.X = args.MarginBounds.X;
-							rect.Y = args.MarginBounds.Y;
-							rect.Width = printSource.ReportPageWidth - args.MarginBounds.X;
-							rect.Height = printSource.ReportPageHeight - args.MarginBounds.Y;
-						});
-
 						rdw.ShowDialog(this);
 					}
 				}

@@ -3,11 +3,6 @@ namespace ElteRio.LinkedPOS
     partial class AppMainWindowEx
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -200,6 +195,24 @@ namespace ElteRio.LinkedPOS
             this.toolStripSeparator40 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuReports_BRANCHES_SALES_ITEMS_SALES = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_SALES_ITEMS_SALES_AND_RETURNS = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator46 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsmiBranchWiseSaleAndReturnsSummaryReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportRetailByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportByOfficeDayWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mntISSalesReportByOfficeItemWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesOverviewRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesOverviewRetailLast6Months = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportRetailByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportByOfficeDayWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mntSOSalesReportByOfficeItemWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSODetails = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesOverview = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesOverviewRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesOverviewRetailLast6Months = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_RESTAURENT_SEALES_GROUP = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_RESTAURANT_SALES = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_RESTAURANT_SALES_DAY_WISE = new System.Windows.Forms.ToolStripMenuItem();
@@ -211,9 +224,30 @@ namespace ElteRio.LinkedPOS
             this.toolStripSeparator41 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES_ANDRETURNS = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator47 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportRestuByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportRestuRetailByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportRestuByOfficeDayWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mntISSalesReportRestuByOfficeItemWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesReportRestuByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesOverviewRestuRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuISSalesOverviewRestuRetailLast6Months = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportRestuByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportRestuRetailByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportRestuByOfficeDayWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mntSOSalesReportRestuByOfficeItemWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesReportRestuByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSODetailsRestu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesOverviewRestu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesOverviewRestuRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSOSalesOverviewRestuRetailLast6Months = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_INVENTORY_GROUP = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_INVENTORY_INVENTORY = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_BRANCHES_INVENTORY_SUMMARY = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator48 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuBranchInventoryReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBranchInventoryReportEx = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator26 = new System.Windows.Forms.ToolStripSeparator();
             this.itemsReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_ItemsReports_ItemListReports = new System.Windows.Forms.ToolStripMenuItem();
@@ -227,6 +261,8 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_ItemsReports_ItemsExpiryByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator30 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuReports_ItemsReports_ItemsMovement = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator49 = new System.Windows.Forms.ToolStripSeparator();
+            this.inputExpiryDays1 = new ElteRio.LinkedPOS.AppMainWindowEx.CDateMenuItem();
             this.purchaseReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_PurchaseReports_PurchaseOrderListReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_PurchsesReports_SupplierPurchaseOrders = new System.Windows.Forms.ToolStripMenuItem();
@@ -234,6 +270,12 @@ namespace ElteRio.LinkedPOS
             this.mnuRepoets_PurchaseReports_PurchaseReturnsReport = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator34 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuRepoets_PurchaseReports_ItemsPurchasesReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator50 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuPurchaseOrderReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPurchaseReportByHour = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPurchaseReportByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.txPOrderNum = new System.Windows.Forms.ToolStripTextBox();
+            this.cbLPOSupplier = new ElteRio.LinkedPOS.AppMainWindowEx.CSupplierComboBox();
             this.salesReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SaleOrderReports_SaleOrderListReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SaleOrderReports_CustomerSaleOrderListReport = new System.Windows.Forms.ToolStripMenuItem();
@@ -243,6 +285,11 @@ namespace ElteRio.LinkedPOS
             this.toolStripSeparator22 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuReports_SaleOrderReports_ItemsSalesReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator51 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemSalesReportByHour = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSalesReportByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSalesAndReturnsReportByHour = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSalesAndReturnsReportByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.laybyReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_LaybyReports_SaleOrderOnLaybyListReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_LaybyReports_SaleOrderOnLaybyOverdueListReport = new System.Windows.Forms.ToolStripMenuItem();
@@ -253,6 +300,11 @@ namespace ElteRio.LinkedPOS
             this.toolStripSeparator28 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuReports_RestuSaleOrderReports_ItemsSalesReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator52 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuSalesReportRestuByHour = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSalesReportRestuByDate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSalesOnlyReturnsReportRestuByHour = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSalesOnlyReturnsReportRestuByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.supplierReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SupplierReports_SupplierStatement_Report = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SupplierReports_SupplierDetailedStatement_Report = new System.Windows.Forms.ToolStripMenuItem();
@@ -1749,6 +1801,149 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_BRANCHES_SALES_ITEMS_SALES_AND_RETURNS.Text = "ITEMS_SALES_AND_RETURNS";
             this.mnuReports_BRANCHES_SALES_ITEMS_SALES_AND_RETURNS.Click += new System.EventHandler(this.mnuReports_BRANCHES_SALES_ITEMS_SALES_AND_RETURNS_Click);
             // 
+            // mnuReports_BRANCHES_SEALES_GROUP
+            // 
+            this.mnuReports_BRANCHES_SEALES_GROUP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator46,
+            this.tsmiBranchWiseSaleAndReturnsSummaryReports,
+            this.mnuISSalesReportByDate,
+            this.mnuISSalesReportRetailByDate,
+            this.mnuISSalesReportByOfficeDayWise,
+            this.mntISSalesReportByOfficeItemWise,
+            this.mnuISSalesReportByOfficeItemCategoryWise,
+            this.mnuISSalesOverviewRetailLast12Months,
+            this.mnuISSalesOverviewRetailLast6Months,
+            this.mnuSOSalesReportByDate,
+            this.mnuSOSalesReportRetailByDate,
+            this.mnuSOSalesReportByOfficeDayWise,
+            this.mntSOSalesReportByOfficeItemWise,
+            this.mnuSOSalesReportByOfficeItemCategoryWise,
+            this.mnuSODetails,
+            this.mnuSOSalesOverview});
+            // 
+            // toolStripSeparator46
+            // 
+            this.toolStripSeparator46.Name = "toolStripSeparator46";
+            this.toolStripSeparator46.Size = new System.Drawing.Size(245, 6);
+            // 
+            // tsmiBranchWiseSaleAndReturnsSummaryReports
+            // 
+            this.tsmiBranchWiseSaleAndReturnsSummaryReports.Name = "tsmiBranchWiseSaleAndReturnsSummaryReports";
+            this.tsmiBranchWiseSaleAndReturnsSummaryReports.Size = new System.Drawing.Size(248, 22);
+            this.tsmiBranchWiseSaleAndReturnsSummaryReports.Text = "BRANCHES_SALES_SUMMARY";
+            this.tsmiBranchWiseSaleAndReturnsSummaryReports.Click += new System.EventHandler(this.tsmiBranchWiseSaleAndReturnsSummaryReports_Click);
+            // 
+            // mnuISSalesReportByDate
+            // 
+            this.mnuISSalesReportByDate.Name = "mnuISSalesReportByDate";
+            this.mnuISSalesReportByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportByDate.Text = "SALES_BY_DATE";
+            this.mnuISSalesReportByDate.Click += new System.EventHandler(this.mnuISSalesReportByDate_Click);
+            // 
+            // mnuISSalesReportRetailByDate
+            // 
+            this.mnuISSalesReportRetailByDate.Name = "mnuISSalesReportRetailByDate";
+            this.mnuISSalesReportRetailByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportRetailByDate.Text = "RETAIL_SALES_BY_DATE";
+            // 
+            // mnuISSalesReportByOfficeDayWise
+            // 
+            this.mnuISSalesReportByOfficeDayWise.Name = "mnuISSalesReportByOfficeDayWise";
+            this.mnuISSalesReportByOfficeDayWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportByOfficeDayWise.Text = "SALES_DAY_WISE";
+            // 
+            // mntISSalesReportByOfficeItemWise
+            // 
+            this.mntISSalesReportByOfficeItemWise.Name = "mntISSalesReportByOfficeItemWise";
+            this.mntISSalesReportByOfficeItemWise.Size = new System.Drawing.Size(248, 22);
+            this.mntISSalesReportByOfficeItemWise.Text = "SALE_ITEM_WISE";
+            this.mntISSalesReportByOfficeItemWise.Click += new System.EventHandler(this.mnuISSalesReportByOfficeItemWise_Click);
+            // 
+            // mnuISSalesReportByOfficeItemCategoryWise
+            // 
+            this.mnuISSalesReportByOfficeItemCategoryWise.Name = "mnuISSalesReportByOfficeItemCategoryWise";
+            this.mnuISSalesReportByOfficeItemCategoryWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportByOfficeItemCategoryWise.Text = "SALE_CATEGORY_WISE";
+            this.mnuISSalesReportByOfficeItemCategoryWise.Click += new System.EventHandler(this.mnuISSalesReportByOfficeItemCategoryWise_Click);
+            // 
+            // mnuISSalesOverviewRetailLast12Months
+            // 
+            this.mnuISSalesOverviewRetailLast12Months.Name = "mnuISSalesOverviewRetailLast12Months";
+            this.mnuISSalesOverviewRetailLast12Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesOverviewRetailLast12Months.Text = "SALES_OVERVIEW_LAST_12_MONTHS";
+            this.mnuISSalesOverviewRetailLast12Months.Click += new System.EventHandler(this.mnuISSalesOverviewRetailLast6Months_Click);
+            // 
+            // mnuISSalesOverviewRetailLast6Months
+            // 
+            this.mnuISSalesOverviewRetailLast6Months.Name = "mnuISSalesOverviewRetailLast6Months";
+            this.mnuISSalesOverviewRetailLast6Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesOverviewRetailLast6Months.Text = "SALES_OVERVIEW_LAST_6_MONTHS";
+            this.mnuISSalesOverviewRetailLast6Months.Click += new System.EventHandler(this.mnuISSalesOverviewRetailLast6Months_Click);
+            // 
+            // mnuSOSalesReportByDate
+            // 
+            this.mnuSOSalesReportByDate.Name = "mnuSOSalesReportByDate";
+            this.mnuSOSalesReportByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportByDate.Text = "SALES_AND_RETURNS_BY_DATE";
+            this.mnuSOSalesReportByDate.Click += new System.EventHandler(this.mnuSOSalesReportByDate_Click);
+            // 
+            // mnuSOSalesReportRetailByDate
+            // 
+            this.mnuSOSalesReportRetailByDate.Name = "mnuSOSalesReportRetailByDate";
+            this.mnuSOSalesReportRetailByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportRetailByDate.Text = "RETAIL_SALES_AND_RETURNS_BY_DATE";
+            // 
+            // mnuSOSalesReportByOfficeDayWise
+            // 
+            this.mnuSOSalesReportByOfficeDayWise.Name = "mnuSOSalesReportByOfficeDayWise";
+            this.mnuSOSalesReportByOfficeDayWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportByOfficeDayWise.Text = "SALES_AND_RETURNS_DAY_WISE";
+            this.mnuSOSalesReportByOfficeDayWise.Click += new System.EventHandler(this.mnuSOSalesReportByOfficeDayWise_Click);
+            // 
+            // mntSOSalesReportByOfficeItemWise
+            // 
+            this.mntSOSalesReportByOfficeItemWise.Name = "mntSOSalesReportByOfficeItemWise";
+            this.mntSOSalesReportByOfficeItemWise.Size = new System.Drawing.Size(248, 22);
+            this.mntSOSalesReportByOfficeItemWise.Text = "SALES_AND_RETURNS_ITEM_WISE";
+            this.mntSOSalesReportByOfficeItemWise.Click += new System.EventHandler(this.mnuSOSalesReportByOfficeItemWise_Click);
+            // 
+            // mnuSOSalesReportByOfficeItemCategoryWise
+            // 
+            this.mnuSOSalesReportByOfficeItemCategoryWise.Name = "mnuSOSalesReportByOfficeItemCategoryWise";
+            this.mnuSOSalesReportByOfficeItemCategoryWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportByOfficeItemCategoryWise.Text = "SALES_AND_RETURNS_CATEGORY_WISE";
+            this.mnuSOSalesReportByOfficeItemCategoryWise.Click += new System.EventHandler(this.mnuSOSalesReportByOfficeItemCategoryWise_Click);
+            // 
+            // mnuSODetails
+            // 
+            this.mnuSODetails.Name = "mnuSODetails";
+            this.mnuSODetails.Size = new System.Drawing.Size(248, 22);
+            this.mnuSODetails.Text = "SALES_AND_RETURNS_DETAILS";
+            this.mnuSODetails.Click += new System.EventHandler(this.mnuSODetails_Click);
+            // 
+            // mnuSOSalesOverview
+            // 
+            this.mnuSOSalesOverview.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuSOSalesOverviewRetailLast12Months,
+            this.mnuSOSalesOverviewRetailLast6Months});
+            this.mnuSOSalesOverview.Name = "mnuSOSalesOverview";
+            this.mnuSOSalesOverview.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesOverview.Text = "SALES_AND_RETURNS_OVERVIEW";
+            // 
+            // mnuSOSalesOverviewRetailLast12Months
+            // 
+            this.mnuSOSalesOverviewRetailLast12Months.Name = "mnuSOSalesOverviewRetailLast12Months";
+            this.mnuSOSalesOverviewRetailLast12Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesOverviewRetailLast12Months.Text = "LAST_12_MONTHS";
+            this.mnuSOSalesOverviewRetailLast12Months.Click += new System.EventHandler(this.mnuSOSalesOverview_Click);
+            // 
+            // mnuSOSalesOverviewRetailLast6Months
+            // 
+            this.mnuSOSalesOverviewRetailLast6Months.Name = "mnuSOSalesOverviewRetailLast6Months";
+            this.mnuSOSalesOverviewRetailLast6Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesOverviewRetailLast6Months.Text = "LAST_6_MONTHS";
+            this.mnuSOSalesOverviewRetailLast6Months.Click += new System.EventHandler(this.mnuSOSalesOverview_Click);
+            // 
             // mnuReports_BRANCHES_RESTAURENT_SEALES_GROUP
             // 
             this.mnuReports_BRANCHES_RESTAURENT_SEALES_GROUP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -1832,6 +2027,149 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES_ANDRETURNS.Text = "ITEMS_SALES_AND_RETURNS";
             this.mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES_ANDRETURNS.Click += new System.EventHandler(this.mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES_ANDRETURNS_Click);
             // 
+            // mnuReports_BRANCHES_RESTAURENT_SEALES_GROUP
+            // 
+            this.mnuReports_BRANCHES_RESTAURENT_SEALES_GROUP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator47,
+            this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports,
+            this.mnuISSalesReportRestuByDate,
+            this.mnuISSalesReportRestuRetailByDate,
+            this.mnuISSalesReportRestuByOfficeDayWise,
+            this.mntISSalesReportRestuByOfficeItemWise,
+            this.mnuISSalesReportRestuByOfficeItemCategoryWise,
+            this.mnuISSalesOverviewRestuRetailLast12Months,
+            this.mnuISSalesOverviewRestuRetailLast6Months,
+            this.mnuSOSalesReportRestuByDate,
+            this.mnuSOSalesReportRestuRetailByDate,
+            this.mnuSOSalesReportRestuByOfficeDayWise,
+            this.mntSOSalesReportRestuByOfficeItemWise,
+            this.mnuSOSalesReportRestuByOfficeItemCategoryWise,
+            this.mnuSODetailsRestu,
+            this.mnuSOSalesOverviewRestu});
+            // 
+            // toolStripSeparator47
+            // 
+            this.toolStripSeparator47.Name = "toolStripSeparator47";
+            this.toolStripSeparator47.Size = new System.Drawing.Size(245, 6);
+            // 
+            // tsmiRestuBranchWiseSaleAndReturnsSummaryReports
+            // 
+            this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports.Name = "tsmiRestuBranchWiseSaleAndReturnsSummaryReports";
+            this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports.Size = new System.Drawing.Size(248, 22);
+            this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports.Text = "BRANCHES_SALES_SUMMARY";
+            this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports.Click += new System.EventHandler(this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports_Click);
+            // 
+            // mnuISSalesReportRestuByDate
+            // 
+            this.mnuISSalesReportRestuByDate.Name = "mnuISSalesReportRestuByDate";
+            this.mnuISSalesReportRestuByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportRestuByDate.Text = "SALES_BY_DATE";
+            this.mnuISSalesReportRestuByDate.Click += new System.EventHandler(this.mnuISSalesReportRestuByDate_Click);
+            // 
+            // mnuISSalesReportRestuRetailByDate
+            // 
+            this.mnuISSalesReportRestuRetailByDate.Name = "mnuISSalesReportRestuRetailByDate";
+            this.mnuISSalesReportRestuRetailByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportRestuRetailByDate.Text = "RETAIL_SALES_BY_DATE";
+            // 
+            // mnuISSalesReportRestuByOfficeDayWise
+            // 
+            this.mnuISSalesReportRestuByOfficeDayWise.Name = "mnuISSalesReportRestuByOfficeDayWise";
+            this.mnuISSalesReportRestuByOfficeDayWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportRestuByOfficeDayWise.Text = "SALES_DAY_WISE";
+            // 
+            // mntISSalesReportRestuByOfficeItemWise
+            // 
+            this.mntISSalesReportRestuByOfficeItemWise.Name = "mntISSalesReportRestuByOfficeItemWise";
+            this.mntISSalesReportRestuByOfficeItemWise.Size = new System.Drawing.Size(248, 22);
+            this.mntISSalesReportRestuByOfficeItemWise.Text = "SALE_ITEM_WISE";
+            this.mntISSalesReportRestuByOfficeItemWise.Click += new System.EventHandler(this.mntISSalesReportRestuByOfficeItemWise_Click);
+            // 
+            // mnuISSalesReportRestuByOfficeItemCategoryWise
+            // 
+            this.mnuISSalesReportRestuByOfficeItemCategoryWise.Name = "mnuISSalesReportRestuByOfficeItemCategoryWise";
+            this.mnuISSalesReportRestuByOfficeItemCategoryWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesReportRestuByOfficeItemCategoryWise.Text = "SALE_CATEGORY_WISE";
+            this.mnuISSalesReportRestuByOfficeItemCategoryWise.Click += new System.EventHandler(this.mnuISSalesReportRestuByOfficeItemCategoryWise_Click);
+            // 
+            // mnuISSalesOverviewRestuRetailLast12Months
+            // 
+            this.mnuISSalesOverviewRestuRetailLast12Months.Name = "mnuISSalesOverviewRestuRetailLast12Months";
+            this.mnuISSalesOverviewRestuRetailLast12Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesOverviewRestuRetailLast12Months.Text = "SALES_OVERVIEW_LAST_12_MONTHS";
+            this.mnuISSalesOverviewRestuRetailLast12Months.Click += new System.EventHandler(this.mnuISSalesOverviewRestuRetailLast6Months_Click);
+            // 
+            // mnuISSalesOverviewRestuRetailLast6Months
+            // 
+            this.mnuISSalesOverviewRestuRetailLast6Months.Name = "mnuISSalesOverviewRestuRetailLast6Months";
+            this.mnuISSalesOverviewRestuRetailLast6Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuISSalesOverviewRestuRetailLast6Months.Text = "SALES_OVERVIEW_LAST_6_MONTHS";
+            this.mnuISSalesOverviewRestuRetailLast6Months.Click += new System.EventHandler(this.mnuISSalesOverviewRestuRetailLast6Months_Click);
+            // 
+            // mnuSOSalesReportRestuByDate
+            // 
+            this.mnuSOSalesReportRestuByDate.Name = "mnuSOSalesReportRestuByDate";
+            this.mnuSOSalesReportRestuByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportRestuByDate.Text = "SALES_AND_RETURNS_BY_DATE";
+            this.mnuSOSalesReportRestuByDate.Click += new System.EventHandler(this.mnuSOSalesReportRestuByDate_Click);
+            // 
+            // mnuSOSalesReportRestuRetailByDate
+            // 
+            this.mnuSOSalesReportRestuRetailByDate.Name = "mnuSOSalesReportRestuRetailByDate";
+            this.mnuSOSalesReportRestuRetailByDate.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportRestuRetailByDate.Text = "RETAIL_SALES_AND_RETURNS_BY_DATE";
+            // 
+            // mnuSOSalesReportRestuByOfficeDayWise
+            // 
+            this.mnuSOSalesReportRestuByOfficeDayWise.Name = "mnuSOSalesReportRestuByOfficeDayWise";
+            this.mnuSOSalesReportRestuByOfficeDayWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportRestuByOfficeDayWise.Text = "SALES_AND_RETURNS_DAY_WISE";
+            this.mnuSOSalesReportRestuByOfficeDayWise.Click += new System.EventHandler(this.mnuSOSalesReportRestuByOfficeDayWise_Click);
+            // 
+            // mntSOSalesReportRestuByOfficeItemWise
+            // 
+            this.mntSOSalesReportRestuByOfficeItemWise.Name = "mntSOSalesReportRestuByOfficeItemWise";
+            this.mntSOSalesReportRestuByOfficeItemWise.Size = new System.Drawing.Size(248, 22);
+            this.mntSOSalesReportRestuByOfficeItemWise.Text = "SALES_AND_RETURNS_ITEM_WISE";
+            this.mntSOSalesReportRestuByOfficeItemWise.Click += new System.EventHandler(this.mnuSOSalesReportRestuByOfficeItemWise_Click);
+            // 
+            // mnuSOSalesReportRestuByOfficeItemCategoryWise
+            // 
+            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Name = "mnuSOSalesReportRestuByOfficeItemCategoryWise";
+            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Text = "SALES_AND_RETURNS_CATEGORY_WISE";
+            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Click += new System.EventHandler(this.mnuSOSalesReportRestuByOfficeItemCategoryWise_Click);
+            // 
+            // mnuSODetailsRestu
+            // 
+            this.mnuSODetailsRestu.Name = "mnuSODetailsRestu";
+            this.mnuSODetailsRestu.Size = new System.Drawing.Size(248, 22);
+            this.mnuSODetailsRestu.Text = "SALES_AND_RETURNS_DETAILS";
+            this.mnuSODetailsRestu.Click += new System.EventHandler(this.mnuSODetailsRestu_Click);
+            // 
+            // mnuSOSalesOverviewRestu
+            // 
+            this.mnuSOSalesOverviewRestu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuSOSalesOverviewRestuRetailLast12Months,
+            this.mnuSOSalesOverviewRestuRetailLast6Months});
+            this.mnuSOSalesOverviewRestu.Name = "mnuSOSalesOverviewRestu";
+            this.mnuSOSalesOverviewRestu.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesOverviewRestu.Text = "SALES_AND_RETURNS_OVERVIEW";
+            // 
+            // mnuSOSalesOverviewRestuRetailLast12Months
+            // 
+            this.mnuSOSalesOverviewRestuRetailLast12Months.Name = "mnuSOSalesOverviewRestuRetailLast12Months";
+            this.mnuSOSalesOverviewRestuRetailLast12Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesOverviewRestuRetailLast12Months.Text = "LAST_12_MONTHS";
+            this.mnuSOSalesOverviewRestuRetailLast12Months.Click += new System.EventHandler(this.mnuSOSalesOverviewRestu_Click);
+            // 
+            // mnuSOSalesOverviewRestuRetailLast6Months
+            // 
+            this.mnuSOSalesOverviewRestuRetailLast6Months.Name = "mnuSOSalesOverviewRestuRetailLast6Months";
+            this.mnuSOSalesOverviewRestuRetailLast6Months.Size = new System.Drawing.Size(248, 22);
+            this.mnuSOSalesOverviewRestuRetailLast6Months.Text = "LAST_6_MONTHS";
+            this.mnuSOSalesOverviewRestuRetailLast6Months.Click += new System.EventHandler(this.mnuSOSalesOverviewRestu_Click);
+            // 
             // mnuReports_BRANCHES_INVENTORY_GROUP
             // 
             this.mnuReports_BRANCHES_INVENTORY_GROUP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -1854,6 +2192,32 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_BRANCHES_INVENTORY_SUMMARY.Size = new System.Drawing.Size(136, 22);
             this.mnuReports_BRANCHES_INVENTORY_SUMMARY.Text = "SUMMARY";
             this.mnuReports_BRANCHES_INVENTORY_SUMMARY.Click += new System.EventHandler(this.mnuReports_BRANCHES_INVENTORY_SUMMARY_Click);
+            // 
+            // mnuReports_BRANCHES_INVENTORY_GROUP
+            // 
+            this.mnuReports_BRANCHES_INVENTORY_GROUP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator48,
+            this.mnuBranchInventoryReport,
+            this.mnuBranchInventoryReportEx});
+            // 
+            // toolStripSeparator48
+            // 
+            this.toolStripSeparator48.Name = "toolStripSeparator48";
+            this.toolStripSeparator48.Size = new System.Drawing.Size(133, 6);
+            // 
+            // mnuBranchInventoryReport
+            // 
+            this.mnuBranchInventoryReport.Name = "mnuBranchInventoryReport";
+            this.mnuBranchInventoryReport.Size = new System.Drawing.Size(136, 22);
+            this.mnuBranchInventoryReport.Text = "BRANCH_INVENTORY";
+            this.mnuBranchInventoryReport.Click += new System.EventHandler(this.mnuBranchInventoryReport_Click);
+            // 
+            // mnuBranchInventoryReportEx
+            // 
+            this.mnuBranchInventoryReportEx.Name = "mnuBranchInventoryReportEx";
+            this.mnuBranchInventoryReportEx.Size = new System.Drawing.Size(136, 22);
+            this.mnuBranchInventoryReportEx.Text = "BRANCH_STOCK";
+            this.mnuBranchInventoryReportEx.Click += new System.EventHandler(this.mnuBranchInventoryReportEx_Click);
             // 
             // toolStripSeparator26
             // 
@@ -1959,6 +2323,23 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_ItemsReports_ItemsMovement.Text = "ITEMS_MOVEMENT";
             this.mnuReports_ItemsReports_ItemsMovement.Click += new System.EventHandler(this.mnuReports_ItemsReports_ItemsMovement_Click);
             // 
+            // itemsReports
+            // 
+            this.itemsReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator49,
+            this.inputExpiryDays1});
+            // 
+            // toolStripSeparator49
+            // 
+            this.toolStripSeparator49.Name = "toolStripSeparator49";
+            this.toolStripSeparator49.Size = new System.Drawing.Size(209, 6);
+            // 
+            // inputExpiryDays1
+            // 
+            this.inputExpiryDays1.Name = "inputExpiryDays1";
+            this.inputExpiryDays1.Size = new System.Drawing.Size(100, 23);
+            this.inputExpiryDays1.ToolTipText = "EXPIRY_ON_OR_BEFORE";
+            // 
             // purchaseReports
             // 
             this.purchaseReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -2017,6 +2398,57 @@ namespace ElteRio.LinkedPOS
             this.mnuRepoets_PurchaseReports_ItemsPurchasesReport.Size = new System.Drawing.Size(244, 30);
             this.mnuRepoets_PurchaseReports_ItemsPurchasesReport.Text = "ITEMS_PURCHASES";
             this.mnuRepoets_PurchaseReports_ItemsPurchasesReport.Click += new System.EventHandler(this.mnuRepoets_PurchaseReports_ItemsPurchasesReport_Click);
+            // 
+            // purchaseReports
+            // 
+            this.purchaseReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator50,
+            this.mnuPurchaseOrderReport,
+            this.mnuPurchaseReportByHour,
+            this.mnuPurchaseReportByDate,
+            this.txPOrderNum,
+            this.cbLPOSupplier});
+            // 
+            // toolStripSeparator50
+            // 
+            this.toolStripSeparator50.Name = "toolStripSeparator50";
+            this.toolStripSeparator50.Size = new System.Drawing.Size(241, 6);
+            // 
+            // mnuPurchaseOrderReport
+            // 
+            this.mnuPurchaseOrderReport.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuPurchaseOrderReport.Name = "mnuPurchaseOrderReport";
+            this.mnuPurchaseOrderReport.Size = new System.Drawing.Size(244, 30);
+            this.mnuPurchaseOrderReport.Text = "PURCHASE_ORDERS";
+            this.mnuPurchaseOrderReport.Click += new System.EventHandler(this.mnuPurchaseOrderReport_Click);
+            // 
+            // mnuPurchaseReportByHour
+            // 
+            this.mnuPurchaseReportByHour.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuPurchaseReportByHour.Name = "mnuPurchaseReportByHour";
+            this.mnuPurchaseReportByHour.Size = new System.Drawing.Size(244, 30);
+            this.mnuPurchaseReportByHour.Text = "ITEMS_PURCHASES_BY_HOUR";
+            this.mnuPurchaseReportByHour.Click += new System.EventHandler(this.mnuPurchaseReportByItem_Click);
+            // 
+            // mnuPurchaseReportByDate
+            // 
+            this.mnuPurchaseReportByDate.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuPurchaseReportByDate.Name = "mnuPurchaseReportByDate";
+            this.mnuPurchaseReportByDate.Size = new System.Drawing.Size(244, 30);
+            this.mnuPurchaseReportByDate.Text = "ITEMS_PURCHASES_BY_DATE";
+            this.mnuPurchaseReportByDate.Click += new System.EventHandler(this.mnuPurchaseReportByItem_Click);
+            // 
+            // txPOrderNum
+            // 
+            this.txPOrderNum.Name = "txPOrderNum";
+            this.txPOrderNum.Size = new System.Drawing.Size(100, 23);
+            this.txPOrderNum.ToolTipText = "PURCHASE_ORDER_NUMBER";
+            // 
+            // cbLPOSupplier
+            // 
+            this.cbLPOSupplier.Name = "cbLPOSupplier";
+            this.cbLPOSupplier.Size = new System.Drawing.Size(121, 23);
+            this.cbLPOSupplier.ToolTipText = "SUPPLIER";
             // 
             // salesReports
             // 
@@ -2094,6 +2526,52 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport.Size = new System.Drawing.Size(255, 30);
             this.mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport.Text = "ITEMS_SALES_AND_RETURNS";
             this.mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport.Click += new System.EventHandler(this.mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport_Click);
+            // 
+            // salesReports
+            // 
+            this.salesReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator51,
+            this.mnuItemSalesReportByHour,
+            this.mnuItemSalesReportByDate,
+            this.mnuItemSalesAndReturnsReportByHour,
+            this.mnuItemSalesAndReturnsReportByDate});
+            // 
+            // toolStripSeparator51
+            // 
+            this.toolStripSeparator51.Name = "toolStripSeparator51";
+            this.toolStripSeparator51.Size = new System.Drawing.Size(252, 6);
+            // 
+            // mnuItemSalesReportByHour
+            // 
+            this.mnuItemSalesReportByHour.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuItemSalesReportByHour.Name = "mnuItemSalesReportByHour";
+            this.mnuItemSalesReportByHour.Size = new System.Drawing.Size(255, 30);
+            this.mnuItemSalesReportByHour.Text = "ITEMS_SALES_BY_HOUR";
+            this.mnuItemSalesReportByHour.Click += new System.EventHandler(this.mnuItemSalesReportByDate_Click);
+            // 
+            // mnuItemSalesReportByDate
+            // 
+            this.mnuItemSalesReportByDate.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuItemSalesReportByDate.Name = "mnuItemSalesReportByDate";
+            this.mnuItemSalesReportByDate.Size = new System.Drawing.Size(255, 30);
+            this.mnuItemSalesReportByDate.Text = "ITEMS_SALES_BY_DATE";
+            this.mnuItemSalesReportByDate.Click += new System.EventHandler(this.mnuItemSalesReportByDate_Click);
+            // 
+            // mnuItemSalesAndReturnsReportByHour
+            // 
+            this.mnuItemSalesAndReturnsReportByHour.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuItemSalesAndReturnsReportByHour.Name = "mnuItemSalesAndReturnsReportByHour";
+            this.mnuItemSalesAndReturnsReportByHour.Size = new System.Drawing.Size(255, 30);
+            this.mnuItemSalesAndReturnsReportByHour.Text = "ITEMS_SALES_AND_RETURNS_BY_HOUR";
+            this.mnuItemSalesAndReturnsReportByHour.Click += new System.EventHandler(this.mnuItemSalesAndReturnsReportByDate_Click);
+            // 
+            // mnuItemSalesAndReturnsReportByDate
+            // 
+            this.mnuItemSalesAndReturnsReportByDate.Image = global::ElteRio.LinkedPOS.Properties.Resources.print_32x32;
+            this.mnuItemSalesAndReturnsReportByDate.Name = "mnuItemSalesAndReturnsReportByDate";
+            this.mnuItemSalesAndReturnsReportByDate.Size = new System.Drawing.Size(255, 30);
+            this.mnuItemSalesAndReturnsReportByDate.Text = "ITEMS_SALES_AND_RETURNS_BY_DATE";
+            this.mnuItemSalesAndReturnsReportByDate.Click += new System.EventHandler(this.mnuItemSalesAndReturnsReportByDate_Click);
             // 
             // laybyReports
             // 
@@ -2174,6 +2652,48 @@ namespace ElteRio.LinkedPOS
             this.mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport.Size = new System.Drawing.Size(227, 22);
             this.mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport.Text = "ITEMS_SALES_AND_RETURNS";
             this.mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport.Click += new System.EventHandler(this.mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport_Click);
+            // 
+            // restuSalesReports
+            // 
+            this.restuSalesReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripSeparator52,
+            this.mnuSalesReportRestuByHour,
+            this.mnuSalesReportRestuByDate,
+            this.mnuSalesOnlyReturnsReportRestuByHour,
+            this.mnuSalesOnlyReturnsReportRestuByDate});
+            // 
+            // toolStripSeparator52
+            // 
+            this.toolStripSeparator52.Name = "toolStripSeparator52";
+            this.toolStripSeparator52.Size = new System.Drawing.Size(224, 6);
+            // 
+            // mnuSalesReportRestuByHour
+            // 
+            this.mnuSalesReportRestuByHour.Name = "mnuSalesReportRestuByHour";
+            this.mnuSalesReportRestuByHour.Size = new System.Drawing.Size(227, 22);
+            this.mnuSalesReportRestuByHour.Text = "ITEMS_SALES_BY_HOUR";
+            this.mnuSalesReportRestuByHour.Click += new System.EventHandler(this.mnuItemSalesReportRestuByDate_Click);
+            // 
+            // mnuSalesReportRestuByDate
+            // 
+            this.mnuSalesReportRestuByDate.Name = "mnuSalesReportRestuByDate";
+            this.mnuSalesReportRestuByDate.Size = new System.Drawing.Size(227, 22);
+            this.mnuSalesReportRestuByDate.Text = "ITEMS_SALES_BY_DATE";
+            this.mnuSalesReportRestuByDate.Click += new System.EventHandler(this.mnuItemSalesReportRestuByDate_Click);
+            // 
+            // mnuSalesOnlyReturnsReportRestuByHour
+            // 
+            this.mnuSalesOnlyReturnsReportRestuByHour.Name = "mnuSalesOnlyReturnsReportRestuByHour";
+            this.mnuSalesOnlyReturnsReportRestuByHour.Size = new System.Drawing.Size(227, 22);
+            this.mnuSalesOnlyReturnsReportRestuByHour.Text = "ITEMS_SALES_AND_RETURNS_BY_HOUR";
+            this.mnuSalesOnlyReturnsReportRestuByHour.Click += new System.EventHandler(this.mnuItemSalesAndReturnsReportRestuByDate_Click);
+            // 
+            // mnuSalesOnlyReturnsReportRestuByDate
+            // 
+            this.mnuSalesOnlyReturnsReportRestuByDate.Name = "mnuSalesOnlyReturnsReportRestuByDate";
+            this.mnuSalesOnlyReturnsReportRestuByDate.Size = new System.Drawing.Size(227, 22);
+            this.mnuSalesOnlyReturnsReportRestuByDate.Text = "ITEMS_SALES_AND_RETURNS_BY_DATE";
+            this.mnuSalesOnlyReturnsReportRestuByDate.Click += new System.EventHandler(this.mnuItemSalesAndReturnsReportRestuByDate_Click);
             // 
             // supplierReports
             // 
@@ -2399,6 +2919,64 @@ namespace ElteRio.LinkedPOS
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator46;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBranchWiseSaleAndReturnsSummaryReports;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportRetailByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportByOfficeDayWise;
+        private System.Windows.Forms.ToolStripMenuItem mntISSalesReportByOfficeItemWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportByOfficeItemCategoryWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesOverviewRetailLast12Months;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesOverviewRetailLast6Months;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportRetailByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportByOfficeDayWise;
+        private System.Windows.Forms.ToolStripMenuItem mntSOSalesReportByOfficeItemWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportByOfficeItemCategoryWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuSODetails;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesOverview;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesOverviewRetailLast12Months;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesOverviewRetailLast6Months;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator47;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRestuBranchWiseSaleAndReturnsSummaryReports;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportRestuByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportRestuRetailByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportRestuByOfficeDayWise;
+        private System.Windows.Forms.ToolStripMenuItem mntISSalesReportRestuByOfficeItemWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesReportRestuByOfficeItemCategoryWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesOverviewRestuRetailLast12Months;
+        private System.Windows.Forms.ToolStripMenuItem mnuISSalesOverviewRestuRetailLast6Months;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportRestuByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportRestuRetailByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportRestuByOfficeDayWise;
+        private System.Windows.Forms.ToolStripMenuItem mntSOSalesReportRestuByOfficeItemWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesReportRestuByOfficeItemCategoryWise;
+        private System.Windows.Forms.ToolStripMenuItem mnuSODetailsRestu;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesOverviewRestu;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesOverviewRestuRetailLast12Months;
+        private System.Windows.Forms.ToolStripMenuItem mnuSOSalesOverviewRestuRetailLast6Months;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator48;
+        private System.Windows.Forms.ToolStripMenuItem mnuBranchInventoryReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuBranchInventoryReportEx;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator49;
+        private ElteRio.LinkedPOS.AppMainWindowEx.CDateMenuItem inputExpiryDays1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator50;
+        private System.Windows.Forms.ToolStripMenuItem mnuPurchaseOrderReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuPurchaseReportByHour;
+        private System.Windows.Forms.ToolStripMenuItem mnuPurchaseReportByDate;
+        private System.Windows.Forms.ToolStripTextBox txPOrderNum;
+        private ElteRio.LinkedPOS.AppMainWindowEx.CSupplierComboBox cbLPOSupplier;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator51;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSalesReportByHour;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSalesReportByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSalesAndReturnsReportByHour;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSalesAndReturnsReportByDate;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator52;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesReportRestuByHour;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesReportRestuByDate;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesOnlyReturnsReportRestuByHour;
+        private System.Windows.Forms.ToolStripMenuItem mnuSalesOnlyReturnsReportRestuByDate;
 
     }
 }

@@ -87,8 +87,9 @@ namespace ElteRio.LinkedPOS
                 _dlgForm.ReportData = dtSupplierPurchaseOrder;
                 // The print handler captures the local table and dates, so printing uses the
                 // values fetched above, not anything edited later in the window.
-                _dlgForm.OnPrintReportData += delegate(ReportDataWindow dlg)
+                _dlgForm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    ReportDataWindow dlg = (ReportDataWindow)s1;
 
                     CReportManagerEx.PrintDataTable(dtSupplierPurchaseOrder,
                         CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, "", "", _fromDate, _toDate,
@@ -128,7 +129,7 @@ namespace ElteRio.LinkedPOS
                 (delegate()
                 {
                     // Only the order number is used for the lookup; the second argument is null.
-                    retCode = CClientContext.Current.LinkedPOS.GetOfflinePurchaseOrder(ref purchaseOrder, null, purchaseOrderNum);
+                    retCode = CClientContext.Current.LinkedPOS.GetOfflinePurchaseOrder(out purchaseOrder, null, purchaseOrderNum);
                 })
                );
 
@@ -224,8 +225,9 @@ namespace ElteRio.LinkedPOS
             {
                 _dlgForm.ReportTitle = CLocale.GetTextByName("PURCHASE_ORDERS_RETURNED_LIST", "Purchase Orders Returned List");
                 _dlgForm.ReportData = DtPurchaseOrderList;
-                _dlgForm.OnPrintReportData += delegate(ReportDataWindow dlg)
+                _dlgForm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    ReportDataWindow dlg = (ReportDataWindow)s1;
                     CReportManagerEx.PrintDataTable(DtPurchaseOrderList,
                         CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, "", "", fromDate, toDate,
                         CIDPK._NoteId,
@@ -293,8 +295,9 @@ namespace ElteRio.LinkedPOS
             {
                 _dlgForm.ReportTitle = CLocale.GetTextByName("ITEMS_PURCHASES", "Items Purchases");
                 _dlgForm.ReportData = dtItemsPurchasesReportData;
-                _dlgForm.OnPrintReportData += delegate(ReportDataWindow dlg)
+                _dlgForm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    ReportDataWindow dlg = (ReportDataWindow)s1;
                     // Each report type returns different columns, so each branch passes captions
                     // in the order its table has them. GroupedBySupplier puts the supplier caption
                     // before the items caption, ItemAndSupplier puts it after, and GroupedByItems
@@ -387,8 +390,9 @@ namespace ElteRio.LinkedPOS
             {
                 _dlgForm.ReportTitle = CLocale.GetTextByName("SUPPLIER_STATEMENT", "Supplier Statement");
                 _dlgForm.ReportData = dtSupplierStatement;
-                _dlgForm.OnPrintReportData += delegate(ReportDataWindow dlg)
+                _dlgForm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    ReportDataWindow dlg = (ReportDataWindow)s1;
                     CReportManagerEx.PrintDataTable(dtSupplierStatement,
                         CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, "", "", fromDate, toDate,
                         CIDPK._NoteId,
@@ -491,12 +495,13 @@ namespace ElteRio.LinkedPOS
                 _dlgForm.ReportData = dtSuppliersCreditReportData;
                 // AccountIdPK stays in the table but is hidden in the window.
                 _dlgForm.HideColumns = new string[] { "AccountIdPK" };
-                _dlgForm.OnPrintReportData += delegate(ReportDataWindow dlg)
+                _dlgForm.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    ReportDataWindow dlg = (ReportDataWindow)s1;
                     // This handler prints dlg.ReportData, the table the window holds, not the
                     // captured local. Default DateTime values are passed because the report has no
                     // date range.
-                    CReportManagerEx.PrintDataTable(dlg.ReportData,
+                    CReportManagerEx.PrintDataTable((DataTable)dlg.ReportData,
                         CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, "", "", new DateTime(), new DateTime(),
                         CIDPK._NoteId,
                         dlg.ReportTitle, CIDPK._OK, 0, null, CIDPK._Items, CLocale.GetTextByName("TOTAL_PURCHASES_AMT"), CLocale.GetTextByName("TOTAL_PAID_AMT"), CLocale.GetTextByName("BALANCE"), CLocale.GetTextByName("STATUS"));

@@ -110,8 +110,9 @@ namespace ElteRio.LinkedPOS
             {
                 // The window passes in its own table at print time, while the dates come from the
                 // dialog values captured by this closure.
-                reportDataWindow.OnPrintReportData += delegate (DataTable _ReportData)
+                reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    DataTable _ReportData = e1.ReportData;
                     Types.RetailSaleOrdersListReportParams args = new Types.RetailSaleOrdersListReportParams
                     {
                         FromDate = fromDate,
@@ -195,8 +196,9 @@ namespace ElteRio.LinkedPOS
                 }
             })
             {
-                reportDataWindow.OnPrintReportData += delegate (DataTable _ReportData)
+                reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    DataTable _ReportData = e1.ReportData;
                     // The customer id is passed to the print layout, while the name appears only
                     // in the audit text.
                     Types.RetailCustomerSaleOrdersListReportParams args = new Types.RetailCustomerSaleOrdersListReportParams
@@ -340,8 +342,9 @@ namespace ElteRio.LinkedPOS
                 }
             })
             {
-                reportDataWindow.OnPrintReportData += delegate (DataTable _ReportData)
+                reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    DataTable _ReportData = e1.ReportData;
                     Types.RetailSaleReturnsListReportParams args = new Types.RetailSaleReturnsListReportParams
                     {
                         FromDate = fromDate,
@@ -426,8 +429,9 @@ namespace ElteRio.LinkedPOS
                 }
             })
             {
-                reportDataWindow.OnPrintReportData += delegate (DataTable _ReportData)
+                reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    DataTable _ReportData = e1.ReportData;
                     Types.RetailSaleAndSaleReturnsReportParams args = new Types.RetailSaleAndSaleReturnsReportParams
                     {
                         FromDate = fromDate,
@@ -514,8 +518,9 @@ namespace ElteRio.LinkedPOS
                 }
             })
             {
-                reportDataWindow.OnPrintReportData += delegate (DataTable _ReportData)
+                reportDataWindow.OnPrintReportData += delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                 {
+                    DataTable _ReportData = e1.ReportData;
                     // This report takes the dates and table as plain arguments rather than a
                     // params object, and is parented to the main window instance instead of this
                     // form.

@@ -87,8 +87,9 @@ namespace ElteRio.LinkedPOS
                 // variable. The filter values captured here (customer name and dates) are used
                 // only for the printed heading.
                 reportDataWindow.OnPrintReportData +=
-                    delegate (DataTable _ReportData)
+                    delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                     {
+                        DataTable _ReportData = e1.ReportData;
                         CReportManagerEx.CustomerRestuSaleOrderSummaryReport(custName, fromDate, toDate, _ReportData);
                     };
 
@@ -223,8 +224,9 @@ namespace ElteRio.LinkedPOS
                 // The table passed to the print handler is printed, and the captured date range
                 // goes into the printed header.
                 reportDataWindow.OnPrintReportData +=
-                    delegate (DataTable _ReportData)
+                    delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                     {
+                        DataTable _ReportData = e1.ReportData;
                         CReportManagerEx.RestuDeliveryOrdersListReport(fromDate, toDate, _ReportData, CClientGlobal.MainWindowInstance);
                     };
 
@@ -287,9 +289,10 @@ namespace ElteRio.LinkedPOS
                 reportDataWindow.ReportTitle = CLocale.GetTextByName("RESTAURANT_ITEMS_SALES", "Restaurant Items Sales");
                 reportDataWindow.ReportData = dtItemsRestuSalesReportData;
                 reportDataWindow.OnPrintReportData +=
-                    delegate (DataTable _ReportData)
+                    delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                     {
-                        CReportManagerEx.RestuItemsSalesReport(itemSalesReportType, fromDate, toDate, _ReportData);
+                        DataTable _ReportData = e1.ReportData;
+                        CReportManagerEx.RestuItemsSalesReport(fromDate, toDate, _ReportData);
                     };
 
                 reportDataWindow.ShowDialog(this);
@@ -354,8 +357,9 @@ namespace ElteRio.LinkedPOS
                     "ItemType", "PriceInclusiveTaxes", "SaleOrderIdPK", "SaleOrderItemIdPK", "ItemIdFK" };
 
                 reportDataWindow.OnPrintReportData +=
-                    delegate (DataTable _ReportData)
+                    delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                     {
+                        DataTable _ReportData = e1.ReportData;
                         CReportManagerEx.RestuItemsSalesAndReturnsReport(itemSalesReportType, fromDate, toDate, _ReportData);
                     };
 
@@ -413,8 +417,9 @@ namespace ElteRio.LinkedPOS
                 reportDataWindow.ReportData = dtTipsData;
 
                 reportDataWindow.OnPrintReportData +=
-                    delegate (DataTable _ReportData)
+                    delegate (object s1, ReportDataWindow.PrintReportDataEventArgs e1)
                     {
+                        DataTable _ReportData = e1.ReportData;
                         CReportManagerEx.PrintTipsReport(fromDate, toDate, _ReportData, CClientGlobal.MainWindowInstance);
                     };
 

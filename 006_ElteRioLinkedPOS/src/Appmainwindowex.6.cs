@@ -268,7 +268,7 @@ namespace ElteRio.LinkedPOS
 							// The prompt appears only when a stored start-of-day entry is found
 							// with a non-blank id and no EndedOn value. Any lookup failure falls
 							// through to a plain exit.
-							if (CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(dlg.StartEndOfDayId, ref eodItem) == enReturnCode.Success
+							if (CClientContext.Current.LinkedPOS.GetRegisterStartOfDayEntry(dlg.StartEndOfDayId, out eodItem) == enReturnCode.Success
 								&& eodItem != null
 								&& !string.IsNullOrWhiteSpace(eodItem.StartEndOfDayId))
 							{

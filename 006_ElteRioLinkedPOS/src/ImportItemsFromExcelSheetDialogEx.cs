@@ -752,7 +752,7 @@ namespace ElteRio.LinkedPOS
                                         // Reset for each row so that an item from a previous row
                                         // is never recalculated or reported for this one.
                                         vmItem = null;
-                                        enReturnCode rc = CClientContext.Current.LinkedPOS.ImportItem(vmItemImport, ref vmItem, false);
+                                        enReturnCode rc = CClientContext.Current.LinkedPOS.ImportItem(vmItemImport, out vmItem, false);
                                         if (rc != enReturnCode.Success)
                                         {
                                             // A failure is logged as the return code plus the raw

@@ -359,7 +359,7 @@ namespace ElteRio.LinkedPOS
                                     List<VMItemsStockAuditDetails> newItemsStockAuditDetailsList = null;
 
                                     CClientContext.Current.LinkedPOS.AddItemToItemsStockAudit(m_ItemsStockAudit.ItemStockAuditPK, vmItem.ItemIdPK,
-                                        out newItemsStockAuditDetailsList);
+                                        ref newItemsStockAuditDetailsList);
 
                                     // The null-conditional makes a null list count as no batches,
                                     // so the count is skipped without an exception.

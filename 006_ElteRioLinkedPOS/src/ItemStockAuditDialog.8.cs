@@ -5,7 +5,7 @@ using ElteRio.LinkedPOS.Items;
 using ElteRio.LinkedPOS.Items.Windows.Control;
 using ElteRio.LinkedPOS.LPOSApp.Class;
 using ElteRio.LinkedPOS.MerchantCenter.Windows.Control;
-using ElteRio.LinkedPOS.Windows.Common;
+using ElteRio.Common;
 using ElteRio.Windows;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;

@@ -89,7 +89,7 @@ namespace ElteRio.LinkedPOS
 
                             List<VMItemsStockAuditDetails> stockAuditDetails = null;
 
-                            retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, ref stockAuditDetails);
+                            retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, out stockAuditDetails);
 
                             // Returning here still runs the finally block, so the stream is closed
                             // and the wait dialog is hidden even when no rows are written.

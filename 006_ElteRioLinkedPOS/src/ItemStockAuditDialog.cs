@@ -9,7 +9,7 @@ using TenTec.Windows.iGridLib;
 using ElteRio.Utilities;
 
 using ElteRio.Common;
-using ElteRio.Exceptions;
+using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.DbContext;

@@ -535,7 +535,7 @@ namespace ElteRio.LinkedPOS
 
                     // Even non-scale quantities are rounded with the weighing-barcode quantity
                     // precision.
-                    _RestuOrderItem.QuantitySold = Math.Round(_RequestedQuantity, ElteRio.LinkedPOS.IntegrationKit.CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity);
+                    _RestuOrderItem.QuantitySold = Math.Round(_RequestedQuantity, ElteRio.Common.CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity);
                     // Totals start at zero. The discount and tax rule calls below are expected to
                     // fill them from quantity and price.
                     _RestuOrderItem.ItemSubTotal = Math.Round(new decimal(0.0), ElteRio.Common.CLocale.DigitsAfterDecimalInAmount);

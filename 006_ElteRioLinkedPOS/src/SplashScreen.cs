@@ -18,6 +18,7 @@ using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.MachineLearning;
 using ElteRio.Windows;
 using ElteRio.WhiteLabel;
+using ElteRio.FenreTor;
 using static ElteRio.Common.CLocale;
 using System.Diagnostics;
 using System.Data.Common;

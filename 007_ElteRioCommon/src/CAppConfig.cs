@@ -2,6 +2,7 @@
 
 using System;
 using System.Configuration;
+using ElteRio.LinkedPOS.IntegrationKit;
 
 #endregion
 
@@ -76,5 +77,17 @@ namespace ElteRio.Common
         {
             m_Config?.Save(ConfigurationSaveMode.Modified);
         }
+
+        public static bool AutoBackup { get => GetBool("AutoBackup"); set => Set("AutoBackup", value.ToString()); }
+        public static string BackupDirectory { get => Get("BackupDirectory"); set => Set("BackupDirectory", value); }
+        public static enBackupSchedule BackupSchedule { get => (enBackupSchedule)CTypeHelper.ToEnum(Get("BackupSchedule"), typeof(enBackupSchedule), enBackupSchedule.OnApplicationStart); set => Set("BackupSchedule", value.ToString()); }
+        public static enBackupDay BackupDay { get => (enBackupDay)CTypeHelper.ToEnum(Get("BackupDay"), typeof(enBackupDay), enBackupDay.EveryDay); set => Set("BackupDay", value.ToString()); }
+        public static enBackupTime BackupTime { get => (enBackupTime)CTypeHelper.ToEnum(Get("BackupTime"), typeof(enBackupTime), enBackupTime.AnyTime); set => Set("BackupTime", value.ToString()); }
+        public static string BackupSelectedTime { get => Get("BackupSelectedTime"); set => Set("BackupSelectedTime", value); }
+        public static string OfficeCode { get => Get("OfficeCode"); set => Set("OfficeCode", value); }
+        public static string OfficeName { get => Get("OfficeName"); set => Set("OfficeName", value); }
+        public static string PrimaryLinkedPOSUrl { get => Get("PrimaryLinkedPOSUrl"); set => Set("PrimaryLinkedPOSUrl", value); }
+        public static string ReportsPrintOrPreview { get => Get("ReportsPrintOrPreview"); set => Set("ReportsPrintOrPreview", value); }
+        public static string SyncUrl { get => Get("SyncUrl"); set => Set("SyncUrl", value); }
     }
 }

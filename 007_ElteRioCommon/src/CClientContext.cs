@@ -24,5 +24,9 @@ namespace ElteRio.Common
         public ILinkedPOS FenreTor => AppContext;
 
         public VMLanguage CurrentLanguage => AppContext.CurrentLanguage;
+        /// <summary>
+        /// The office the signed-in user works at.
+        /// </summary>
+        public int CurrentOffice => AppContext.CurrentUser?.CurrentOffice ?? 0;
     }
 }

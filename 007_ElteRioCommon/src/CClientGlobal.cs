@@ -34,5 +34,12 @@ namespace ElteRio.Common
         {
             return CLocale.GetTextByName(textId, defaultText);
         }
+        public static System.DateTime FinancialStatementsStartingDate { get; set; }
+        public static void Log(string _Message)
+        {
+            CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Error, _Message);
+        }
+
+        public static string RESTU_SELECTED_MENU { get; set; }
     }
 }

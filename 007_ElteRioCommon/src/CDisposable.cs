@@ -25,5 +25,19 @@ namespace ElteRio.Common
         protected virtual void DisposeManaged()
         {
         }
+        /// <summary>
+        /// Disposes the object, if there is one, and lets no exception out.
+        /// </summary>
+        public static void DisposeSafely(IDisposable _Object)
+        {
+            try
+            {
+                _Object?.Dispose();
+            }
+            catch (Exception ex)
+            {
+                CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Error, ex.ToString());
+            }
+        }
     }
 }

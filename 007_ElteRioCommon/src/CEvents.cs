@@ -1,5 +1,7 @@
 #region
 
+using System.Windows.Forms;
+using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.WhiteLabel;
 
 #endregion
@@ -15,5 +17,20 @@ namespace ElteRio.Common
         /// A step of the start, for the splash screen to show.
         /// </summary>
         public static event StartupMessage OnStartupMessage;
+
+        /// <summary>
+        /// Orders that came in online.
+        /// </summary>
+        public static event OnlineOrderRcvd OnOnlineOrderRcvd;
+
+        /// <summary>
+        /// A notice for the main window to show by the system tray icon.
+        /// </summary>
+        public static event ShowSystemTrayNotification OnShowSystemTrayNotification;
+
+        public static void FireShowSystemTrayNotification(string _NotificationTitle, string _NotificationText, MessageBoxIcon _NotificationIcon)
+        {
+            OnShowSystemTrayNotification?.Invoke(_NotificationTitle, _NotificationText, _NotificationIcon);
+        }
     }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using ElteRio.LinkedPOS.Exceptions;
 
 #endregion
 
@@ -95,10 +96,20 @@ namespace ElteRio.Common
         /// <summary>
         /// Lays a window out right to left for a right-to-left language.
         /// </summary>
-        public static void SetLayout(Form form)
+        public static void SetLayout(Control control)
         {
-            form.RightToLeft = RightToLeft ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
-            form.RightToLeftLayout = RightToLeft;
+            control.RightToLeft = RightToLeft ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
+            if (control is Form form)
+            {
+                form.RightToLeftLayout = RightToLeft;
+            }
+        }
+        /// <summary>
+        /// The message for a return code, in the current language.
+        /// </summary>
+        public static string GetErrMsg(enReturnCode _ReturnCode)
+        {
+            return GetTextByName(_ReturnCode.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage?.LanguageISO2, _ReturnCode]);
         }
     }
 }

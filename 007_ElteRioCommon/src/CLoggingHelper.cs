@@ -40,6 +40,11 @@ namespace ElteRio.Common
             }
         }
 
+        public void Write(string message)
+        {
+            Write(enLogEntryType.Info, message);
+        }
+
         public void Write(Exception ex)
         {
             Write(enLogEntryType.Error, ex.ToString());

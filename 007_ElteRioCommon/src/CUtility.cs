@@ -1,6 +1,8 @@
 #region
 
 using System;
+using System.Globalization;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -31,7 +33,7 @@ namespace ElteRio.Common
         /// Runs the method on the thread that owns the control and waits for it; on the calling
         /// thread when the control has no window yet.
         /// </summary>
-        public static void InvokeUIMethod(Control control, UIMethodDelegate method)
+        public static void InvokeUIMethod(this Control control, UIMethodDelegate method)
         {
             if ((control != null) && control.IsHandleCreated && control.InvokeRequired)
             {
@@ -126,6 +128,26 @@ namespace ElteRio.Common
             path.AddArc(rc.Left, rc.Bottom - diameter, diameter, diameter, 90, 90);
             path.CloseFigure();
             return path;
+        }
+        public static string FormatLongDate(DateTime _Date)
+        {
+            return _Date.ToString("dddd, dd MMMM yyyy hh:mm tt", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Opens the page or file in the system's browser. The other arguments are passed over.
+        /// </summary>
+        public static void OpenWebsite(string _Url, string _p1, string _p2, string _p3)
+        {
+            Process.Start(new ProcessStartInfo(_Url) { UseShellExecute = true });
+        }
+
+        /// <summary>
+        /// Starts the program of that name in the program's folder with the arguments.
+        /// </summary>
+        public static void StartExecutableProcess(string _FileName, string _Arguments)
+        {
+            Process.Start(new ProcessStartInfo(Path.Combine(ApplicationDirectory.FullName, _FileName), _Arguments) { UseShellExecute = false });
         }
     }
 }

@@ -14,7 +14,7 @@ namespace ElteRio.Common
     /// </summary>
     public static class CValueIjector
     {
-        public static T InjectFrom<T>(T target, object source)
+        public static T InjectFrom<T>(this T target, object source)
         {
             if (source is DataRow row)
             {
@@ -36,7 +36,15 @@ namespace ElteRio.Common
             return target;
         }
 
-        public static DataRow InjectFrom(DataRow target, DataRow source)
+        /// <summary>
+        /// A new T with the row's values.
+        /// </summary>
+        public static T Inject<T>(this DataRow source) where T : new()
+        {
+            return InjectFrom(new T(), source);
+        }
+
+        public static DataRow InjectFrom(this DataRow target, DataRow source)
         {
             foreach (DataColumn column in source.Table.Columns)
             {

@@ -1,6 +1,8 @@
 #region
 
 using System;
+using System.Diagnostics;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 #endregion
@@ -30,5 +32,34 @@ namespace ElteRio.Common
 
         [DllImport("gdi32.dll")]
         public static extern bool DeleteObject(IntPtr hObject);
+
+        [DllImport("user32.dll")]
+        private static extern bool SetForegroundWindow(IntPtr hWnd);
+
+        [DllImport("user32.dll")]
+        private static extern IntPtr CallNextHookEx(IntPtr hhk, int nCode, IntPtr wParam, IntPtr lParam);
+
+        public delegate IntPtr LowLevelKeyboardProc(int nCode, IntPtr wParam, IntPtr lParam);
+
+        /// <summary>
+        /// A keyboard hook that passes every key on.
+        /// </summary>
+        public static IntPtr HookCallback(int nCode, IntPtr wParam, IntPtr lParam)
+        {
+            return CallNextHookEx(IntPtr.Zero, nCode, wParam, lParam);
+        }
+
+        /// <summary>
+        /// Brings the window of the other running instance of the program to the front, where the
+        /// system gives it one.
+        /// </summary>
+        public static void ActivateRunningInstance(string _POSName)
+        {
+            Process current = Process.GetCurrentProcess();
+            foreach (Process process in Process.GetProcessesByName(current.ProcessName).Where(p => (p.Id != current.Id) && (p.MainWindowHandle != IntPtr.Zero)))
+            {
+                SetForegroundWindow(process.MainWindowHandle);
+            }
+        }
     }
 }

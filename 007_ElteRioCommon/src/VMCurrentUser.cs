@@ -20,5 +20,7 @@ namespace ElteRio.Common
         public string CurrentOfficeName { get; set; }
         public int CurrentSaleDesk { get; set; }
         public List<int> Offices { get; } = new List<int>();
+        public string CurrentSaleDeskName { get; set; }
+        public bool IsAuthenticated { get; set; }
     }
 }

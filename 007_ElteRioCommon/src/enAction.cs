@@ -11,6 +11,7 @@ namespace ElteRio.Common
         Update = 2,
         Edit = Update,
         EDIT = Update,
-        DELETE = 3
+        DELETE = 3,
+        None = 0
     }
 }

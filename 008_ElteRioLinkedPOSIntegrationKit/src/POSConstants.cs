@@ -29,6 +29,13 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         }
 
         /// <summary>
+        /// Named by a using alias in AppMainWindowEx.2.cs, which uses nothing of it.
+        /// </summary>
+        public static class PartnershipRatio
+        {
+        }
+
+        /// <summary>
         /// The program's name and version; the start adds the licensed edition to the name.
         /// </summary>
         public static CAppInfo AppInfo { get; set; } = new CAppInfo("LinkedPOS", 26, 2, 0, 0);
@@ -54,5 +61,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public static readonly Accounts ACCOUNT_Marketing_And_Promotion = new Accounts { AccountIdPK = "50000000-1000-2000-0000-000000000000", SubHeadIdFK = 5, AccountCode = "5.1.2", AccountNumber = "5.1.2", AccountName = "Marketing And Promotion" };
         public static readonly Accounts ACCOUNT_Items_NonStock_Purchases = new Accounts { AccountIdPK = "50000000-1000-3000-0000-000000000000", SubHeadIdFK = 5, AccountCode = "5.1.3", AccountNumber = "5.1.3", AccountName = "Items NonStock Purchases" };
         public static readonly Accounts ACCOUNT_Cost_Of_Goods_And_Services_Sold = new Accounts { AccountIdPK = "50000000-2000-1000-0000-000000000000", SubHeadIdFK = 6, AccountCode = "5.2.1", AccountNumber = "5.2.1", AccountName = "Cost Of Goods And Services Sold" };
+        public static readonly UserDesignations DefaultUserDesignationWaiter = new UserDesignations { DesignationIdPK = 1, DesignationName = "Waiter" };
+        public static readonly UserRoles DefaultUserRoleWaiter = new UserRoles { RoleIdPK = 1, RoleName = "Waiter" };
     }
 }

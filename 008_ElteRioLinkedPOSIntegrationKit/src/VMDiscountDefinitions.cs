@@ -20,5 +20,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public decimal DiscountAmountOrPercent { get; set; }
         public List<VMDiscountEntity> DiscountEntities { get; set; }
         public VMDiscountAdvancedOptions DiscountAdvancedOptions { get; set; }
+        public System.DateTime EndedAt { get; set; }
+
+
+        public bool IsSelected { get; set; }
+        public int OfficeIdFK { get; set; }
+        public System.DateTime StartedAt { get; set; }
+        public decimal TotDisAmntCalc { get; set; }
     }
 }

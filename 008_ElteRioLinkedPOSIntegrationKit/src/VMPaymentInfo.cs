@@ -24,5 +24,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public string ApprovalNumber { get; set; }
         public DateTime? ApprovalDateTime { get; set; }
         public string ApprovalAuthority { get; set; }
+        public string PaidToOrReceiptFromId { get; set; }
+        public string PaidToOrReceiptFromName { get; set; }
+        public string PaidToOrReceiptFromAccountNumber { get; set; }
+        public decimal DueAmount { get; set; }
+        public decimal BalAmount { get; set; }
     }
 }

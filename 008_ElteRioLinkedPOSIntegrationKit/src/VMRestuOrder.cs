@@ -32,5 +32,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public List<VMRestuOrderItemSold> SoldItems { get; set; }
         public List<VMTaxDefinitionSold> AppliedInvoiceTaxRuleList { get; set; }
         public List<VMPaymentInfo> PaymentInfoList { get; set; }
+        public int FloorId { get; set; }
+        public int RestuOrderStatusIdFK { get; set; }
+        public int TableOrRoomId { get; set; }
+        public ElteRio.Common.enAction Action { get; set; }
+        public int OrderSourceTypeIdFK { get; set; }
+        public int OrderTypeIdFK { get; set; }
+        public int RestuOrderStageIdFK { get; set; }
+        public string FloorName { get; set; }
+        public string TableOrRoomName { get; set; }
+        public int ModifiedBy { get; set; }
+        public DateTime ModifiedDate { get; set; }
     }
 }

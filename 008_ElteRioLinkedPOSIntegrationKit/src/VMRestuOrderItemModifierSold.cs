@@ -3,8 +3,15 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// <summary>
     /// A modifier of a restaurant order line, priced like a sale line.
     /// </summary>
-    public class VMRestuOrderItemModifierSold : VMSaleOrderItemSold
+    public class VMRestuOrderItemModifierSold : VMRestuOrderItemModifier
     {
         public int ModifierType { get; set; }
+        public decimal ConfiguredPricePerUnit { get; set; }
+        public int? HasCustomizedOrderTaxRules { get; set; }
+        public string ItemCode { get; set; }
+        public string ItemName { get; set; }
+        public int? ItemSpecialSaleType { get; set; }
+        public string RestuOrderItemModifierIdPK { get; set; }
+        public int SequenceNumber { get; set; }
     }
 }

@@ -12,5 +12,17 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     public class VMRestuOrderItemSold : VMSaleOrderItemSold
     {
         public List<VMRestuOrderItemModifierSold> ItemModifiers { get; set; }
+        public decimal ConfiguredPricePerUnit { get; set; }
+        public int? HasCustomizedOrderTaxRules { get; set; }
+        public string ItemCode { get; set; }
+        public string ItemIdFK { get; set; }
+        public string ItemName { get; set; }
+        public int? ItemSpecialSaleType { get; set; }
+        public string RestuOrderItemIdPK { get; set; }
+        public int SerialNumber { get; set; }
+        public string WeighingScaleBarCode { get; set; }
+        public int WeighingScaleBarCodeContains { get; set; }
+        public decimal WeighingScaleBarCodePrice { get; set; }
+        public decimal WeighingScaleBarCodeQuantity { get; set; }
     }
 }

@@ -28,5 +28,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public bool IsWeighingScaleItem { get; set; }
         public List<VMTaxDefinitionSold> AppliedTaxRuleList { get; set; }
         public List<VMDiscountDefinitionSold> AppliedDiscountRuleList { get; set; }
+        public int? ItemSpecialSaleType { get; set; }
     }
 }

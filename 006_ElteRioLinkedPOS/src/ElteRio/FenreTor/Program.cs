@@ -14,6 +14,8 @@ using System.Threading;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.AppContext;
+using ElteRio.LinkedPOS;
+using Exceptions = ElteRio.LinkedPOS.Exceptions;
 using System.Web;
 
 namespace ElteRio.FenreTor

@@ -1,0 +1,54 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.DbContext
+{
+    /// <summary>
+    /// Accounting queries and the inventory audit's detail rows, not working yet: each stands with
+    /// just what its callers use until the issue that builds the accounting reports or the
+    /// inventory.
+    /// </summary>
+    public partial class CDbContext
+    {
+        public DataTable GenericLookup(List<string> _AccountIds, List<CFilter> _Filters, string _LookupName, out enReturnCode _ReturnCode)
+        {
+            _ReturnCode = enReturnCode.Fail;
+            return null;
+        }
+
+        public ulong[] AccountBalance(int _OfficeId, DateTime? _CurrentPeriodStartingFrom, DateTime? _CurrentPeriodEndingAt, DateTime? _PreviousPeriodStartingFrom, DateTime? _PreviousPeriodEndingAt, out enReturnCode _ReturnCode)
+        {
+            _ReturnCode = enReturnCode.Fail;
+            return null;
+        }
+
+        public VMItemsStockAuditDetails LoadFirstOrDefaultItemStockAuditDetailsByItemId(string _ItemIdFK, enItemStockAuditDetailsFields _Fields)
+        {
+            return null;
+        }
+
+        public VMItemsStockAuditDetails LoadFirstOrDefaultItemStockAuditDetailsByItemCode(string _ItemCode, enItemStockAuditDetailsFields _Fields)
+        {
+            return null;
+        }
+
+        public enReturnCode SaveUpdateItemStockAuditDetail(VMItemsStockAuditDetails _Detail)
+        {
+            return enReturnCode.Fail;
+        }
+
+        public ulong[] DetailCashflowStatement(int _OfficeId, DateTime? _CurrentPeriodStartingFrom, DateTime? _CurrentPeriodEndingAt, DateTime? _PreviousPeriodStartingFrom, DateTime? _PreviousPeriodEndingAt, out enReturnCode _ReturnCode)
+        {
+            _ReturnCode = enReturnCode.Fail;
+            return null;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElteRio.Windows
+{
+    /// <summary>
+    /// A dialog shown without waiting for it was closed with OK.
+    /// </summary>
+    public delegate void OKDialog();
+}

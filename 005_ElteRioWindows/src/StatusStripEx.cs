@@ -1,0 +1,20 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+
+#endregion
+
+namespace ElteRio.Windows
+{
+    public class StatusStripEx : StatusStrip
+    {
+        public bool _TranslationEnabled { get; set; }
+    }
+}

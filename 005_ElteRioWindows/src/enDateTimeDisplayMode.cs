@@ -1,0 +1,7 @@
+namespace ElteRio.Windows
+{
+    public enum enDateTimeDisplayMode
+    {
+        CustomFormat
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElteRio.Windows
+{
+    public enum enDecimalContentType
+    {
+        Percent,
+        Percentage = Percent
+    }
+}

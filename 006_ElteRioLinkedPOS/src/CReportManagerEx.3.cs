@@ -1,0 +1,323 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+using ElteRio.WhiteLabel.Reports;
+
+#endregion
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Reports that are not working yet: each stands with just what its callers use until the
+    /// issue that builds it.
+    /// </summary>
+    public partial class CReportManagerEx
+    {
+        public static void ActivityReport(string _p0, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _DtActivityReportData)
+        {
+        }
+
+        public static void BalanceSheetReport(System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static object BranchInventoryReport(object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static object BranchItemsStockReportEx(string _Description, object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void BranchRestuSalesAndReturnsDayWiseListReport(System.DateTime _StartDate, System.DateTime _EndDate, int _SelectedReportType, object _DtPurchaseOrderList, System.Windows.Forms.Form _MainWindowInstance, object _OfficeName)
+        {
+        }
+
+        public static object BranchRestuSalesDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
+        {
+            return default;
+        }
+
+        public static object BranchRestuSalesItemWiseReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void BranchRestuSalesSummaryReport(System.DateTime _StartDate, System.DateTime _EndDate, object _DtSaleAndReturnSummaryData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void BranchSalesAndReturnsDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, int _ReportType, object _DtPurchaseOrderList, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
+        {
+        }
+
+        public static object BranchSalesDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
+        {
+            return default;
+        }
+
+        public void BranchSalesItemCategoryWiseListReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
+        {
+        }
+
+        public void BranchSalesItemWisListReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
+        {
+        }
+
+        public static object BranchSalesItemWiseReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void BranchSalesSummaryReport(System.DateTime _StartDate, System.DateTime _EndDate, object _DtSaleAndReturnSummaryData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ElteRio.LinkedPOS.IntegrationKit.VMFinancialStatement _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void CustomerDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, object _DtCustomerMasterStatement, object _DtCustomerDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void CustomerRestuSaleOrderSummaryReport(string _CustName, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData)
+        {
+        }
+
+        public static void CustomerSaleOrdersListReport(Types.RetailCustomerSaleOrdersListReportParams _Args, Form _Owner)
+        {
+        }
+
+        public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void CustomerStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void IncomeStatementReport(System.DateTime _StartDate, System.DateTime _EndDate, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static object ItemsExpiryReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static object ItemsListReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void ItemsMovementReport(System.DateTime _StartDate, System.DateTime _EndDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void ItemsPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static object ItemsStockReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static object ItemsUnderStockReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void ListReport(FastReport.Report _R, string _p1, string _p2, System.Data.DataTable _Data, System.Windows.Forms.Form _MainWindowInstance, ElteRio.Windows.CFilter _DataFilter, AddedFieldFlags _AddedFields, string _p7, string _p8, string _p9)
+        {
+        }
+
+        public static object PODetailsReport(ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void PrintAccountTransactionsReport(string _p0, System.Data.DataTable _M_AccountingTransactionsDataTable)
+        {
+        }
+
+        public static void PrintDiscountReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void PrintExpenseReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static object PrintLaybyOrdersListReceipt { get; set; }
+        public static void PrintOrPreviewReport(FastReport.Report _Report, string _SaleOrdersHeading, System.Windows.Forms.IWin32Window _Owner)
+        {
+        }
+
+        public static void PrintPropertyPlantAndEquipmentReport(bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void PrintPurchaseOrder(ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static object PrintRestuItemSalesReport { get; set; }
+        public static object PrintRestuOrdersListReceipt { get; set; }
+        public static object PrintRetailItemSalesReport { get; set; }
+        public static void PrintSalesTaxOnPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static object ProductsListReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            return default;
+        }
+
+        public static void PropertyOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Data.DataTable _DtPayments, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void PurchasesOrderListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void PurchasesOrderReturnedListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void RestuItemsSalesAndReturnsReport(ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData)
+        {
+        }
+
+        public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void SaleAndSaleReturnsReport(Types.RetailSaleAndSaleReturnsReportParams _Args, Form _Owner)
+        {
+            SaleAndSaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
+        }
+
+        public static void SaleOrdersListReport(Types.RetailSaleOrdersListReportParams _Args, Form _Owner)
+        {
+        }
+
+        public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
+        {
+        }
+
+        public static object SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4)
+        {
+            return default;
+        }
+
+        public static void SaleOrdersOnLaybyListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
+        {
+        }
+
+        public static object SaleOrdersReportWithReturn(object _FromDate, object _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4)
+        {
+            return default;
+        }
+
+        public static void SaleReturnsListReport(Types.RetailSaleReturnsListReportParams _Args, Form _Owner)
+        {
+            SaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
+        }
+
+        public static void SetReportHeaderOptions(FastReport.Report _Report)
+        {
+        }
+
+        public static void SupplierDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, System.Data.DataTable _DtSupplierMasterStatement, System.Data.DataTable _DtSupplierDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void SupplierPurchaseOrdersReport(string _SupplierName, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public static void SupplierStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+        }
+
+        public System.Data.DataTable dtBranchSalesItemCategoryWiseData { get; set; }
+        public System.Data.DataTable dtBranchSalesItemWiseData { get; set; }
+        public System.Data.DataTable dtItemsSalesReportData { get; set; }
+        public object dtPurchaseOrderList { get; set; }
+        public System.DateTime fromDate { get; set; }
+        public ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType itemSalesReportType { get; set; }
+        public ElteRio.LinkedPOS.IntegrationKit.VMOrgOffices selectedOffice { get; set; }
+        public List<int> selectedOfficeIdList { get; set; }
+        public System.DateTime toDate { get; set; }
+
+        /// <summary>
+        /// The report windows' Print: the rows shown, over the dates this report manager holds.
+        /// </summary>
+        public void ItemsSalesReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
+        {
+            ItemsSalesReport(fromDate, toDate, e.ReportData, CClientGlobal.MainWindowInstance);
+        }
+
+        public void ItemsSalesAndReturnsReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
+        {
+            ItemsSalesAndReturnsReport(fromDate, toDate, e.ReportData, CClientGlobal.MainWindowInstance);
+        }
+
+        public static void PrintRestuOrderReceipt(VMRestuOrder _RestuOrder, string _Header, Form parentWindow, bool isDirectPrint, bool autoClose = true)
+        {
+        }
+
+        public static void PrintRetailSaleReceipt(VMSaleOrder saleOrder, string printerName = null, bool autoClose = true, Form parentWindow = null)
+        {
+        }
+
+        public static void PrintRetailSaleDepartmentTickets(VMSaleOrder saleOrder, Form parentWindow = null)
+        {
+        }
+
+        /// <summary>
+        /// One day's (or one branch's) sales totals of the branch sales reports.
+        /// </summary>
+        public class BranchSale
+        {
+            public DateTime CreatedDate { get; set; }
+            public decimal QuantitySold { get; set; }
+            public decimal GrandSubTotal { get; set; }
+            public decimal GrandDiscountTotal { get; set; }
+            public decimal GrandTotal { get; set; }
+        }
+
+        public class BranchSaleDayWise : BranchSale
+        {
+        }
+
+        public static void PrintDataTable(System.Data.DataTable _Data, int _OfficeId, string _p2, string _p3, DateTime _FromDate, DateTime _ToDate, string _NoteId, string _ReportTitle, string _OK, int _p9, string[] _HeaderInfo, string _Items, params string[] _Captions)
+        {
+        }
+    }
+}

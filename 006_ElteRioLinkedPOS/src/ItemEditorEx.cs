@@ -1,0 +1,29 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// </summary>
+    public class ItemEditorEx : ThemedForm
+    {
+        public ElteRio.LinkedPOS.IntegrationKit.enObjectMode ObjectMode { get; set; }
+        /// <summary>
+        /// Raised when the editor closes with OK.
+        /// </summary>
+        public event OKDialog OnOKDialog;
+        public ElteRio.LinkedPOS.IntegrationKit.VMItem _Item { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// </summary>
+    public class ItemLookupDialog : ThemedForm
+    {
+        public bool _AllowMultipleRowSection { get; set; }
+        public System.Collections.Generic.List<ElteRio.Windows.CFilter> _Filters { get; set; }
+        public ElteRio.LinkedPOS.IntegrationKit.enItemType _ItemType { get; set; }
+        public ElteRio.Common.CSelectedFilter _SelectedFilter { get; set; }
+        public System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.VMItem> _SelectedItemsList { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// </summary>
+    public class SupplierStatementReportDialog : ThemedForm
+    {
+        public System.DateTime FromDate { get; set; }
+        public string SupplierId { get; set; }
+        public string SupplierName { get; set; }
+        public System.DateTime ToDate { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public static class ActionTypes
+    {
+        public static string REPORT_PRINTED { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public static class CRITERIA
+    {
+        public static string Between { get; set; }
+        public static string EqualTo { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public delegate void OnlineOrderRcvd(VMOrders _Orders);
+}

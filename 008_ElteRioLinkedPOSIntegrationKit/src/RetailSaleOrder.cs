@@ -1,0 +1,22 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// A retail sale order, under the name the retail callers give it.
+    /// </summary>
+    public class RetailSaleOrder : VMSaleOrder
+    {
+    }
+}

@@ -1,0 +1,25 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// </summary>
+    public static class ReturnCodeHandler
+    {
+        public static void Handle(ElteRio.LinkedPOS.Exceptions.enReturnCode _Rc)
+        {
+        }
+    }
+}

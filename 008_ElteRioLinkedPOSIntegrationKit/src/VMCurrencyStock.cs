@@ -1,0 +1,22 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public class VMCurrencyStock
+    {
+        public string CurrencyISOFK { get; set; }
+        public string CurrencyName { get; set; }
+        public string CurrencySymbol { get; set; }
+    }
+}

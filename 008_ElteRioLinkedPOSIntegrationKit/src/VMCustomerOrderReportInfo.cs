@@ -1,0 +1,22 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public class VMCustomerOrderReportInfo
+    {
+        public System.DateTime FromDate { get; set; }
+        public int ReportType { get; set; }
+        public System.DateTime ToDate { get; set; }
+    }
+}

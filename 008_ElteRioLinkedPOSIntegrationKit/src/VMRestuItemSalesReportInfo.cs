@@ -1,0 +1,22 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public class VMRestuItemSalesReportInfo
+    {
+        public System.DateTime FromDate { get; set; }
+        public ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType ItemSalesReportType { get; set; }
+        public System.DateTime ToDate { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    /// <summary>
+    /// Permission ids for CheckAnyPermissions; Lists (0) grants every permission.
+    /// </summary>
+    public enum eActionType : ushort
+    {
+        Lists = 0
+    }
+}

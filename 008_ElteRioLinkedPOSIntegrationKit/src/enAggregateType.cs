@@ -1,0 +1,8 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public enum enAggregateType
+    {
+        None,
+        Sum
+    }
+}

@@ -1,0 +1,11 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public enum enObjectMode
+    {
+        ADD,
+        Add,
+        EDIT,
+        Insert,
+        Update
+    }
+}

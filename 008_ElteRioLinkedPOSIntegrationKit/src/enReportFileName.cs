@@ -1,0 +1,11 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public enum enReportFileName
+    {
+        ItemSalesSummary,
+        ItemsSalesAndReturnsReport,
+        ItemsSalesReport,
+        SaleOrderList,
+        SaleOrderOnLaybyList
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElteRio.LinkedPOS.IntegrationKit
+{
+    public enum enSaleOrderStatus
+    {
+        Any
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in: the namespace ElteRio.LinkedPOS.DbContext.MFoodCart.DAO, which AppMainWindowEx.4.cs names in a using line and takes nothing from.
+// A namespace exists only through a type in it.
+namespace ElteRio.LinkedPOS.DbContext.MFoodCart.DAO
+{
+    public static class NamespacePlaceholder
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in: the namespace ElteRio.LinkedPOS.IntegrationKit.EposParrot.RetailPRO, which AppMainWindow.cs names in a using line and takes nothing from.
+// A namespace exists only through a type in it.
+namespace ElteRio.LinkedPOS.IntegrationKit.EposParrot.RetailPRO
+{
+    public static class NamespacePlaceholder
+    {
+    }
+}

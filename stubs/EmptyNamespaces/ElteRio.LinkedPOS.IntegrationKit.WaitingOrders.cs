@@ -1,0 +1,8 @@
+// Stand-in: the namespace ElteRio.LinkedPOS.IntegrationKit.WaitingOrders, which AppMainWindowEx.13.cs names in a using line and takes nothing from.
+// A namespace exists only through a type in it.
+namespace ElteRio.LinkedPOS.IntegrationKit.WaitingOrders
+{
+    public static class NamespacePlaceholder
+    {
+    }
+}

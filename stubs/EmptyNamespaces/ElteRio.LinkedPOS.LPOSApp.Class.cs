@@ -1,0 +1,8 @@
+// Stand-in: the namespace ElteRio.LinkedPOS.LPOSApp.Class, which ItemStockAuditDialog.8.cs names in a using line and takes nothing from.
+// A namespace exists only through a type in it.
+namespace ElteRio.LinkedPOS.LPOSApp.Class
+{
+    public static class NamespacePlaceholder
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in: the namespace LinkedPOSDataSyncAPI.DataSync_MsgParams, which AppMainWindow.3.cs names in a using line and takes nothing from.
+// A namespace exists only through a type in it.
+namespace LinkedPOSDataSyncAPI.DataSync_MsgParams
+{
+    public static class NamespacePlaceholder
+    {
+    }
+}

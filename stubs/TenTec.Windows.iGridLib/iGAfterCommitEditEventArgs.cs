@@ -1,0 +1,24 @@
+// Stand-in: the iGrid grid control of TenTec, which is not served here.
+#region
+
+using System;
+
+#endregion
+
+namespace TenTec.Windows.iGridLib
+{
+    /// <summary>
+    /// The cell whose edit was committed.
+    /// </summary>
+    public class iGAfterCommitEditEventArgs : EventArgs
+    {
+        public iGAfterCommitEditEventArgs(int _RowIndex, int _ColIndex)
+        {
+            RowIndex = _RowIndex;
+            ColIndex = _ColIndex;
+        }
+
+        public int ColIndex { get; }
+        public int RowIndex { get; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in: the iGrid grid control of TenTec, which is not served here.
+namespace TenTec.Windows.iGridLib
+{
+    public delegate void iGCellDoubleClickEventHandler(object sender, iGCellDoubleClickEventArgs e);
+}

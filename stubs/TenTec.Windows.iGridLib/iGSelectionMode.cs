@@ -1,0 +1,9 @@
+// Stand-in: the iGrid grid control of TenTec, which is not served here.
+namespace TenTec.Windows.iGridLib
+{
+    public enum iGSelectionMode
+    {
+        One,
+        MultiExtended
+    }
+}
