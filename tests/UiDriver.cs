@@ -14,10 +14,11 @@ namespace LinkedPOS.Tests
     {
         /// <summary>
         /// Runs the action; every 100 ms each open window (not a message box) goes to onForm,
-        /// which acts on it and says whether it has done so. Gives the texts of the message boxes
-        /// that were shown.
+        /// which acts on it and says whether it has done so. Each message box is answered as
+        /// answer says (closed when there is none). Gives the texts of the message boxes that
+        /// were shown.
         /// </summary>
-        public static List<string> Run(Action action, Func<Form, bool> onForm = null, int timeoutSeconds = 30)
+        public static List<string> Run(Action action, Func<Form, bool> onForm = null, int timeoutSeconds = 30, Func<string, DialogResult> answer = null)
         {
             var messages = new List<string>();
             var handled = new HashSet<Form>();
@@ -30,7 +31,12 @@ namespace LinkedPOS.Tests
                     {
                         if (form.GetType().Name == "MessageBoxForm")
                         {
-                            messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                            string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                            messages.Add(text);
+                            if (answer != null)
+                            {
+                                form.DialogResult = answer(text);
+                            }
                             form.Close();
                         }
                         else if ((onForm != null) && !handled.Contains(form) && onForm(form))

@@ -24,6 +24,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public string StartEndOfDayId { get; set; }
+        public string StartEndOfDayId { get; set; } = CRuntimeSettings.StartEndOfDayId;
     }
 }

@@ -21,7 +21,8 @@ namespace ElteRio.LinkedPOS.Exceptions
             { enReturnCode.LPS_UserNotFound, "SignIn ID or Password is incorrect." },
             { enReturnCode.LPS_InvalidPassword, "SignIn ID or Password is incorrect." },
             { enReturnCode.LPS_UserLockedOut, "Invalid user." },
-            { enReturnCode.LPS_UserNotActive, "User not active." }
+            { enReturnCode.LPS_UserNotActive, "User not active." },
+            { enReturnCode.PermissionDenied, "You do not have permission to do this." }
         };
 
         /// <summary>
