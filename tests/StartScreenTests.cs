@@ -38,6 +38,43 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
+        public void SplashCreatesTheDatabaseAndStopsTheStartWithoutALicence()
+        {
+            TestDatabase.Execute("DROP DATABASE IF EXISTS linkedpos_splash");
+            TestDatabase.Execute("CREATE DATABASE linkedpos_splash");
+            CAppConfig.PrimaryDbName = "linkedpos_splash";
+            try
+            {
+                bool licenceAsked = false;
+                using (var splash = new ElteRio.LinkedPOS.SplashScreen("EN", enEdition.eExpress, enClientMode.Editor))
+                {
+                    UiDriver.Run(() => splash.ShowDialog(), form =>
+                    {
+                        if (!(form is NewLicenseDialog) || !form.Visible)
+                        {
+                            return false;
+                        }
+                        licenceAsked = true;
+                        form.Close();
+                        return true;
+                    });
+
+                    Assert.True(licenceAsked);
+                    // The code Program stops the start with.
+                    Assert.Equal(ElteRio.LinkedPOS.Exceptions.enReturnCode.LicenseCreationCancelled, splash.ReturnCode);
+                }
+                using (var db = new ElteRio.LinkedPOS.DbContext.CDbContext())
+                {
+                    Assert.Equal(ElteRio.LinkedPOS.Exceptions.enReturnCode.Success, db.ValidateLinkedPOS());
+                }
+            }
+            finally
+            {
+                CAppConfig.PrimaryDbName = TestDatabase.NAME;
+            }
+        }
+
+        [Fact]
         public void SignInMakesTheUserCurrentAtThisOfficeAndDesk()
         {
             bool signedIn = false;
