@@ -16,8 +16,8 @@ using ElteRio.WhiteLabel.Reports;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Reports that are not working yet: each stands with just what its callers use until the
-    /// issue that builds it.
+    /// Reports that are not working yet, each standing with just what its callers use until the
+    /// issue that builds it, and the printing that the reports share.
     /// </summary>
     public partial class CReportManagerEx
     {
@@ -169,8 +169,12 @@ namespace ElteRio.LinkedPOS
         }
 
         public static object PrintLaybyOrdersListReceipt { get; set; }
-        public static void PrintOrPreviewReport(FastReport.Report _Report, string _SaleOrdersHeading, System.Windows.Forms.IWin32Window _Owner)
+        /// <summary>
+        /// Prints the report; the report engine has no preview here.
+        /// </summary>
+        public static void PrintOrPreviewReport(FastReport.Report _Report, string _Heading, System.Windows.Forms.IWin32Window _Owner)
         {
+            _Report.Print();
         }
 
         public static void PrintPropertyPlantAndEquipmentReport(bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
