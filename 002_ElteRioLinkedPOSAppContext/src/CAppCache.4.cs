@@ -25,28 +25,28 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         public List<VMCacheIntItem> RestaurantDepartments { get; } = new List<VMCacheIntItem>();
-        public ElteRio.LinkedPOS.IntegrationKit.VMItem GetAllSellableItemsAndProductsById(string _ItemIdFK)
+        public VMItem GetAllSellableItemsAndProductsById(string _ItemIdFK)
         {
             return default;
         }
 
-        public ElteRio.LinkedPOS.IntegrationKit.VMItem GetSellableItemsByCode(string _ItemCodeScanned)
+        public VMItem GetSellableItemsByCode(string _ItemCodeScanned)
         {
             return default;
         }
 
-        public ElteRio.LinkedPOS.IntegrationKit.VMItem GetSellableItemsById(string _ItemId)
+        public VMItem GetSellableItemsById(string _ItemId)
         {
             return default;
         }
 
-        public ElteRio.LinkedPOS.IntegrationKit.VMItem GetSellableItemsByName(string _ItemCodeScanned)
+        public VMItem GetSellableItemsByName(string _ItemCodeScanned)
         {
             return default;
         }
 
-        public ElteRio.LinkedPOS.IntegrationKit.VMDiscountDefinitions ItemSpecialDiscountFixedDefination { get; set; }
+        public VMDiscountDefinitions ItemSpecialDiscountFixedDefination { get; set; }
 
-        public ElteRio.LinkedPOS.IntegrationKit.VMDiscountDefinitions ItemSpecialDiscountPercentDefination { get; set; }
+        public VMDiscountDefinitions ItemSpecialDiscountPercentDefination { get; set; }
     }
 }

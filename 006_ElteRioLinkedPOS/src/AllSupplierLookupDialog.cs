@@ -20,7 +20,7 @@ namespace ElteRio.LinkedPOS
     public class AllSupplierLookupDialog : ThemedForm
     {
         public ElteRio.LinkedPOS.DbContext.Accounts Account { get; set; }
-        public System.Collections.Generic.List<ElteRio.Windows.CFilter> _Filters { get; set; }
+        public List<ElteRio.Windows.CFilter> _Filters { get; set; }
         public ElteRio.Common.CSelectedFilter _SelectedFilter { get; set; }
     }
 }

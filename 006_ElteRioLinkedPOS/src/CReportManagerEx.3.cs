@@ -21,7 +21,7 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class CReportManagerEx
     {
-        public static void ActivityReport(string _p0, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _DtActivityReportData)
+        public static void ActivityReport(string _p0, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _DtActivityReportData)
         {
         }
 
@@ -83,7 +83,7 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ElteRio.LinkedPOS.IntegrationKit.VMFinancialStatement _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
+        public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, VMFinancialStatement _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -95,7 +95,7 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CustomerRestuSaleOrderSummaryReport(string _CustName, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData)
+        public static void CustomerRestuSaleOrderSummaryReport(string _CustName, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
         {
         }
 
@@ -103,11 +103,11 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void CustomerStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void CustomerStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -125,15 +125,15 @@ namespace ElteRio.LinkedPOS
             return default;
         }
 
-        public static void ItemsMovementReport(System.DateTime _StartDate, System.DateTime _EndDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void ItemsMovementReport(System.DateTime _StartDate, System.DateTime _EndDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void ItemsPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void ItemsPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -147,24 +147,24 @@ namespace ElteRio.LinkedPOS
             return default;
         }
 
-        public static void ListReport(FastReport.Report _R, string _p1, string _p2, System.Data.DataTable _Data, System.Windows.Forms.Form _MainWindowInstance, ElteRio.Windows.CFilter _DataFilter, AddedFieldFlags _AddedFields, string _p7, string _p8, string _p9)
+        public static void ListReport(FastReport.Report _R, string _p1, string _p2, DataTable _Data, System.Windows.Forms.Form _MainWindowInstance, ElteRio.Windows.CFilter _DataFilter, AddedFieldFlags _AddedFields, string _p7, string _p8, string _p9)
         {
         }
 
-        public static object PODetailsReport(ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
+        public static object PODetailsReport(VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
         {
             return default;
         }
 
-        public static void PrintAccountTransactionsReport(string _p0, System.Data.DataTable _M_AccountingTransactionsDataTable)
+        public static void PrintAccountTransactionsReport(string _p0, DataTable _M_AccountingTransactionsDataTable)
         {
         }
 
-        public static void PrintDiscountReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PrintDiscountReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void PrintExpenseReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PrintExpenseReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -177,22 +177,22 @@ namespace ElteRio.LinkedPOS
             _Report.Print();
         }
 
-        public static void PrintPropertyPlantAndEquipmentReport(bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PrintPropertyPlantAndEquipmentReport(bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void PrintPurchaseOrder(ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PrintPurchaseOrder(VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
         public static object PrintRestuItemSalesReport { get; set; }
         public static object PrintRestuOrdersListReceipt { get; set; }
         public static object PrintRetailItemSalesReport { get; set; }
-        public static void PrintSalesTaxOnPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PrintSalesTaxOnPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -201,23 +201,23 @@ namespace ElteRio.LinkedPOS
             return default;
         }
 
-        public static void PropertyOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Data.DataTable _DtPayments, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PropertyOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, DataTable _DtPayments, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void PurchasesOrderListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PurchasesOrderListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void PurchasesOrderReturnedListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void PurchasesOrderReturnedListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void RestuItemsSalesAndReturnsReport(ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData)
+        public static void RestuItemsSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
         {
         }
 
-        public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -230,7 +230,7 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
+        public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
         {
         }
 
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS
             return default;
         }
 
-        public static void SaleOrdersOnLaybyListReport(System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
+        public static void SaleOrdersOnLaybyListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
         {
         }
 
@@ -257,25 +257,25 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void SupplierDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, System.Data.DataTable _DtSupplierMasterStatement, System.Data.DataTable _DtSupplierDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
+        public static void SupplierDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, DataTable _DtSupplierMasterStatement, DataTable _DtSupplierDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void SupplierPurchaseOrdersReport(string _SupplierName, System.DateTime _FromDate, System.DateTime _ToDate, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void SupplierPurchaseOrdersReport(string _SupplierName, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static void SupplierStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, System.Data.DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        public static void SupplierStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public System.Data.DataTable dtBranchSalesItemCategoryWiseData { get; set; }
-        public System.Data.DataTable dtBranchSalesItemWiseData { get; set; }
-        public System.Data.DataTable dtItemsSalesReportData { get; set; }
+        public DataTable dtBranchSalesItemCategoryWiseData { get; set; }
+        public DataTable dtBranchSalesItemWiseData { get; set; }
+        public DataTable dtItemsSalesReportData { get; set; }
         public object dtPurchaseOrderList { get; set; }
         public System.DateTime fromDate { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType itemSalesReportType { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.VMOrgOffices selectedOffice { get; set; }
+        public enItemSalesReportType itemSalesReportType { get; set; }
+        public VMOrgOffices selectedOffice { get; set; }
         public List<int> selectedOfficeIdList { get; set; }
         public System.DateTime toDate { get; set; }
 
@@ -320,7 +320,7 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void PrintDataTable(System.Data.DataTable _Data, int _OfficeId, string _p2, string _p3, DateTime _FromDate, DateTime _ToDate, string _NoteId, string _ReportTitle, string _OK, int _p9, string[] _HeaderInfo, string _Items, params string[] _Captions)
+        public static void PrintDataTable(DataTable _Data, int _OfficeId, string _p2, string _p3, DateTime _FromDate, DateTime _ToDate, string _NoteId, string _ReportTitle, string _OK, int _p9, string[] _HeaderInfo, string _Items, params string[] _Captions)
         {
         }
     }

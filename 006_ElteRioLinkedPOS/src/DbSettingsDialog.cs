@@ -21,11 +21,11 @@ namespace ElteRio.LinkedPOS
     {
         public string AuthenticationType { get; set; }
         public bool AutoBackup { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enBackupDay BackupDay { get; set; }
+        public enBackupDay BackupDay { get; set; }
         public string BackupDirectory { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enBackupSchedule BackupSchedule { get; set; }
+        public enBackupSchedule BackupSchedule { get; set; }
         public string BackupSelectedTime { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enBackupTime BackupTime { get; set; }
+        public enBackupTime BackupTime { get; set; }
         public string DBMSType { get; set; }
         public string Database { get; set; }
         public string DbHost { get; set; }

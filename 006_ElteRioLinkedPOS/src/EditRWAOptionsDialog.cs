@@ -19,7 +19,7 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public class EditRWAOptionsDialog : ThemedForm
     {
-        public ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRestuWindArchOptions RestuOption { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRetailWindArchOptions RetailOption { get; set; }
+        public PrintReceiptRestuWindArchOptions RestuOption { get; set; }
+        public PrintReceiptRetailWindArchOptions RetailOption { get; set; }
     }
 }

@@ -19,11 +19,11 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public class ItemEditor : ThemedForm
     {
-        public ElteRio.LinkedPOS.IntegrationKit.enObjectMode ObjectMode { get; set; }
+        public enObjectMode ObjectMode { get; set; }
         /// <summary>
         /// Raised when the editor closes with OK.
         /// </summary>
         public event OKDialog OnOKDialog;
-        public ElteRio.LinkedPOS.IntegrationKit.VMItem _Item { get; set; }
+        public VMItem _Item { get; set; }
     }
 }

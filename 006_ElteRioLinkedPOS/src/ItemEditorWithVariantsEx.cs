@@ -19,12 +19,12 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public class ItemEditorWithVariantsEx : ThemedForm
     {
-        public ElteRio.LinkedPOS.IntegrationKit.enItemType ItemType { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enObjectMode ObjectMode { get; set; }
+        public enItemType ItemType { get; set; }
+        public enObjectMode ObjectMode { get; set; }
         /// <summary>
         /// Raised when the editor closes with OK.
         /// </summary>
         public event OKDialog OnOKDialog;
-        public ElteRio.LinkedPOS.IntegrationKit.VMItem _Item { get; set; }
+        public VMItem _Item { get; set; }
     }
 }

@@ -20,9 +20,9 @@ namespace ElteRio.LinkedPOS
     public class ItemLookupDialog : ThemedForm
     {
         public bool _AllowMultipleRowSection { get; set; }
-        public System.Collections.Generic.List<ElteRio.Windows.CFilter> _Filters { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enItemType _ItemType { get; set; }
+        public List<ElteRio.Windows.CFilter> _Filters { get; set; }
+        public enItemType _ItemType { get; set; }
         public ElteRio.Common.CSelectedFilter _SelectedFilter { get; set; }
-        public System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.VMItem> _SelectedItemsList { get; set; }
+        public List<VMItem> _SelectedItemsList { get; set; }
     }
 }

@@ -20,7 +20,7 @@ namespace ElteRio.LinkedPOS
     public class ItemSalesReportDialog : ThemedForm
     {
         public System.DateTime FromDate { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType ItemSalesReportType { get; set; }
+        public enItemSalesReportType ItemSalesReportType { get; set; }
         public System.DateTime ToDate { get; set; }
     }
 }

@@ -19,6 +19,6 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public class OfficeLookupDialog : ThemedForm
     {
-        public ElteRio.LinkedPOS.IntegrationKit.VMOrgOffices _SelectedOffice { get; set; }
+        public VMOrgOffices _SelectedOffice { get; set; }
     }
 }

@@ -20,7 +20,7 @@ namespace ElteRio.LinkedPOS
     public class OfficeLookupDialogEx : ThemedForm
     {
         public System.DateTime _FromDate { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.VMOrgOffices _SelectedOffice { get; set; }
+        public VMOrgOffices _SelectedOffice { get; set; }
         public System.DateTime _ToDate { get; set; }
     }
 }

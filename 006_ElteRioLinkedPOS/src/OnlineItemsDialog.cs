@@ -19,6 +19,6 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public class OnlineItemsDialog : ThemedForm
     {
-        public ElteRio.LinkedPOS.IntegrationKit.enItemType ItemType { get; set; }
+        public enItemType ItemType { get; set; }
     }
 }

@@ -20,9 +20,9 @@ namespace ElteRio.LinkedPOS
     public class PaymentReceiptDialogSmall : ThemedForm
     {
         public bool AllowZeroPaidAmount { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enAllowedPaymentMode AllowedPaymentTypes { get; set; }
+        public enAllowedPaymentMode AllowedPaymentTypes { get; set; }
         public VMPaymentInfo PaymentInfo { get; } = new VMPaymentInfo();
-        public ElteRio.LinkedPOS.IntegrationKit.enPaymentReceiptMode PaymentReceiptMode { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enPaymentMode SelectedPaymentMode { get; set; }
+        public enPaymentReceiptMode PaymentReceiptMode { get; set; }
+        public enPaymentMode SelectedPaymentMode { get; set; }
     }
 }

@@ -20,7 +20,7 @@ namespace ElteRio.LinkedPOS
     public class SaleTaxPayableReportDialog : ThemedForm
     {
         public System.DateTime FromDate { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.POSTax TaxDefinition { get; set; }
+        public POSTax TaxDefinition { get; set; }
         public System.DateTime ToDate { get; set; }
     }
 }

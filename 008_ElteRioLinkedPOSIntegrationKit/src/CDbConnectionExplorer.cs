@@ -18,7 +18,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public static class CDbConnectionExplorer
     {
-        public static System.Collections.Generic.Dictionary<string, string> ExploreSqlServerDatabse(string _p0, string _p1, string _LangISO, string _p3)
+        public static Dictionary<string, string> ExploreSqlServerDatabse(string _p0, string _p1, string _LangISO, string _p3)
         {
             return default;
         }

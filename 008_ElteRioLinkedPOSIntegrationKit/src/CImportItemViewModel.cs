@@ -21,12 +21,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public bool IsValid { get; set; }
         public string ItemName { get; set; }
         public int ItemType { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.CImportItemViewModel ToItemImportViewModel(List<string> _Tokens, Dictionary<int, int> _ColMap)
+        public CImportItemViewModel ToItemImportViewModel(List<string> _Tokens, Dictionary<int, int> _ColMap)
         {
             return default;
         }
 
-        public ElteRio.LinkedPOS.IntegrationKit.CImportItemViewModel ToItemImportViewModelEx(List<string> _ArrTokens, Dictionary<int, int> _ColMap)
+        public CImportItemViewModel ToItemImportViewModelEx(List<string> _ArrTokens, Dictionary<int, int> _ColMap)
         {
             return default;
         }

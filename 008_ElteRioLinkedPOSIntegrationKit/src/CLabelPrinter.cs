@@ -18,23 +18,23 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public static class CLabelPrinter
     {
-        public static void PrintOnBackgroundThread(object _PrintRetailItemSalesReport, System.Data.DataTable _DtItemsSalesReportData, ElteRio.LinkedPOS.IntegrationKit.RPTColumnSettings[] _ColumnSettings, ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRetailWindArchOptions _RetailOption, ElteRio.LinkedPOS.IntegrationKit.VMRetailItemSalesReportInfo _ReportInfo, bool _p5)
+        public static void PrintOnBackgroundThread(object _PrintRetailItemSalesReport, DataTable _DtItemsSalesReportData, RPTColumnSettings[] _ColumnSettings, PrintReceiptRetailWindArchOptions _RetailOption, VMRetailItemSalesReportInfo _ReportInfo, bool _p5)
         {
         }
 
-        public static void PrintOnBackgroundThread(object _PrintLaybyOrdersListReceipt, object _p1, System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.RPTColumnSettings> _p2, ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRetailWindArchOptions _RetailOption, ElteRio.LinkedPOS.IntegrationKit.VMCustomerOrderReportInfo _ReportInfo, bool _p5)
+        public static void PrintOnBackgroundThread(object _PrintLaybyOrdersListReceipt, object _p1, List<RPTColumnSettings> _p2, PrintReceiptRetailWindArchOptions _RetailOption, VMCustomerOrderReportInfo _ReportInfo, bool _p5)
         {
         }
 
-        public static void PrintOnBackgroundThread(object _PrintRestuOrdersListReceipt, object _p1, System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.RPTColumnSettings> _p2, ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRestuWindArchOptions _RestuOption, ElteRio.LinkedPOS.IntegrationKit.VMCustomerOrderReportInfo _ReportInfo, bool _p5)
+        public static void PrintOnBackgroundThread(object _PrintRestuOrdersListReceipt, object _p1, List<RPTColumnSettings> _p2, PrintReceiptRestuWindArchOptions _RestuOption, VMCustomerOrderReportInfo _ReportInfo, bool _p5)
         {
         }
 
-        public static void PrintOnBackgroundThread(object _PrintRestuOrdersListReceipt, object _p1, System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.RPTColumnSettings> _p2, ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRestuWindArchOptions _RestuOption, ElteRio.LinkedPOS.IntegrationKit.CustomerOrderListReportInfo _ReportInfo, bool _p5)
+        public static void PrintOnBackgroundThread(object _PrintRestuOrdersListReceipt, object _p1, List<RPTColumnSettings> _p2, PrintReceiptRestuWindArchOptions _RestuOption, CustomerOrderListReportInfo _ReportInfo, bool _p5)
         {
         }
 
-        public static void PrintOnBackgroundThread(object _PrintRestuItemSalesReport, object _p1, System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.RPTColumnSettings> _p2, ElteRio.LinkedPOS.IntegrationKit.PrintReceiptRestuWindArchOptions _RestuOption, ElteRio.LinkedPOS.IntegrationKit.VMRestuItemSalesReportInfo _SalesReportInfo, bool _p5)
+        public static void PrintOnBackgroundThread(object _PrintRestuItemSalesReport, object _p1, List<RPTColumnSettings> _p2, PrintReceiptRestuWindArchOptions _RestuOption, VMRestuItemSalesReportInfo _SalesReportInfo, bool _p5)
         {
         }
     }

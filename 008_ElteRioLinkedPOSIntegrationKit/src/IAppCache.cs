@@ -14,11 +14,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         List<VMTaxDefinitions> ItemSaleTaxDefinations { get; }
         List<VMDiscountDefinitions> CustomerItemDiscountDefinations { get; }
         List<ElteRio.Common.VMCacheStrItem> Countries { get; }
-        ElteRio.LinkedPOS.IntegrationKit.VMItem GetAllSellableItemsAndProductsById(string _ItemIdFK);
-        ElteRio.LinkedPOS.IntegrationKit.VMItem GetSellableItemsByCode(string _ItemCodeScanned);
-        ElteRio.LinkedPOS.IntegrationKit.VMItem GetSellableItemsById(string _ItemId);
-        ElteRio.LinkedPOS.IntegrationKit.VMItem GetSellableItemsByName(string _ItemCodeScanned);
-        ElteRio.LinkedPOS.IntegrationKit.VMDiscountDefinitions ItemSpecialDiscountFixedDefination { get; set; }
-        ElteRio.LinkedPOS.IntegrationKit.VMDiscountDefinitions ItemSpecialDiscountPercentDefination { get; set; }
+        VMItem GetAllSellableItemsAndProductsById(string _ItemIdFK);
+        VMItem GetSellableItemsByCode(string _ItemCodeScanned);
+        VMItem GetSellableItemsById(string _ItemId);
+        VMItem GetSellableItemsByName(string _ItemCodeScanned);
+        VMDiscountDefinitions ItemSpecialDiscountFixedDefination { get; set; }
+        VMDiscountDefinitions ItemSpecialDiscountPercentDefination { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public interface IRespOfPurchaseOrderItemsPurchasedList
     {
-        System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrderItemsPurchased> PurchaseOrderItemsList { get; set; }
-        ElteRio.LinkedPOS.Exceptions.enReturnCode ReturnCode { get; set; }
+        List<VMPurchaseOrderItemsPurchased> PurchaseOrderItemsList { get; set; }
+        enReturnCode ReturnCode { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public interface IRespOfPurchaseOrderList
     {
-        ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrders PurchaseOrderList { get; set; }
-        ElteRio.LinkedPOS.Exceptions.enReturnCode ReturnCode { get; set; }
+        VMPurchaseOrders PurchaseOrderList { get; set; }
+        enReturnCode ReturnCode { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public static class POSExt
     {
-        public static System.Data.DataTable GetSalesTaxOnPurchasesReport(ElteRio.LinkedPOS.IntegrationKit.ILinkedPOS _LinkedPOS, System.DateTime _StartDate, System.DateTime _EndDate, out ElteRio.LinkedPOS.Exceptions.enReturnCode _Rc)
+        public static DataTable GetSalesTaxOnPurchasesReport(ILinkedPOS _LinkedPOS, System.DateTime _StartDate, System.DateTime _EndDate, out enReturnCode _Rc)
         {
             _Rc = default;
             return default;

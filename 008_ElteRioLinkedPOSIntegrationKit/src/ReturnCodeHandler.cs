@@ -18,7 +18,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public static class ReturnCodeHandler
     {
-        public static void Handle(ElteRio.LinkedPOS.Exceptions.enReturnCode _Rc)
+        public static void Handle(enReturnCode _Rc)
         {
         }
     }

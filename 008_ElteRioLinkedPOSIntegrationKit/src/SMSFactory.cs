@@ -18,7 +18,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public static class SMSFactory
     {
-        public static void AddSMSSettings(ElteRio.LinkedPOS.IntegrationKit.VMSettings _p0)
+        public static void AddSMSSettings(VMSettings _p0)
         {
         }
     }

@@ -18,7 +18,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public class VMDiscountDefinitionQuoted
     {
-        public ElteRio.LinkedPOS.IntegrationKit.VMDiscountDefinitions DiscountDefinition { get; set; }
+        public VMDiscountDefinitions DiscountDefinition { get; set; }
         public decimal UnitDiscountAmountCalculated { get; set; }
 
         public VMDiscountDefinitionQuoted()

@@ -15,7 +15,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public class VMPurchaseOrders
     {
-        public System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.VMPurchaseOrderItemsPurchased> OrderItems { get; set; }
+        public List<VMPurchaseOrderItemsPurchased> OrderItems { get; set; }
         public object PurchaseOrderIdPK { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public class VMQuotationItemsQuoted
     {
-        public System.Collections.Generic.List<ElteRio.LinkedPOS.IntegrationKit.VMDiscountDefinitionQuoted> AppliedDiscountRuleList { get; set; }
+        public List<VMDiscountDefinitionQuoted> AppliedDiscountRuleList { get; set; }
         public int? HasCustomizedDiscountRules { get; set; }
         public int? ItemSpecialSaleType { get; set; }
         public decimal ItemSubTotal { get; set; }

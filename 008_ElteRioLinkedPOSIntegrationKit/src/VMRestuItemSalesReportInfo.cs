@@ -16,7 +16,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     public class VMRestuItemSalesReportInfo
     {
         public System.DateTime FromDate { get; set; }
-        public ElteRio.LinkedPOS.IntegrationKit.enItemSalesReportType ItemSalesReportType { get; set; }
+        public enItemSalesReportType ItemSalesReportType { get; set; }
         public System.DateTime ToDate { get; set; }
     }
 }
