@@ -37,11 +37,8 @@ case "${1:-}" in
         ;;
     start)
         dotnet build LinkedPOS.csproj
-        if [ ! -f bin/Debug/net48/LinkedPOS.exe ]; then
-            echo "The start (006 ElteRio/FenreTor/Program.cs) is not in the build yet: there is no LinkedPOS.exe to run." >&2
-            exit 1
-        fi
-        mono bin/Debug/net48/LinkedPOS.exe
+        cd bin/Debug/net48
+        mono LinkedPOS.exe
         ;;
     *)
         echo "usage: scripts/run.sh test|start" >&2
