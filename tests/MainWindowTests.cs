@@ -21,7 +21,8 @@ namespace LinkedPOS.Tests
             TestDatabase.Use();
             TestDatabase.Execute(@"UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
                 DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserPermissions;
+                DELETE FROM UserProfileRoles;
+                DELETE FROM RolePermissions;
                 DELETE FROM AccountingStartEndOfDay;
                 INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
                     VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1)");
@@ -29,7 +30,7 @@ namespace LinkedPOS.Tests
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
         }
 
-        private static void SignIn(string _LoginId, string _Password)
+        internal static void SignIn(string _LoginId, string _Password)
         {
             CClientContext.Current.FenreTor.AuthenticateUser(_LoginId, _Password, new CAuthProperties(), out VMCurrentUser user);
             CClientContext.Current.FenreTor.SetAutnenticatedUser(user);
@@ -40,7 +41,7 @@ namespace LinkedPOS.Tests
         /// window's own work, so that the dialogs the act opens are answered. Exiting is answered
         /// Yes unless the test answers otherwise.
         /// </summary>
-        private static string[] WithWindow(Form _Window, System.Action<Form> _Act, System.Func<string, DialogResult> _Answer = null)
+        internal static string[] WithWindow(Form _Window, System.Action<Form> _Act, System.Func<string, DialogResult> _Answer = null)
         {
             System.Exception failure = null;
             string[] messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
@@ -72,7 +73,7 @@ namespace LinkedPOS.Tests
         /// <summary>
         /// Closes the window as the program's own exit paths do, without asking.
         /// </summary>
-        private static void CloseWindow(Form _Window)
+        internal static void CloseWindow(Form _Window)
         {
             _Window.GetType().GetField("m_PromptExit", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(_Window, false);
             _Window.Close();
@@ -131,7 +132,10 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "You do not have permission to do this." }, messages);
             Assert.False(listShown);
 
-            TestDatabase.Execute("INSERT INTO UserPermissions (UserPermissionIdPK, ProfileIdFK, PermissionId) VALUES (1, 8, " + Permissions.ItemView + ")");
+            // A role that grants the permission, given to the user.
+            TestDatabase.Execute(@"INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (3, 'Stock') ON CONFLICT DO NOTHING;
+                INSERT INTO UserProfileRoles (UserProfileRoleIdPK, ProfileIdFK, RoleIdFK) VALUES (1, 8, 3);
+                INSERT INTO RolePermissions (RolePermissionIdPK, RoleIdFK, PermissionId) VALUES (1, 3, " + Permissions.ItemView + ")");
             WithWindow(new AppMainWindowEx(), form =>
             {
                 UiDriver.Field<ToolStripItem>(form, "mainToolbar_BTN_ITEMS").PerformClick();

@@ -253,8 +253,8 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// Success when the signed-in user holds any of the given permissions; the system
-        /// administrator holds them all.
+        /// Success when a role of the signed-in user grants any of the given permissions; the
+        /// system administrator holds them all.
         /// </summary>
         public enReturnCode CheckAnyPermissions(params ushort[] _PermissionIds)
         {
@@ -266,9 +266,11 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 return enReturnCode.Success;
             }
-            List<UserPermissions> granted = null;
-            m_DbContext.GetList(ref granted, new { ProfileIdFK = CurrentUser.UserId });
-            return (granted ?? new List<UserPermissions>()).Any(g => _PermissionIds.Contains((ushort)g.PermissionId)) ? enReturnCode.Success : enReturnCode.PermissionDenied;
+            List<UserProfileRoles> roles = null;
+            List<RolePermissions> granted = null;
+            m_DbContext.GetList(ref roles, new { ProfileIdFK = CurrentUser.UserId });
+            m_DbContext.GetList(ref granted);
+            return (granted ?? new List<RolePermissions>()).Any(g => (roles ?? new List<UserProfileRoles>()).Any(r => r.RoleIdFK == g.RoleIdFK) && _PermissionIds.Contains((ushort)g.PermissionId)) ? enReturnCode.Success : enReturnCode.PermissionDenied;
         }
 
         public enReturnCode GetOffice(int _OfficeId, out VMOrgOffices _Office)

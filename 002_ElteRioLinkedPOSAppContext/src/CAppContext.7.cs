@@ -218,10 +218,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetClientStationsList(ref List<VMOrgOfficeSalesDesks> _ClientStations, List<ElteRio.Common.CDFilter> _Filters)
-        {
-        }
-
         public enReturnCode GetCustomerCreditReportData(out DataTable _DtCustomerCreditReportData)
         {
             _DtCustomerCreditReportData = default;
@@ -637,16 +633,7 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public enReturnCode GetUserProfile(int _ProfileIdPK, ref VMUserProfile _UserProfile)
-        {
-            return enReturnCode.Fail;
-        }
-
         public void GetUserRestuMenu(int _UserId, ref List<string> _MenuList)
-        {
-        }
-
-        public void GetUsersList(ref List<VMUserProfile> _UsersList, List<ElteRio.Common.CDFilter> _Filters)
         {
         }
 

@@ -22,7 +22,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// <summary>
         /// The rows of T's table that match the filters (all rows for none), in key order.
         /// </summary>
-        private enReturnCode Lookup<T>(List<CDFilter> _Filters, ref List<T> _List) where T : ILinkedPOSDbEntity, new()
+        public enReturnCode Lookup<T>(List<CDFilter> _Filters, ref List<T> _List) where T : ILinkedPOSDbEntity, new()
         {
             try
             {

@@ -19,5 +19,10 @@ namespace ElteRio.LinkedPOS.DbContext
         public bool IsSystemAdmin { get; set; }
         public bool PasswordChangeRequired { get; set; }
         public int OfficeIdFK { get; set; }
+        public string EmplymentNo { get; set; }
+        public string Mobile { get; set; }
+        public string Email { get; set; }
+        public string Phone { get; set; }
+        public int DesignationIdFK { get; set; }
     }
 }

@@ -226,12 +226,28 @@ CREATE TABLE IF NOT EXISTS UserProfile (
     IsLockedOut boolean DEFAULT false,
     IsSystemAdmin boolean DEFAULT false,
     PasswordChangeRequired boolean DEFAULT false,
-    OfficeIdFK integer);
+    OfficeIdFK integer,
+    EmplymentNo varchar(50),
+    Mobile varchar(50),
+    Email varchar(255),
+    Phone varchar(50),
+    DesignationIdFK integer);
 
-CREATE TABLE IF NOT EXISTS UserPermissions (
-    UserPermissionIdPK integer PRIMARY KEY,
+CREATE TABLE IF NOT EXISTS UserProfileRoles (
+    UserProfileRoleIdPK integer PRIMARY KEY,
     ProfileIdFK integer,
+    RoleIdFK integer);
+
+CREATE TABLE IF NOT EXISTS RolePermissions (
+    RolePermissionIdPK integer PRIMARY KEY,
+    RoleIdFK integer,
     PermissionId integer);
+
+CREATE TABLE IF NOT EXISTS UserTimeAndAttendance (
+    AttendanceIdPK integer PRIMARY KEY,
+    ProfileIdFK integer,
+    TimeIn timestamp,
+    TimeOut timestamp);
 
 CREATE TABLE IF NOT EXISTS Settings (
     SettingIdPK varchar(255) PRIMARY KEY,

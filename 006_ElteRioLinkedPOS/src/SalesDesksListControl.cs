@@ -1,9 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,9 +13,25 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The sales desks and the computers they are set up on, in a grid.
     /// </summary>
-    public class SalesDesksListControl : UserControl
+    public partial class SalesDesksListControl : UserControl
     {
+        public SalesDesksListControl()
+        {
+            InitializeComponent();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            List<VMOrgOfficeSalesDesks> salesDesks = null;
+            CClientContext.Current.LinkedPOS.GetClientStationsList(ref salesDesks, filtersList?.Transform());
+            dataSource = (salesDesks ?? new List<VMOrgOfficeSalesDesks>()).ToDataTable(true);
+        }
     }
 }

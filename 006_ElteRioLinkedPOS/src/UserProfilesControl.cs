@@ -1,9 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,9 +13,25 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The program's users, in a grid.
     /// </summary>
-    public class UserProfilesControl : UserControl
+    public partial class UserProfilesControl : UserControl
     {
+        public UserProfilesControl()
+        {
+            InitializeComponent();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            List<VMUserProfile> users = null;
+            CClientContext.Current.LinkedPOS.GetUsersList(ref users, filtersList?.Transform());
+            dataSource = (users ?? new List<VMUserProfile>()).ToDataTable(true);
+        }
     }
 }

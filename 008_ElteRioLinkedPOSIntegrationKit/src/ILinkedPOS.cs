@@ -194,6 +194,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         void GetTaxData(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, out DataTable _DtTaxData);
         enReturnCode GetTaxData(ElteRio.Windows.CFilter[] _p0, int _p1, object _LocationIdFK, string[] _p3, out DataTable _DtTaxData);
         enReturnCode GetUserProfile(int _ProfileIdPK, ref VMUserProfile _UserProfile);
+        enReturnCode GetUserRolesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetUserDesignationsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetUserTimeAndAttendanceList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetOrgRegionsList(ref DataTable _DataSource, List<CDFilter> _Filters);
         void GetUserRestuMenu(int _UserId, ref List<string> _MenuList);
         void GetUsersList(ref List<VMUserProfile> _UsersList, List<ElteRio.Common.CDFilter> _Filters);
         enReturnCode GetWaitersList(ref List<VMUserProfile> _UserProfiles, List<ElteRio.Common.CDFilter> _p1);

@@ -1,0 +1,120 @@
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS;
+using ElteRio.Windows;
+using TenTec.Windows.iGridLib;
+using Xunit;
+
+namespace LinkedPOS.Tests
+{
+    /// <summary>
+    /// The security and organisation lists, opened from the main window's menus on rows the tests
+    /// put in.
+    /// </summary>
+    public class SecurityScreensTests
+    {
+        public SecurityScreensTests()
+        {
+            TestDatabase.Use();
+            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
+                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserTimeAndAttendance;
+                DELETE FROM UserRoles WHERE RoleIdPK > 1; DELETE FROM UserDesignations WHERE DesignationIdPK > 1;
+                DELETE FROM OrgRegions; DELETE FROM OrgOffices WHERE OfficeIdPK > 1;
+                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
+                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK, Mobile)
+                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), false, 1, '0300-1234567')");
+            MainWindowTests.SignIn("Admin", "Admin");
+        }
+
+        /// <summary>
+        /// The rows of the list that the window's menu handler opens. The handler is run directly:
+        /// the edition that a licence gives enables the menu items, and no licence is valid here.
+        /// </summary>
+        private static DataRow[] ListShownBy(Form _Window, string _Handler)
+        {
+            DataRow[] rows = null;
+            MainWindowTests.WithWindow(_Window, form =>
+            {
+                form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                Application.DoEvents();
+                Control list = UiDriver.Field<Panel>(form, "pnlClientArea").Controls.Cast<Control>().Single();
+                rows = UiDriver.Field<GridViewSimple>(list, "gvList")._Grid.Rows.Cast<iGRow>().Select(r => (DataRow)r.Tag).ToArray();
+                MainWindowTests.CloseWindow(form);
+            });
+            _Window.Dispose();
+            return rows;
+        }
+
+        [Fact]
+        public void UsersListShowsEachUserWithStatus()
+        {
+            DataRow clerk = ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERS_Click").Single(r => (string)r["FullName"] == "Counter Clerk");
+            Assert.Equal("0300-1234567", clerk["Mobile"]);
+            Assert.Equal("Inactive", clerk["UserStatusName"]);
+        }
+
+        [Fact]
+        public void UserRolesListShowsTheRoles()
+        {
+            TestDatabase.Execute("INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (2, 'Cashier')");
+            Assert.Equal(new[] { "Waiter", "Cashier" }, ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERROLES_Click").Select(r => r["RoleName"]));
+        }
+
+        [Fact]
+        public void DesignationsListShowsTheDesignations()
+        {
+            TestDatabase.Execute("INSERT INTO UserDesignations (DesignationIdPK, DesignationName) VALUES (2, 'Store Manager')");
+            Assert.Equal(new[] { "Waiter", "Store Manager" }, ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERDESIGNATIONS_Click").Select(r => r["DesignationName"]));
+        }
+
+        [Fact]
+        public void AttendanceListNamesTheUserOfEachTimeIn()
+        {
+            TestDatabase.Execute("INSERT INTO UserTimeAndAttendance (AttendanceIdPK, ProfileIdFK, TimeIn) VALUES (1, 8, '12/13/2026 09:00:00')");
+            DataRow row = ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_TIME_AND_ATTENDANCE_Click").Single();
+            Assert.Equal("Counter Clerk", row["FullName"]);
+            Assert.Equal(new System.DateTime(2026, 12, 13, 9, 0, 0), row["TimeIn"]);
+            Assert.Equal(System.DBNull.Value, row["TimeOut"]);
+        }
+
+        [Fact]
+        public void RegionsListShowsTheRegions()
+        {
+            TestDatabase.Execute("INSERT INTO OrgRegions (RegionIdPK, RegionName) VALUES (1, 'North')");
+            Assert.Equal(new[] { "North" }, ListShownBy(new AppMainWindowEx(), "mainMenu_ORGANIZATIONS_REGIONS_Click").Select(r => r["RegionName"]));
+        }
+
+        [Fact]
+        public void OfficesListShowsTheOffices()
+        {
+            TestDatabase.Execute("INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (2, 'BR2', 'Branch Two')");
+            Assert.Equal(new[] { "HO", "BR2" }, ListShownBy(new AppMainWindowEx(), "mainMenu_ORGANIZATIONS_OFFICES_Click").Select(r => r["OfficeCode"]));
+        }
+
+        [Fact]
+        public void SalesDesksListShowsTheDeskAndItsComputer()
+        {
+            TestDatabase.Execute("UPDATE OrgOfficeSalesDesks SET SystemName = 'TILL-1' WHERE SalesDeskIdPK = 1");
+            DataRow desk = ListShownBy(new AppMainWindow(), "mainMenu_ORGANIZATIONS_SALES_DESKS_Click").Single();
+            Assert.Equal("Sales Desk 1", desk["SalesDeskName"]);
+            Assert.Equal("TILL-1", desk["SystemName"]);
+        }
+
+        [Fact]
+        public void ListIsRefusedToAUserWhoseRolesLackItsPermission()
+        {
+            TestDatabase.Execute("UPDATE UserProfile SET IsActive = true WHERE ProfileIdPK = 8");
+            MainWindowTests.SignIn("Clerk", "pw");
+            string[] messages = MainWindowTests.WithWindow(new AppMainWindowEx(), form =>
+            {
+                UiDriver.Field<ToolStripItem>(form, "mainMenu_SECURITY_USERROLES").PerformClick();
+                Assert.Empty(UiDriver.Field<Panel>(form, "pnlClientArea").Controls);
+                MainWindowTests.CloseWindow(form);
+            });
+            Assert.Equal(new[] { "You do not have permission to do this." }, messages);
+        }
+    }
+}
