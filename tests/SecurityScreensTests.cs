@@ -21,8 +21,8 @@ namespace LinkedPOS.Tests
             TestDatabase.Use();
             TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
                 DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserTimeAndAttendance;
-                DELETE FROM UserRoles WHERE RoleIdPK > 1; DELETE FROM UserDesignations WHERE DesignationIdPK > 1;
-                DELETE FROM OrgRegions; DELETE FROM OrgOffices WHERE OfficeIdPK > 1;
+                DELETE FROM UserRoles; DELETE FROM UserDesignations;
+                DELETE FROM OrgRegions; DELETE FROM OrgOffices WHERE OfficeIdPK > 1; DELETE FROM OrgOfficeSalesDesks WHERE SalesDeskIdPK > 1;
                 UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
                 INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK, Mobile)
                     VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), false, 1, '0300-1234567')");
@@ -59,14 +59,14 @@ namespace LinkedPOS.Tests
         [Fact]
         public void UserRolesListShowsTheRoles()
         {
-            TestDatabase.Execute("INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (2, 'Cashier')");
+            TestDatabase.Execute("INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (1, 'Waiter'), (2, 'Cashier')");
             Assert.Equal(new[] { "Waiter", "Cashier" }, ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERROLES_Click").Select(r => r["RoleName"]));
         }
 
         [Fact]
         public void DesignationsListShowsTheDesignations()
         {
-            TestDatabase.Execute("INSERT INTO UserDesignations (DesignationIdPK, DesignationName) VALUES (2, 'Store Manager')");
+            TestDatabase.Execute("INSERT INTO UserDesignations (DesignationIdPK, DesignationName) VALUES (1, 'Waiter'), (2, 'Store Manager')");
             Assert.Equal(new[] { "Waiter", "Store Manager" }, ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERDESIGNATIONS_Click").Select(r => r["DesignationName"]));
         }
 
