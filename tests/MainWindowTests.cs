@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using ElteRio.FenreTor;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
+using TenTec.Windows.iGridLib;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -77,6 +79,25 @@ namespace LinkedPOS.Tests
         {
             _Window.GetType().GetField("m_PromptExit", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(_Window, false);
             _Window.Close();
+        }
+
+        /// <summary>
+        /// The rows of the list that the window's menu handler opens. The handler is run directly:
+        /// the edition that a licence gives enables the menu items, and no licence is valid here.
+        /// </summary>
+        internal static DataRow[] ListShownBy(Form _Window, string _Handler)
+        {
+            DataRow[] rows = null;
+            WithWindow(_Window, form =>
+            {
+                form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                Application.DoEvents();
+                Control list = UiDriver.Field<Panel>(form, "pnlClientArea").Controls.Cast<Control>().Single();
+                rows = UiDriver.Field<GridViewSimple>(list, "gvList")._Grid.Rows.Cast<iGRow>().Select(r => (DataRow)r.Tag).ToArray();
+                CloseWindow(form);
+            });
+            _Window.Dispose();
+            return rows;
         }
 
         [Fact]

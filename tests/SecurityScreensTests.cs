@@ -29,29 +29,10 @@ namespace LinkedPOS.Tests
             MainWindowTests.SignIn("Admin", "Admin");
         }
 
-        /// <summary>
-        /// The rows of the list that the window's menu handler opens. The handler is run directly:
-        /// the edition that a licence gives enables the menu items, and no licence is valid here.
-        /// </summary>
-        private static DataRow[] ListShownBy(Form _Window, string _Handler)
-        {
-            DataRow[] rows = null;
-            MainWindowTests.WithWindow(_Window, form =>
-            {
-                form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
-                Application.DoEvents();
-                Control list = UiDriver.Field<Panel>(form, "pnlClientArea").Controls.Cast<Control>().Single();
-                rows = UiDriver.Field<GridViewSimple>(list, "gvList")._Grid.Rows.Cast<iGRow>().Select(r => (DataRow)r.Tag).ToArray();
-                MainWindowTests.CloseWindow(form);
-            });
-            _Window.Dispose();
-            return rows;
-        }
-
         [Fact]
         public void UsersListShowsEachUserWithStatus()
         {
-            DataRow clerk = ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERS_Click").Single(r => (string)r["FullName"] == "Counter Clerk");
+            DataRow clerk = MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERS_Click").Single(r => (string)r["FullName"] == "Counter Clerk");
             Assert.Equal("0300-1234567", clerk["Mobile"]);
             Assert.Equal("Inactive", clerk["UserStatusName"]);
         }
@@ -60,21 +41,21 @@ namespace LinkedPOS.Tests
         public void UserRolesListShowsTheRoles()
         {
             TestDatabase.Execute("INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (1, 'Waiter'), (2, 'Cashier')");
-            Assert.Equal(new[] { "Waiter", "Cashier" }, ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERROLES_Click").Select(r => r["RoleName"]));
+            Assert.Equal(new[] { "Waiter", "Cashier" }, MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERROLES_Click").Select(r => r["RoleName"]));
         }
 
         [Fact]
         public void DesignationsListShowsTheDesignations()
         {
             TestDatabase.Execute("INSERT INTO UserDesignations (DesignationIdPK, DesignationName) VALUES (1, 'Waiter'), (2, 'Store Manager')");
-            Assert.Equal(new[] { "Waiter", "Store Manager" }, ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERDESIGNATIONS_Click").Select(r => r["DesignationName"]));
+            Assert.Equal(new[] { "Waiter", "Store Manager" }, MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_USERDESIGNATIONS_Click").Select(r => r["DesignationName"]));
         }
 
         [Fact]
         public void AttendanceListNamesTheUserOfEachTimeIn()
         {
             TestDatabase.Execute("INSERT INTO UserTimeAndAttendance (AttendanceIdPK, ProfileIdFK, TimeIn) VALUES (1, 8, '12/13/2026 09:00:00')");
-            DataRow row = ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_TIME_AND_ATTENDANCE_Click").Single();
+            DataRow row = MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainMenu_SECURITY_TIME_AND_ATTENDANCE_Click").Single();
             Assert.Equal("Counter Clerk", row["FullName"]);
             Assert.Equal(new System.DateTime(2026, 12, 13, 9, 0, 0), row["TimeIn"]);
             Assert.Equal(System.DBNull.Value, row["TimeOut"]);
@@ -84,21 +65,21 @@ namespace LinkedPOS.Tests
         public void RegionsListShowsTheRegions()
         {
             TestDatabase.Execute("INSERT INTO OrgRegions (RegionIdPK, RegionName) VALUES (1, 'North')");
-            Assert.Equal(new[] { "North" }, ListShownBy(new AppMainWindowEx(), "mainMenu_ORGANIZATIONS_REGIONS_Click").Select(r => r["RegionName"]));
+            Assert.Equal(new[] { "North" }, MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainMenu_ORGANIZATIONS_REGIONS_Click").Select(r => r["RegionName"]));
         }
 
         [Fact]
         public void OfficesListShowsTheOffices()
         {
             TestDatabase.Execute("INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (2, 'BR2', 'Branch Two')");
-            Assert.Equal(new[] { "HO", "BR2" }, ListShownBy(new AppMainWindowEx(), "mainMenu_ORGANIZATIONS_OFFICES_Click").Select(r => r["OfficeCode"]));
+            Assert.Equal(new[] { "HO", "BR2" }, MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainMenu_ORGANIZATIONS_OFFICES_Click").Select(r => r["OfficeCode"]));
         }
 
         [Fact]
         public void SalesDesksListShowsTheDeskAndItsComputer()
         {
             TestDatabase.Execute("UPDATE OrgOfficeSalesDesks SET SystemName = 'TILL-1' WHERE SalesDeskIdPK = 1");
-            DataRow desk = ListShownBy(new AppMainWindow(), "mainMenu_ORGANIZATIONS_SALES_DESKS_Click").Single();
+            DataRow desk = MainWindowTests.ListShownBy(new AppMainWindow(), "mainMenu_ORGANIZATIONS_SALES_DESKS_Click").Single();
             Assert.Equal("Sales Desk 1", desk["SalesDeskName"]);
             Assert.Equal("TILL-1", desk["SystemName"]);
         }

@@ -376,6 +376,12 @@ CREATE TABLE IF NOT EXISTS Items (
     ItemIdPK varchar(255) PRIMARY KEY,
     ItemGroup varchar(255));
 
+-- Accounting: the register's day, the owner's investments and the staff payments.
+
+-- Accounting: the ledgers, the lists of accounts and the taxes.
+
+-- Accounting: foreign currencies and the head office's accounts and deposits.
+
 -- Seed rows.
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;

@@ -267,5 +267,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile);
         void UpdateInStockQuantity();
         void UpdateOutstandingLaybyQuantity();
+
+        // Accounting: the register's day, the owner's investments and the staff payments.
+
+        // Accounting: the ledgers, the lists of accounts and the taxes.
+
+        // Accounting: foreign currencies and the head office's accounts and deposits.
     }
 }
