@@ -46,7 +46,7 @@ namespace LinkedPOS.Tests
                     Assert.Equal(enReturnCode.Success, db.ValidateLinkedPOS());
                     var seeded = new List<Accounts>();
                     Assert.Equal(enReturnCode.Success, db.GetList(ref seeded));
-                    Assert.Equal(17, seeded.Count);
+                    Assert.Equal(19, seeded.Count);
                 }
             }
             finally

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ElteRio.DbClient;
@@ -129,7 +130,9 @@ namespace LinkedPOS.Tests
                 Assert.Equal(new[] { "discount one", "discount two" }, Column(table, "EntryDescription"));
 
                 Assert.Equal(enReturnCode.Success, db.BalanceSheetReport(Offices(), FROM, TO, ref table));
-                Assert.Equal(17, table.Rows.Count);
+                List<Accounts> accounts = null;
+                db.GetList(ref accounts);
+                Assert.Equal(accounts.Count, table.Rows.Count);
                 DataRow cash = table.Rows.Cast<DataRow>().Single(r => (string)r["AccountCode"] == "1.1.1");
                 Assert.Equal(1063m, cash["Debit"]);
                 Assert.Equal(0m, Convert.ToDecimal(table.Rows.Cast<DataRow>().Single(r => (string)r["AccountCode"] == "3.1.1")["Debit"]));

@@ -1,6 +1,8 @@
 #region
 
+using System;
 using System.Collections.Generic;
+using ElteRio.Common;
 using ElteRio.DbClient;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -39,5 +41,34 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             { enPaymentMode.Cash, POSConstants.ACCOUNT_Cash.AccountIdPK }
         };
+
+        /// <summary>
+        /// Posts a payment as one balanced pair under one transaction number: the debit account is
+        /// debited and the credit account credited by the payment's SettledAmount.
+        /// </summary>
+        public static void CreatePaymentEntries(VMPaymentInfo _PaymentInfo, string _DebitAccountId, string _CreditAccountId, string _EntryDescription, VMCurrentUser _CurrentUser, DbEntityList _DbEntities)
+        {
+            DateTime currentDate = CDT.GetCurrentDateTime();
+            long transactionNumber = NextTransactionNumber;
+            foreach (var leg in new[] { new { Account = _DebitAccountId, Debit = _PaymentInfo.SettledAmount, Credit = decimal.Zero }, new { Account = _CreditAccountId, Debit = decimal.Zero, Credit = _PaymentInfo.SettledAmount } })
+            {
+                _DbEntities.Insert(new LedgerGeneral
+                {
+                    LedgerIdPK = Guid.NewGuid().ToString(),
+                    AccountIdFK = leg.Account,
+                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
+                    EntrySequenceNumber = NextEntrySequenceNumber,
+                    TransactionNumber = transactionNumber,
+                    EntryDescription = _EntryDescription,
+                    PaymentMode = _PaymentInfo.PaymentMode,
+                    Debit = leg.Debit,
+                    Credit = leg.Credit,
+                    OfficeIdFK = _CurrentUser.CurrentOffice,
+                    SalesDeskIdFK = _CurrentUser.CurrentSaleDesk,
+                    CreatedBy = _CurrentUser.UserId,
+                    CreatedDate = currentDate
+                });
+            }
+        }
     }
 }

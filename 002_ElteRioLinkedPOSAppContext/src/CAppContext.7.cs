@@ -261,15 +261,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public enReturnCode GetForeignCurrencies(ref SortedList<int, VMAccountingFX> _MultiCurrencies)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public void GetForeignCurrencyStock(List<ElteRio.Common.CDFilter> _p0, ref DataTable _DataSource)
-        {
-        }
-
         public void GetItem(string _ItemIdPK, ref VMItem _VmItem, bool _p2)
         {
         }
@@ -698,11 +689,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtItemsSalesReportData = default;
             return default;
-        }
-
-        public enReturnCode PostForeignCurrencyWithdrawal(string _StartEndOfDayId, string _CurrencyISOFK, decimal _Amount, decimal _ExchangeRate, decimal _ExchangedAmount)
-        {
-            return enReturnCode.Fail;
         }
 
         public IResultArgs PrintItemsExpiryReport(string _EmailAddress, bool _IsPdf, object[] _Args)

@@ -89,28 +89,8 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public enReturnCode SaveOwnerInvestment(List<int> _Offices, VMPaymentInfo _PaymentInfo)
         {
-            DateTime currentDate = CDT.GetCurrentDateTime();
-            long transactionNumber = CAccountingManager.NextTransactionNumber;
             DbEntityList entities = new DbEntityList();
-            foreach (var leg in new[] { new { Account = POSConstants.ACCOUNT_Cash.AccountIdPK, Debit = _PaymentInfo.SettledAmount, Credit = decimal.Zero }, new { Account = _PaymentInfo.PaidToOrReceiptFromId, Debit = decimal.Zero, Credit = _PaymentInfo.SettledAmount } })
-            {
-                entities.Insert(new LedgerGeneral
-                {
-                    LedgerIdPK = Guid.NewGuid().ToString(),
-                    AccountIdFK = leg.Account,
-                    StartEndOfDayId = _PaymentInfo.StartEndOfDayId,
-                    EntrySequenceNumber = CAccountingManager.NextEntrySequenceNumber,
-                    TransactionNumber = transactionNumber,
-                    EntryDescription = CLocale.GetTextByName("OWNER_INVESTMENT", "Owner Investment"),
-                    PaymentMode = _PaymentInfo.PaymentMode,
-                    Debit = leg.Debit,
-                    Credit = leg.Credit,
-                    OfficeIdFK = CurrentUser.CurrentOffice,
-                    SalesDeskIdFK = CurrentUser.CurrentSaleDesk,
-                    CreatedBy = CurrentUser.UserId,
-                    CreatedDate = currentDate
-                });
-            }
+            CAccountingManager.CreatePaymentEntries(_PaymentInfo, POSConstants.ACCOUNT_Cash.AccountIdPK, _PaymentInfo.PaidToOrReceiptFromId, CLocale.GetTextByName("OWNER_INVESTMENT", "Owner Investment"), CurrentUser, entities);
             return m_DbContext.SaveUpdateTransaction(entities);
         }
     }

@@ -378,9 +378,54 @@ CREATE TABLE IF NOT EXISTS Items (
 
 -- Accounting: the register's day, the owner's investments and the staff payments.
 
+CREATE TABLE IF NOT EXISTS UserPayments (
+    UserPaymentIdPK varchar(255) PRIMARY KEY,
+    ProfileIdFK integer,
+    PaymentDate timestamp,
+    Amount numeric(18, 4) DEFAULT 0,
+    Description varchar(255));
+
 -- Accounting: the ledgers, the lists of accounts and the taxes.
+CREATE TABLE IF NOT EXISTS PropertiesAndEquipment (
+    PropertyAndEquipmentIdPK varchar(255) PRIMARY KEY,
+    PropertyAndEquipmentName varchar(255),
+    OfficeIdFK integer,
+    PurchaseDate timestamp,
+    PurchasePrice numeric(18, 4) DEFAULT 0,
+    IsSold boolean DEFAULT false,
+    SaleDate timestamp,
+    SalePrice numeric(18, 4) DEFAULT 0);
 
 -- Accounting: foreign currencies and the head office's accounts and deposits.
+
+CREATE TABLE IF NOT EXISTS AccountingFX (
+    AccountingFXIdPK integer PRIMARY KEY,
+    CurrencyISOFK varchar(3),
+    CurrencyName varchar(100),
+    CurrencySymbol varchar(10),
+    CurrencyExchangeRate numeric(18, 4) DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS AccountingFXLedger (
+    AccountingFXLedgerIdPK varchar(255) PRIMARY KEY,
+    CurrencyISOFK varchar(3),
+    StartEndOfDayId varchar(255),
+    TransactionNumber bigint,
+    EntryDescription varchar(255),
+    UnitsIn numeric(18, 4) DEFAULT 0,
+    UnitsOut numeric(18, 4) DEFAULT 0,
+    ExchangeRate numeric(18, 4) DEFAULT 0,
+    ExchangedAmount numeric(18, 4) DEFAULT 0,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    CreatedBy integer,
+    CreatedDate timestamp);
+
+CREATE TABLE IF NOT EXISTS HeadOfficeAccounts (
+    HeadOfficeAccountIdPK varchar(255) PRIMARY KEY,
+    AccountTypeIdFK integer,
+    ProviderName varchar(100),
+    AccountTitle varchar(100),
+    AccountNumber varchar(50));
 
 -- Seed rows.
 
@@ -450,3 +495,18 @@ INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, Acco
     ('50000000-1000-2000-0000-000000000000', 5, '5.1.2', '5.1.2', 'Marketing And Promotion'),
     ('50000000-1000-3000-0000-000000000000', 5, '5.1.3', '5.1.3', 'Items NonStock Purchases'),
     ('50000000-2000-1000-0000-000000000000', 6, '5.2.1', '5.2.1', 'Cost Of Goods And Services Sold') ON CONFLICT DO NOTHING;
+
+-- The sub heads of the customers' and the suppliers' accounts (POSConstants.SUBHEAD_*), and the
+-- tax withheld from salaries and wages.
+INSERT INTO AccountingSubHeads (SubHeadIdPK, MainHeadIdFK, SubHeadCode, SubHeadTextId, SubHeadName) VALUES
+    (7, 1, '1.2', 'ACCOUNTS_RECEIVABLE', 'Accounts Receivable'),
+    (8, 2, '2.2', 'ACCOUNTS_PAYABLE', 'Accounts Payable') ON CONFLICT DO NOTHING;
+INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
+    ('20000000-1000-4000-0000-000000000000', 2, '2.1.4', '2.1.4', 'Salaries And Wages Tax Payable') ON CONFLICT DO NOTHING;
+
+-- The foreign currencies an office holds, at their worth in the local currency
+-- (POSConstants.ACCOUNT_Foreign_Currencies), and the message of a withdrawal beyond the stock.
+INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
+    ('10000000-1000-5000-0000-000000000000', 1, '1.1.5', '1.1.5', 'Foreign Currencies') ON CONFLICT DO NOTHING;
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'ERR_ITEM_QUANTITY_MORE_THAN_STOCK', 'The quantity is more than the stock.') ON CONFLICT DO NOTHING;

@@ -135,6 +135,22 @@ namespace ElteRio.Windows
         public CSelectedFilter _SelectedFilter { get; set; }
 
         /// <summary>
+        /// The filters set now; setting puts the given ones (none for null) in their place.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<CFilter> _Filters
+        {
+            get => new List<CFilter>(m_Filters);
+            set
+            {
+                m_Filters.Clear();
+                m_Filters.AddRange(value ?? new List<CFilter>());
+                ShowFilters();
+            }
+        }
+
+        /// <summary>
         /// Whether this grid is the one that takes the keyboard in its window.
         /// </summary>
         [DefaultValue(false)]

@@ -1,26 +1,31 @@
-#region
-
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
-
-#endregion
-
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The general ledger entries of a customer's account, in a grid.
     /// </summary>
-    public class CustomerLedgerControl : UserControl
+    public class CustomerLedgerControl : AccountLedgerControl
     {
+        private string m_CustomerName;
+
+        public string CustomerAccountPK
+        {
+            get => AccountIdPK;
+            set => AccountIdPK = value;
+        }
+
         public string CustomerAccountNumber { get; set; }
-        public object CustomerAccountPK { get; set; }
-        public string CustomerName { get; set; }
+
+        /// <summary>
+        /// The customer's name, which heads the list.
+        /// </summary>
+        public string CustomerName
+        {
+            get => m_CustomerName;
+            set
+            {
+                m_CustomerName = value;
+                HeadingText = value;
+            }
+        }
     }
 }

@@ -1,26 +1,27 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Picks a customer's account.
     /// </summary>
-    public class CustomerLookupDialog : ThemedForm
+    public class CustomerLookupDialog : AccountLookupDialog
     {
-        public ElteRio.LinkedPOS.DbContext.Accounts Account { get; set; }
-        public List<ElteRio.Windows.CFilter> _Filters { get; set; }
-        public ElteRio.Common.CSelectedFilter _SelectedFilter { get; set; }
+        public CustomerLookupDialog() : base(CLocale.GetTextByName("CUSTOMERS", "Customers"))
+        {
+        }
+
+        protected override enReturnCode GetAccountsList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        {
+            return CClientContext.Current.LinkedPOS.GetCustomerAccountsList(ref _DataSource, _Filters);
+        }
     }
 }

@@ -1,9 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,9 +13,28 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The owner's investments and drawings, in a grid: the entries of the owners' capital account,
+    /// where an investment is a credit and a drawing a debit.
     /// </summary>
-    public class OwnerInvestmentsDrawingsListControl : UserControl
+    public partial class OwnerInvestmentsDrawingsListControl : UserControl
     {
+        public OwnerInvestmentsDrawingsListControl()
+        {
+            InitializeComponent();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetAccountLedger(POSConstants.ACCOUNT_Owners_Capital.AccountIdPK, ref dataSource, filtersList?.Transform());
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
+        }
     }
 }

@@ -1,9 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,12 +13,35 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The register days, each with its start, its cash float and its end, in a grid.
     /// </summary>
-    public class StartEndOfDayHistoryListControl : UserControl
+    public partial class StartEndOfDayHistoryListControl : UserControl
     {
+        public StartEndOfDayHistoryListControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Reads the days again, with the filter set.
+        /// </summary>
         public void RefreshListControl()
         {
+            gvList.RefreshCurrentPage();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetStartEndOfDayHistoryList(ref dataSource, filtersList?.Transform());
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
         }
     }
 }

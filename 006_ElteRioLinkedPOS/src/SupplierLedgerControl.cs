@@ -1,26 +1,31 @@
-#region
-
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
-
-#endregion
-
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The general ledger entries of a supplier's account, in a grid.
     /// </summary>
-    public class SupplierLedgerControl : UserControl
+    public class SupplierLedgerControl : AccountLedgerControl
     {
+        private string m_SupplierName;
+
+        public string SupplierAccountPK
+        {
+            get => AccountIdPK;
+            set => AccountIdPK = value;
+        }
+
         public string SupplierAccountNumber { get; set; }
-        public object SupplierAccountPK { get; set; }
-        public string SupplierName { get; set; }
+
+        /// <summary>
+        /// The supplier's name, which heads the list.
+        /// </summary>
+        public string SupplierName
+        {
+            get => m_SupplierName;
+            set
+            {
+                m_SupplierName = value;
+                HeadingText = value;
+            }
+        }
     }
 }

@@ -1,23 +1,20 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The tax withheld from salaries and wages: the general ledger entries of
+    /// the salaries and wages tax payable account, in a grid.
     /// </summary>
-    public class TaxCollectedOnSalariesAndWagesListControl : UserControl
+    public class TaxCollectedOnSalariesAndWagesListControl : AccountLedgerControl
     {
+        public TaxCollectedOnSalariesAndWagesListControl() : base(POSConstants.ACCOUNT_Salaries_And_Wages_Tax_Payable.AccountIdPK, CLocale.GetTextByName("SALARIES_AND_WAGES", "Salaries And Wages"))
+        {
+        }
     }
 }

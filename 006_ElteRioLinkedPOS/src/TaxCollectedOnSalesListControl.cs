@@ -1,23 +1,20 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The sales tax collected: the general ledger entries of
+    /// the sales tax payable account, in a grid.
     /// </summary>
-    public class TaxCollectedOnSalesListControl : UserControl
+    public class TaxCollectedOnSalesListControl : AccountLedgerControl
     {
+        public TaxCollectedOnSalesListControl() : base(POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, CLocale.GetTextByName("SALES_TAX_VAT", "Sales Tax / VAT"))
+        {
+        }
     }
 }

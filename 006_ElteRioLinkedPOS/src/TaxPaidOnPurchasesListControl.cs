@@ -1,23 +1,20 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The tax paid on purchases: the general ledger entries of
+    /// the sales tax receivable account, in a grid.
     /// </summary>
-    public class TaxPaidOnPurchasesListControl : UserControl
+    public class TaxPaidOnPurchasesListControl : AccountLedgerControl
     {
+        public TaxPaidOnPurchasesListControl() : base(POSConstants.ACCOUNT_Sales_Tax_Receivable.AccountIdPK, CLocale.GetTextByName("TAX_PAID_ON_PURCHASES", "Tax Paid On Purchases"))
+        {
+        }
     }
 }

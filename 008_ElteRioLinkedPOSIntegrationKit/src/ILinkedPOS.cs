@@ -121,7 +121,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         void GetExpensesData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtExpensesData);
         enReturnCode GetFinancialStatements(int _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, out ulong[] _FinancialStatement);
         enReturnCode GetForeignCurrencies(ref SortedList<int, VMAccountingFX> _MultiCurrencies);
-        void GetForeignCurrencyStock(List<ElteRio.Common.CDFilter> _p0, ref DataTable _DataSource);
+        void GetForeignCurrencyStock(List<ElteRio.Common.CDFilter> _Filters, ref DataTable _DataSource);
         void GetItem(string _ItemIdPK, ref VMItem _VmItem, bool _p2);
         enReturnCode GetItemAvailableStock(string _ItemIdPK, enItemType _ItemType, ref decimal _ItemStock);
         void GetItemDiscountDefinitionList(List<int> _Offices, ref List<VMDiscountDefinitions> _List, List<ElteRio.Common.CDFilter> _Filters, ref DataTable _Temp, bool _p4);
@@ -269,9 +269,25 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         void UpdateOutstandingLaybyQuantity();
 
         // Accounting: the register's day, the owner's investments and the staff payments.
+        enReturnCode StartRegisterDay(decimal _StartingCash, out string _StartEndOfDayId);
+        enReturnCode GetEndOfDayEntry(string _StartEndOfDayId, out VMAccountingEndOfDay _EndOfDay);
+        enReturnCode SaveEndOfDay(VMAccountingEndOfDay _EndOfDay);
+        enReturnCode GetStartEndOfDayHistoryList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetUserPaymentsList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Accounting: the ledgers, the lists of accounts and the taxes.
+        enReturnCode GetChartOfAccountsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetCustomerAccountsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetSupplierAccountsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetAccountLedger(string _AccountIdPK, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetExpensesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetDiscountCouponsIssuedList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPropertiesAndEquipmentList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Accounting: foreign currencies and the head office's accounts and deposits.
+        enReturnCode GetForeignCurrencyLedger(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetDepositsSentToHeadOfficeList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetDepositsSentByBranchesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetHeadOfficeAccountsList(enPaymentMode _AccountType, ref DataTable _DataSource, List<CDFilter> _Filters);
     }
 }

@@ -17,6 +17,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public int StartedByUserId { get; set; }
         public DateTime StartedOn { get; set; }
         public decimal StartingCash { get; set; }
+        public decimal ExpectedCash { get; set; }
+        public decimal CountedCash { get; set; }
         public int EndedByUserId { get; set; }
         public decimal? CashDifference { get; set; }
         public string ApprovalComments { get; set; }

@@ -7,6 +7,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         DebitCard = 3,
         MobileMoney = 4,
         Zapper = 5,
-        Coupon = 7
+        Coupon = 7,
+        BankDeposit = 10
     }
 }

@@ -1,0 +1,67 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class DiscountCouponsListControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gvList = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // gvList
+            // 
+            this.gvList._Columns = new ElteRio.Windows.CGridColumn[] {
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "CouponNumber",
+                    DisplayName = "COUPON_NO",
+                    DisplayOrder = 0,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 150
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "DiscountCouponStatusName",
+                    DisplayName = "STATUS",
+                    DisplayOrder = 1,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    AllowFilter = false,
+                    Width = 100
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "AppliedDate",
+                    DisplayName = "APPLIED_ON",
+                    DisplayOrder = 2,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.DateTime,
+                    Width = 140
+                }
+            };
+            this.gvList._HeadingText = "DISCOUNT_COUPONS_ISSUED";
+            this.gvList._ShowNewButton = false;
+            this.gvList._ShowEditButton = false;
+            this.gvList._ShowRemoveButton = false;
+            this.gvList._ShowOkButton = false;
+            this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gvList.Name = "gvList";
+            this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
+            this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
+            // 
+            // DiscountCouponsListControl
+            // 
+            this.Controls.Add(this.gvList);
+            this.Name = "DiscountCouponsListControl";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.GridViewSimple gvList;
+    }
+}

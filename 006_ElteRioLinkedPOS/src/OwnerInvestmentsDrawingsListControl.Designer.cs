@@ -1,0 +1,73 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class OwnerInvestmentsDrawingsListControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gvList = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // gvList
+            // 
+            this.gvList._Columns = new ElteRio.Windows.CGridColumn[] {
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "CreatedDate",
+                    DisplayName = "DATE",
+                    DisplayOrder = 0,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.DateTime,
+                    Width = 150
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "EntryDescription",
+                    DisplayName = "DESCRIPTION",
+                    DisplayOrder = 1,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 250
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "Credit",
+                    DisplayName = "INVESTMENT",
+                    DisplayOrder = 2,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Amount,
+                    Width = 120
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "Debit",
+                    DisplayName = "DRAWING",
+                    DisplayOrder = 3,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Amount,
+                    Width = 120
+                }
+            };
+            this.gvList._HeadingText = "OWNER_INVESTMENTS_AND_WITHDRAWALS";
+            this.gvList._ShowNewButton = false;
+            this.gvList._ShowEditButton = false;
+            this.gvList._ShowRemoveButton = false;
+            this.gvList._ShowOkButton = false;
+            this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gvList.Name = "gvList";
+            this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
+            this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
+            // 
+            // OwnerInvestmentsDrawingsListControl
+            // 
+            this.Controls.Add(this.gvList);
+            this.Name = "OwnerInvestmentsDrawingsListControl";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.GridViewSimple gvList;
+    }
+}
