@@ -9,8 +9,8 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.Common
 {
     /// <summary>
-    /// The program's settings, kept in the appSettings of its config file (LinkedPOS.exe.config).
-    /// A change is held in memory until SaveUpdate writes it to the file.
+    /// The program's settings, kept in the linkedPOS section of its config file
+    /// (LinkedPOS.exe.config). A change is held in memory until SaveUpdate writes it to the file.
     /// </summary>
     public static class CAppConfig
     {
@@ -24,7 +24,11 @@ namespace ElteRio.Common
                 {
                     m_Config = ConfigurationManager.OpenExeConfiguration(typeof(CAppConfig).Assembly.Location);
                 }
-                return m_Config.AppSettings.Settings;
+                if (m_Config.GetSection("linkedPOS") == null)
+                {
+                    m_Config.Sections.Add("linkedPOS", new AppSettingsSection());
+                }
+                return ((AppSettingsSection)m_Config.GetSection("linkedPOS")).Settings;
             }
         }
 
