@@ -427,6 +427,12 @@ CREATE TABLE IF NOT EXISTS HeadOfficeAccounts (
     AccountTitle varchar(100),
     AccountNumber varchar(50));
 
+-- Master data: units, identity types and the items' departments, sections, categories, brands and makers.
+
+-- Master data: banks, cards, mobile money, EFT sources, variant properties and the rooms' types, amenities and services.
+
+-- Rules: taxes, discounts, coupons, profit margins and rule sets.
+
 -- Seed rows.
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;

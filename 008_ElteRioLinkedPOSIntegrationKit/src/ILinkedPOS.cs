@@ -289,5 +289,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetDepositsSentToHeadOfficeList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetDepositsSentByBranchesList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetHeadOfficeAccountsList(enPaymentMode _AccountType, ref DataTable _DataSource, List<CDFilter> _Filters);
+
+        // Master data: units, identity types and the items' departments, sections, categories, brands and makers.
+
+        // Master data: banks, cards, mobile money, EFT sources, variant properties and the rooms' types, amenities and services.
+
+        // Rules: taxes, discounts, coupons, profit margins and rule sets.
     }
 }
