@@ -11,7 +11,11 @@ namespace LinkedPOS.Tests
     /// </summary>
     public static class TestDatabase
     {
-        public const string NAME = "linkedpos_test";
+        /// <summary>
+        /// linkedpos_test, or the database LINKEDPOS_TEST_DB names, so that test runs can go on side
+        /// by side.
+        /// </summary>
+        public static readonly string NAME = System.Environment.GetEnvironmentVariable("LINKEDPOS_TEST_DB") ?? "linkedpos_test";
         private static bool m_Ready;
 
         public static void Use()
