@@ -40,9 +40,10 @@ namespace LinkedPOS.Tests
         [Fact]
         public void SplashCreatesTheDatabaseAndStopsTheStartWithoutALicence()
         {
-            TestDatabase.Execute("DROP DATABASE IF EXISTS linkedpos_splash");
-            TestDatabase.Execute("CREATE DATABASE linkedpos_splash");
-            CAppConfig.PrimaryDbName = "linkedpos_splash";
+            string empty = TestDatabase.NAME + "_splash";
+            TestDatabase.Execute("DROP DATABASE IF EXISTS " + empty);
+            TestDatabase.Execute("CREATE DATABASE " + empty);
+            CAppConfig.PrimaryDbName = empty;
             try
             {
                 bool licenceAsked = false;
