@@ -101,6 +101,8 @@ namespace ElteRio.LinkedPOS.AppContext
             RefreshItemManufacturersCache(_LanguageISO);
             RefreshItemPropertyValuesCache(_LanguageISO);
             RefreshCountriesCache(_LanguageISO);
+            RefreshItemSaleTaxDefinationsCache(_LanguageISO);
+            RefreshCustomerItemDiscountDefinationsCache(_LanguageISO);
         }
 
         /// <summary>

@@ -102,9 +102,17 @@ namespace ElteRio.LinkedPOS.DbContext
             return Lookup(_Filters, ref _List);
         }
 
+        /// <summary>
+        /// The values that match the filters, in their display order.
+        /// </summary>
         public enReturnCode GetPropertyValues2List(string _LanguageISO, List<CDFilter> _Filters, ref List<LSTPropertyValues2> _List)
         {
-            return Lookup(_Filters, ref _List);
+            enReturnCode rc = Lookup(_Filters, ref _List);
+            if (rc == enReturnCode.Success)
+            {
+                _List = _List.OrderBy(v => v.DisplayOrder).ToList();
+            }
+            return rc;
         }
 
         public enReturnCode GetIdentityTypesList(string _LanguageISO, List<CDFilter> _Filters, ref List<LSTIdentityTypes> _List)

@@ -428,10 +428,95 @@ CREATE TABLE IF NOT EXISTS HeadOfficeAccounts (
     AccountNumber varchar(50));
 
 -- Master data: units, identity types and the items' departments, sections, categories, brands and makers.
+CREATE TABLE IF NOT EXISTS UnitOfMeasures (
+    UnitOfMeasureIdPK integer PRIMARY KEY,
+    UnitOfMeasureName varchar(255));
+
+-- Where departments, sections, categories and sub-categories are linked, each sub-category
+-- names the department, section and category it belongs to.
+ALTER TABLE ItemSubCategories ADD COLUMN IF NOT EXISTS DepartmentIdFK integer,
+    ADD COLUMN IF NOT EXISTS SectionIdFK integer, ADD COLUMN IF NOT EXISTS CategoryIdFK integer;
 
 -- Master data: banks, cards, mobile money, EFT sources, variant properties and the rooms' types, amenities and services.
+CREATE TABLE IF NOT EXISTS LSTBanks (
+    BankIdPK integer PRIMARY KEY,
+    BankName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTCreditCards (
+    CreditCardIdPK integer PRIMARY KEY,
+    CreditCardName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTDebitCards (
+    DebitCardIdPK integer PRIMARY KEY,
+    DebitCardName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTMobileMoneyProviders (
+    MobileMoneyProviderIdPK integer PRIMARY KEY,
+    MobileMoneyProviderName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTEFTSources (
+    EFTSourceIdPK integer PRIMARY KEY,
+    EFTSourceName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTPropertyUnitTypes (
+    PropertyUnitTypeIdPK integer PRIMARY KEY,
+    PropertyUnitTypeName varchar(255));
+
+CREATE TABLE IF NOT EXISTS LSTPropertyAmenities (
+    PropertyAmenityIdPK integer PRIMARY KEY,
+    PropertyAmenityName varchar(255));
 
 -- Rules: taxes, discounts, coupons, profit margins and rule sets.
+CREATE TABLE IF NOT EXISTS RuleSets (
+    RuleSetIdPK integer PRIMARY KEY,
+    RuleSetName varchar(255),
+    IsActive boolean DEFAULT true);
+
+CREATE TABLE IF NOT EXISTS TaxDefinitions (
+    TaxDefinitionIdPK varchar(255) PRIMARY KEY,
+    RuleSetIdFK integer DEFAULT 0,
+    TaxDefinitionName varchar(255),
+    TaxTypeIdFK integer DEFAULT 0,
+    AppliesToIdFK integer DEFAULT 0,
+    ConditionIdFK integer DEFAULT 0,
+    MaxLimit numeric(18, 4) DEFAULT 0,
+    TaxAmountOrPercent numeric(18, 4) DEFAULT 0,
+    AccountIdFK varchar(255),
+    EndedAt timestamp);
+
+CREATE TABLE IF NOT EXISTS TaxDefinitionEntities (
+    TaxDefinitionEntityIdPK varchar(255) PRIMARY KEY,
+    TaxDefinitionIdFK varchar(255),
+    TaxableEntityIdFK varchar(255));
+
+CREATE TABLE IF NOT EXISTS DiscountDefinitions (
+    DiscountDefinitionIdPK varchar(255) PRIMARY KEY,
+    RuleSetIdFK integer DEFAULT 0,
+    DiscountDefinitionName varchar(255),
+    DiscountTypeIdFK integer DEFAULT 0,
+    AppliesToIdFK integer DEFAULT 0,
+    ConditionIdFK integer DEFAULT 0,
+    ConditionIdFK2 integer DEFAULT 0,
+    MaxLimit numeric(18, 4) DEFAULT 0,
+    DiscountAmountOrPercent numeric(18, 4) DEFAULT 0,
+    DepartmentIdFK integer DEFAULT 0,
+    SectionIdFK integer DEFAULT 0,
+    CategoryIdFK integer DEFAULT 0,
+    SubCategoryIdFK integer DEFAULT 0,
+    BrandIdFK integer DEFAULT 0,
+    ManufacturerIdFK integer DEFAULT 0,
+    EndedAt timestamp);
+
+CREATE TABLE IF NOT EXISTS DiscountDefinitionEntities (
+    DiscountDefinitionEntityIdPK varchar(255) PRIMARY KEY,
+    DiscountDefinitionIdFK varchar(255),
+    DiscountEntityIdFK varchar(255));
+
+CREATE TABLE IF NOT EXISTS ProfitMarginDefinitions (
+    ProfitMarginDefinitionIdPK varchar(255) PRIMARY KEY,
+    ProfitMarginDefinitionName varchar(255),
+    CategoryIdFK integer DEFAULT 0,
+    ProfitMarginPercent numeric(18, 4) DEFAULT 0);
 
 -- Seed rows.
 
@@ -516,3 +601,21 @@ INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, Acco
     ('10000000-1000-5000-0000-000000000000', 1, '1.1.5', '1.1.5', 'Foreign Currencies') ON CONFLICT DO NOTHING;
 INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'ERR_ITEM_QUANTITY_MORE_THAN_STOCK', 'The quantity is more than the stock.') ON CONFLICT DO NOTHING;
+
+-- The units of measure and the identity documents that a new database offers.
+INSERT INTO UnitOfMeasures (UnitOfMeasureIdPK, UnitOfMeasureName) VALUES
+    (1, 'Piece'), (2, 'Kilogram'), (3, 'Litre'), (4, 'Metre') ON CONFLICT DO NOTHING;
+INSERT INTO LSTIdentityTypes (IdentityTypeIdPK, IdentityTypeName) VALUES
+    (1, 'National Identity Card'), (2, 'Passport'), (3, 'Driving Licence') ON CONFLICT DO NOTHING;
+
+-- The rule sets (enRuleSet), all in force, and the names of the tax and discount types
+-- (enTaxType; CConstants.LP_DISCOUNT_DEFINITION_TYPE_*).
+INSERT INTO RuleSets (RuleSetIdPK, RuleSetName, IsActive) VALUES
+    (1, 'Item sale tax', true), (2, 'Invoice sale tax', true), (3, 'Room sale tax', true),
+    (4, 'Item purchase tax', true), (5, 'Invoice discount', true), (6, 'Item discount', true),
+    (7, 'Customer invoice discount', true), (8, 'Customer item discount', true),
+    (9, 'Discount coupons', true), (10, 'Profit margins', true) ON CONFLICT DO NOTHING;
+INSERT INTO LSTTaxTypes (TaxTypeIdPK, TaxTypeName) VALUES
+    (1, 'Added to the price'), (2, 'Included in the price') ON CONFLICT DO NOTHING;
+INSERT INTO LSTDiscountTypes (DiscountTypeIdPK, DiscountTypeName) VALUES
+    (1, 'Fixed amount'), (2, 'Percent') ON CONFLICT DO NOTHING;

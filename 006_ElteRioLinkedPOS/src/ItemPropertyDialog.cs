@@ -1,13 +1,9 @@
 #region
 
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +11,52 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Takes the name of a new variant property; OK refuses an empty name.
     /// </summary>
-    public class ItemPropertyDialog : ThemedForm
+    public partial class ItemPropertyDialog : ThemedForm
     {
+        public ItemPropertyDialog()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
         public string NAME { get; set; }
+
+        private void ItemPropertyDialog_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            Text = CLocale.GetTextByName("PRODUCT_VARIANT_PROPERTY", "Variant Property");
+            lblHeading.Text = Text;
+            fldName._LabelText = CLocale.GetTextByName("NAME", "Name");
+            btnOK.Text = CLocale.GetTextByName("OK", "OK");
+            btnCancel.Text = CLocale.GetTextByName("CANCEL", "Cancel");
+            fldName._Value = NAME;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrWhiteSpace(fldName._Value))
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_NAME_NOT_SPECIFIED", "Enter the name."), this);
+                return;
+            }
+
+            NAME = fldName._Value;
+            DialogResult = DialogResult.OK;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

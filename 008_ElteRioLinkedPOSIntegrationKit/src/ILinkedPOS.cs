@@ -291,9 +291,31 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetHeadOfficeAccountsList(enPaymentMode _AccountType, ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Master data: units, identity types and the items' departments, sections, categories, brands and makers.
+        enReturnCode GetUnitOfMeasuresList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemDepartmentsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemSectionsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemCategoriesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemSubCategoriesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetLinkedItemSubCategoriesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemBrandsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemManufacturersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemVariantPropertiesList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Master data: banks, cards, mobile money, EFT sources, variant properties and the rooms' types, amenities and services.
+        enReturnCode GetBanksList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetCreditCardsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetDebitCardsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetMobileMoneyProvidersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetEFTSourcesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPropertyUnitTypesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPropertyAmenitiesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPropertyServicesList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Rules: taxes, discounts, coupons, profit margins and rule sets.
+        enReturnCode GetTaxRulesList(enRuleSet _RuleSet, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetDiscountRulesList(enRuleSet _RuleSet, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetProfitMarginRulesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetRuleSets(ref List<VMRuleSets> _RuleSets);
+        enReturnCode SaveRuleSets(List<VMRuleSets> _RuleSets);
     }
 }

@@ -1,0 +1,59 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class EFTSourcesControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gvList = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // gvList
+            // 
+            this.gvList._Columns = new ElteRio.Windows.CGridColumn[] {
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "EFTSourceIdPK",
+                    DisplayName = "ID",
+                    DisplayOrder = 0,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Integer,
+                    Width = 60
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "EFTSourceName",
+                    DisplayName = "EFT_SOURCE",
+                    DisplayOrder = 1,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 250
+                }
+            };
+            this.gvList._HeadingText = "EFT_SOURCES";
+            this.gvList._ShowNewButton = false;
+            this.gvList._ShowEditButton = false;
+            this.gvList._ShowRemoveButton = false;
+            this.gvList._ShowOkButton = false;
+            this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gvList.Name = "gvList";
+            this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
+            this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
+            // 
+            // EFTSourcesControl
+            // 
+            this.Controls.Add(this.gvList);
+            this.Name = "EFTSourcesControl";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.GridViewSimple gvList;
+    }
+}

@@ -1,0 +1,89 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class InvoiceSaleTaxRulesControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gvList = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // gvList
+            // 
+            this.gvList._Columns = new ElteRio.Windows.CGridColumn[] {
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "TaxDefinitionName",
+                    DisplayName = "NAME",
+                    DisplayOrder = 0,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 220
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "TaxTypeName",
+                    DisplayName = "TAX_TYPE",
+                    DisplayOrder = 1,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    AllowFilter = false,
+                    Width = 160
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "AppliesToName",
+                    DisplayName = "APPLIES_TO",
+                    DisplayOrder = 2,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    AllowFilter = false,
+                    Width = 130
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "TaxAmountOrPercent",
+                    DisplayName = "AMOUNT_OR_PERCENT",
+                    DisplayOrder = 3,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Number,
+                    Width = 130
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "MaxLimit",
+                    DisplayName = "LIMIT",
+                    DisplayOrder = 4,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Number,
+                    Width = 100
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "EndedAt",
+                    DisplayName = "ENDS_ON",
+                    DisplayOrder = 5,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Date,
+                    Width = 110
+                }
+            };
+            this.gvList._HeadingText = "INVOICE_SALE_TAX_RULES";
+            this.gvList._ShowNewButton = false;
+            this.gvList._ShowEditButton = false;
+            this.gvList._ShowRemoveButton = false;
+            this.gvList._ShowOkButton = false;
+            this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gvList.Name = "gvList";
+            this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
+            this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
+            // 
+            // InvoiceSaleTaxRulesControl
+            // 
+            this.Controls.Add(this.gvList);
+            this.Name = "InvoiceSaleTaxRulesControl";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.GridViewSimple gvList;
+    }
+}
