@@ -518,6 +518,12 @@ CREATE TABLE IF NOT EXISTS ProfitMarginDefinitions (
     CategoryIdFK integer DEFAULT 0,
     ProfitMarginPercent numeric(18, 4) DEFAULT 0);
 
+-- Items: items, products, non-stock and deposit items and their editors.
+
+-- Stock: stock, batches, inventory and the inventory audit.
+
+-- Purchasing: purchase orders and returns, stock transfers and returns, auto-orders, imports and exports.
+
 -- Seed rows.
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;

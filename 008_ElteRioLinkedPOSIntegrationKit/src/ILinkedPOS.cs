@@ -317,5 +317,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetProfitMarginRulesList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetRuleSets(ref List<VMRuleSets> _RuleSets);
         enReturnCode SaveRuleSets(List<VMRuleSets> _RuleSets);
+
+        // Items: items, products, non-stock and deposit items and their editors.
+
+        // Stock: stock, batches, inventory and the inventory audit.
+
+        // Purchasing: purchase orders and returns, stock transfers and returns, auto-orders, imports and exports.
     }
 }
