@@ -103,6 +103,7 @@ namespace ElteRio.LinkedPOS.AppContext
             RefreshCountriesCache(_LanguageISO);
             RefreshItemSaleTaxDefinationsCache(_LanguageISO);
             RefreshCustomerItemDiscountDefinationsCache(_LanguageISO);
+            RefreshItemsAndProductsCache(_LanguageISO);
         }
 
         /// <summary>

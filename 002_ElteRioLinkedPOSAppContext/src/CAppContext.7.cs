@@ -19,34 +19,6 @@ namespace ElteRio.LinkedPOS.AppContext
     /// </summary>
     public partial class CAppContext
     {
-        public void AddItemToItemsStockAudit(string _ItemStockAuditPK, string _ItemIdPK, ref List<VMItemsStockAuditDetails> _ItemBatches)
-        {
-        }
-
-        public enReturnCode ApproveItemStockAudit(VMItemsStockAudit _ItemsStockAudit)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode CheckItemStock(string _ItemIdPK, enItemType _ItemType, int _p2, decimal _p3, List<VMItemStockDetail> _ItemStockDetailList)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public void ExportExcelFile(string _FilePath)
-        {
-        }
-
-        public bool ExportAllItemsEx(string _FilePath, int _OfficeId)
-        {
-            return default;
-        }
-
-        public enReturnCode CreateItemsStockAudit(VMItemsStockAudit _ItemsStockAudit, List<VMItem> _SelectedItems)
-        {
-            return enReturnCode.Fail;
-        }
-
         public void CustomerDetailedStatementReport(List<int> _p0, string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerMasterStatement, out DataTable _DtCustomerDetailStatement)
         {
             _DtCustomerMasterStatement = default;
@@ -77,17 +49,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void ExpensesReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtExpensesData)
         {
             _DtExpensesData = default;
-        }
-
-        public enReturnCode ExportInventoryAuditDetailsToExcel(string _ItemStockAuditPK, int _LocationIdFK, string _FilePath, out bool _ImportExportCompletedSunccessfully)
-        {
-            _ImportExportCompletedSunccessfully = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode ExportStockAuditSummaryDetails(string _FilePath)
-        {
-            return enReturnCode.Fail;
         }
 
         public DataSet FetchCustomerBalancesWithORder(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, string _CustomerId)
@@ -241,10 +202,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
         }
 
-        public void GetDepositItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _p2, bool _IncludeImages)
-        {
-        }
-
         public void GetDiscountData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDiscountData)
         {
             _DtDiscountData = default;
@@ -258,15 +215,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetFinancialStatements(int _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, out ulong[] _FinancialStatement)
         {
             _FinancialStatement = default;
-            return enReturnCode.Fail;
-        }
-
-        public void GetItem(string _ItemIdPK, ref VMItem _VmItem, bool _p2)
-        {
-        }
-
-        public enReturnCode GetItemAvailableStock(string _ItemIdPK, enItemType _ItemType, ref decimal _ItemStock)
-        {
             return enReturnCode.Fail;
         }
 
@@ -287,25 +235,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void GetItemSalesReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData, bool _BIsSummary)
         {
             _DtItemsSalesReportData = default;
-        }
-
-        public void GetItemStockAuditDetails(string _ItemStockAuditPK, int _ItemStockAuditSerialNumber, out VMItemsStockAuditDetails _ItemStockDetails)
-        {
-            _ItemStockDetails = default;
-        }
-
-        public void GetItemStockAuditDetails(string _ItemStockAuditPK, string _ItemsStockAuditDetailPK, out VMItemsStockAuditDetails _ItemStockDetails)
-        {
-            _ItemStockDetails = default;
-        }
-
-        public void GetItemStockBatchesList(string _ItemIdPK, List<ElteRio.Common.CDFilter> _Filters, ref List<VMItemStock> _Stocks)
-        {
-        }
-
-        public enReturnCode GetItemStockInShop(string _ItemIdPK, enItemType _ItemType, ref decimal _ItemStockInShop)
-        {
-            return enReturnCode.Fail;
         }
 
         public DataTable GetItemsExpiryReportData(List<int> _p0, object _p1, out DataTable _DtItemsExpiryData)
@@ -332,20 +261,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _p2, bool _IncludeImages)
-        {
-        }
-
-        public enReturnCode GetItemsListForExport(ref List<VMItem> _Items, object _p1)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode GetItemsListForExport(ref List<VMItem> _ItemsList)
-        {
-            return enReturnCode.Fail;
-        }
-
         public DataTable GetItemsListReportData(List<int> _p0, object _p1, out DataTable _ItemsListReportData)
         {
             _ItemsListReportData = default;
@@ -362,10 +277,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtItemsMovementData = default;
             return default;
-        }
-
-        public void GetItemsNonStockList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _p2, bool _IncludeImages)
-        {
         }
 
         public DataTable GetItemsNonStockListReportData(List<int> _p0, object _p1, out DataTable _ItemsNonStockListReportData)
@@ -388,25 +299,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public DataTable GetItemsSalesReportData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate)
         {
             return default;
-        }
-
-        public enReturnCode GetItemsStockAuditDetails(string _ItemStockAuditPK, out List<VMItemsStockAuditDetails> _ItemDetails)
-        {
-            _ItemDetails = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode GetItemsStockAuditDetails(string _ItemStockAuditPK, ref List<VMItemsStockAuditDetails> _ItemDetails, List<ElteRio.Common.CDFilter> _Filters)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public void GetItemsStockAuditEntry(string _ItemStockAuditPK, ref VMItemsStockAudit _ItemsStockAudit)
-        {
-        }
-
-        public void GetItemsStockAuditList(ref List<VMItemsStockAudit> _ItemsStockAuidList, List<ElteRio.Common.CDFilter> _Filters, int _NeededPageNumber, int _RecordsPerPage, ref int _TotalPages)
-        {
         }
 
         public DataTable GetItemsStockReportData(List<int> _p0, object _p1, out DataTable _DtItemStockListReportData)
@@ -630,21 +522,6 @@ namespace ElteRio.LinkedPOS.AppContext
 
         public enReturnCode GetWaitersList(ref List<VMUserProfile> _UserProfiles, List<ElteRio.Common.CDFilter> _p1)
         {
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode ImportInventoryAuditDetailsFromExcel(string _ItemStockAuditPK, int _LocationIdFK, string _FilePath, out List<System.Tuple<string, string>> _ItemsNotFound, out List<System.Tuple<string, string>> _ItemsNotFoundBySerNo, out List<System.Tuple<string, string>> _ItemsNotFoundByAuditPk, out bool _ImportExportCompletedSunccessfully)
-        {
-            _ItemsNotFound = new List<Tuple<string, string>>();
-            _ItemsNotFoundBySerNo = new List<Tuple<string, string>>();
-            _ItemsNotFoundByAuditPk = new List<Tuple<string, string>>();
-            _ImportExportCompletedSunccessfully = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode ImportItem(CImportItemViewModel _VmItemImport, out VMItem _VmItem, bool _p2)
-        {
-            _VmItem = default;
             return enReturnCode.Fail;
         }
 
@@ -878,23 +755,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void SalesAndSaleOrdersReturnedListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
         {
             _DtSaleAndSaleOrdersReturnedList = default;
-        }
-
-        public void SaveUpdateItem(VMItem _List)
-        {
-        }
-
-        public void SaveUpdateItemNonStock(VMItem _VmItem)
-        {
-        }
-
-        public enReturnCode SaveUpdateItemStockAudit(VMItemsStockAudit _ItemsStockAudit)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public void SaveUpdateItemStockAuditDetails(VMItemsStockAuditDetails _ItemStockDetails)
-        {
         }
 
         public void SupplierDetailedStatementReport(List<int> _p0, string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierMasterStatement, out DataTable _DtSupplierDetailStatement)

@@ -12,9 +12,8 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS.DbContext
 {
     /// <summary>
-    /// Accounting queries and the inventory audit's detail rows, not working yet: each stands with
-    /// just what its callers use until the issue that builds the accounting reports or the
-    /// inventory.
+    /// Accounting queries, not working yet: each stands with just what its callers use until the
+    /// issue that builds the accounting reports.
     /// </summary>
     public partial class CDbContext
     {
@@ -28,21 +27,6 @@ namespace ElteRio.LinkedPOS.DbContext
         {
             _ReturnCode = enReturnCode.Fail;
             return null;
-        }
-
-        public VMItemsStockAuditDetails LoadFirstOrDefaultItemStockAuditDetailsByItemId(string _ItemIdFK, enItemStockAuditDetailsFields _Fields)
-        {
-            return null;
-        }
-
-        public VMItemsStockAuditDetails LoadFirstOrDefaultItemStockAuditDetailsByItemCode(string _ItemCode, enItemStockAuditDetailsFields _Fields)
-        {
-            return null;
-        }
-
-        public enReturnCode SaveUpdateItemStockAuditDetail(VMItemsStockAuditDetails _Detail)
-        {
-            return enReturnCode.Fail;
         }
 
         public ulong[] DetailCashflowStatement(int _OfficeId, DateTime? _CurrentPeriodStartingFrom, DateTime? _CurrentPeriodEndingAt, DateTime? _PreviousPeriodStartingFrom, DateTime? _PreviousPeriodEndingAt, out enReturnCode _ReturnCode)

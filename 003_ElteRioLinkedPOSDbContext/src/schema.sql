@@ -129,9 +129,14 @@ CREATE TABLE IF NOT EXISTS RestuOrderItemModifiers (
 
 CREATE TABLE IF NOT EXISTS ItemStockTransfers (
     ItemStockTransferIdPK varchar(255) PRIMARY KEY,
+    TransferNumber varchar(50),
     TransferFromOfficeIdFK integer,
     TransferToOfficeIdFK integer,
-    OrderTotal numeric(18, 4) DEFAULT 0);
+    TransferDate timestamp,
+    OrderTotal numeric(18, 4) DEFAULT 0,
+    IsPosted boolean DEFAULT false,
+    PostedBy integer,
+    PostedDate timestamp);
 
 CREATE TABLE IF NOT EXISTS HeadOfficeTransactions (
     HeadOfficeTransactionIdPK varchar(255) PRIMARY KEY,
@@ -374,7 +379,75 @@ CREATE TABLE IF NOT EXISTS OrderDeliveryDetails (
 
 CREATE TABLE IF NOT EXISTS Items (
     ItemIdPK varchar(255) PRIMARY KEY,
-    ItemGroup varchar(255));
+    ItemGroup varchar(255),
+    ItemType integer DEFAULT 1,
+    ItemCode varchar(100),
+    InternalItemCode varchar(100),
+    InternationalItemCode varchar(100),
+    ExternalItemCode varchar(100),
+    SKU varchar(100),
+    CommonSKU varchar(100),
+    IsVariant integer,
+    ItemName varchar(255),
+    ItemShortName varchar(100),
+    ItemDescription text,
+    UnitOfMeasureIdFK integer DEFAULT 0,
+    DepartmentIdFK integer DEFAULT 0,
+    RestuDepartmentIdFK integer DEFAULT 0,
+    SectionIdFK integer DEFAULT 0,
+    CategoryIdFK integer DEFAULT 0,
+    SubCategoryIdFK integer DEFAULT 0,
+    BrandIdFK integer DEFAULT 0,
+    ManufacturerIdFK integer DEFAULT 0,
+    DefaultSupplierAccountNumber varchar(255),
+    PurchasePricePerUnit numeric(18, 4) DEFAULT 0,
+    PurchasePriceDiscountPercent numeric(18, 4) DEFAULT 0,
+    PurchasePriceDiscountAmount numeric(18, 4) DEFAULT 0,
+    PurchasePricePerUnitAfterDiscount numeric(18, 4) DEFAULT 0,
+    PurchasePriceTaxPercent numeric(18, 4) DEFAULT 0,
+    PurchasePriceTaxAmount numeric(18, 4) DEFAULT 0,
+    PurchasePriceAfterTax numeric(18, 4) DEFAULT 0,
+    SellingPricePerUnit numeric(18, 4) DEFAULT 0,
+    Margin numeric(18, 4) DEFAULT 0,
+    IsPriceInclusiveSaleTaxes boolean DEFAULT false,
+    IsPriceInclusivePurchaseTaxes boolean DEFAULT false,
+    PriceInclusiveTaxes integer DEFAULT 0,
+    SkipTaxRules integer,
+    SkipDiscountRules integer,
+    DefaultPurchaseQuantity numeric(18, 4) DEFAULT 0,
+    DefaultSellingQuantity numeric(18, 4) DEFAULT 0,
+    MinimumSellingQuantity numeric(18, 4) DEFAULT 0,
+    MaximumSellingQuantity numeric(18, 4) DEFAULT 0,
+    ReOrderLevel double precision DEFAULT 0,
+    ExpiryCheckDays integer DEFAULT 0,
+    ItemWeight numeric(18, 4) DEFAULT 0,
+    ItemColor varchar(100),
+    ItemSize varchar(100),
+    ItemDesign varchar(255),
+    ItemFlavor varchar(255),
+    ItemFormula varchar(255),
+    ItemIngredients text,
+    ItemPackaging varchar(255),
+    ItemRack varchar(100),
+    ItemSmell varchar(255),
+    ItemTags varchar(255),
+    ItemTaste varchar(255),
+    ItemTexture varchar(255),
+    ForAgeGroup varchar(100),
+    ForGenderGroup varchar(100),
+    ForSeason varchar(100),
+    QualityGroup varchar(100),
+    SerialNumber1 varchar(100),
+    SerialNumber2 varchar(100),
+    SerialNumber3 varchar(100),
+    Property1 varchar(255),
+    Property2 varchar(255),
+    Property3 varchar(255),
+    Property4 varchar(255),
+    Property5 varchar(255),
+    Property6 varchar(255),
+    DefaultImage bytea,
+    StatusIdFK integer DEFAULT 1);
 
 -- Accounting: the register's day, the owner's investments and the staff payments.
 
@@ -521,8 +594,89 @@ CREATE TABLE IF NOT EXISTS ProfitMarginDefinitions (
 -- Items: items, products, non-stock and deposit items and their editors.
 
 -- Stock: stock, batches, inventory and the inventory audit.
+-- The stock of an item in an office, one row per purchase batch: what was received at what net
+-- cost, and what of it is still available, in the shop and in the storeroom.
+CREATE TABLE IF NOT EXISTS ItemStock (
+    ItemStockIdPK varchar(255) PRIMARY KEY,
+    ItemIdFK varchar(255),
+    OfficeIdFK integer DEFAULT 0,
+    PurchaseReferenceNumber varchar(255),
+    CostNetPerUnit numeric(18, 4) DEFAULT 0,
+    StockReceived numeric(18, 4) DEFAULT 0,
+    StockAvailable numeric(18, 4) DEFAULT 0,
+    StockInShop numeric(18, 4) DEFAULT 0,
+    StockInStoreroom numeric(18, 4) DEFAULT 0,
+    CreatedDate timestamp,
+    ExpiryDate timestamp);
+
+-- The inventory audits of the offices, and the stock of each batch they count.
+CREATE TABLE IF NOT EXISTS ItemsStockAudit (
+    ItemStockAuditIdPK varchar(255) PRIMARY KEY,
+    AuditSequenceNumber integer DEFAULT 0,
+    AuditReferenceNumber varchar(255),
+    AuditDescription varchar(1000),
+    ItemStockAuditType integer DEFAULT 0,
+    ItemsStockAuditStatusIdFK integer DEFAULT 0,
+    OfficeIdFK integer DEFAULT 0,
+    LocationIdFK integer DEFAULT 0,
+    CreatedBy integer,
+    CreatedDate timestamp,
+    CreatedByComments varchar(1000),
+    CompletedBy integer,
+    CompletedDate timestamp,
+    CompletedByComments varchar(1000),
+    VerifiedBy integer,
+    VerifiedDate timestamp,
+    VerifiedByComments varchar(1000),
+    ApprovedBy integer,
+    ApprovedDate timestamp,
+    ApprovedByComments varchar(1000));
+
+CREATE TABLE IF NOT EXISTS ItemsStockAuditDetails (
+    ItemsStockAuditDetailIdPK varchar(255) PRIMARY KEY,
+    ItemStockAuditIdFK varchar(255),
+    ItemStockAuditSerialNumber integer DEFAULT 0,
+    ItemIdFK varchar(255),
+    ItemStockIdFK varchar(255),
+    SellingPricePerUnit numeric(18, 4) DEFAULT 0,
+    StockAvailable numeric(18, 4) DEFAULT 0,
+    StockInShop numeric(18, 4) DEFAULT 0,
+    StockInStoreroom numeric(18, 4) DEFAULT 0,
+    StockCounted numeric(18, 4) DEFAULT 0,
+    StockShort numeric(18, 4) DEFAULT 0,
+    StockOver numeric(18, 4) DEFAULT 0,
+    CashDifference numeric(18, 4) DEFAULT 0,
+    StockAuditComments varchar(1000));
 
 -- Purchasing: purchase orders and returns, stock transfers and returns, auto-orders, imports and exports.
+CREATE TABLE IF NOT EXISTS PurchaseOrders (
+    PurchaseOrderIdPK varchar(255) PRIMARY KEY,
+    PurchaseOrderNumber varchar(50),
+    SupplierAccountIdFK varchar(255),
+    OrderDate timestamp,
+    OrderTotal numeric(18, 4) DEFAULT 0,
+    IsAutoOrder boolean DEFAULT false,
+    OfficeIdFK integer,
+    CreatedBy integer);
+
+CREATE TABLE IF NOT EXISTS PurchaseReturns (
+    PurchaseReturnIdPK varchar(255) PRIMARY KEY,
+    ReturnNumber varchar(50),
+    PurchaseOrderIdFK varchar(255),
+    SupplierAccountIdFK varchar(255),
+    ReturnDate timestamp,
+    ReturnTotal numeric(18, 4) DEFAULT 0,
+    OfficeIdFK integer,
+    CreatedBy integer);
+
+CREATE TABLE IF NOT EXISTS ItemStockReturns (
+    ItemStockReturnIdPK varchar(255) PRIMARY KEY,
+    ReturnNumber varchar(50),
+    ReturnFromOfficeIdFK integer,
+    ReturnToOfficeIdFK integer,
+    ReturnDate timestamp,
+    ReturnTotal numeric(18, 4) DEFAULT 0,
+    CreatedBy integer);
 
 -- Seed rows.
 
@@ -625,3 +779,24 @@ INSERT INTO LSTTaxTypes (TaxTypeIdPK, TaxTypeName) VALUES
     (1, 'Added to the price'), (2, 'Included in the price') ON CONFLICT DO NOTHING;
 INSERT INTO LSTDiscountTypes (DiscountTypeIdPK, DiscountTypeName) VALUES
     (1, 'Fixed amount'), (2, 'Percent') ON CONFLICT DO NOTHING;
+
+-- The messages of a transfer posted twice and of an imported account number that is taken.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'ERR_TRANSFER_ALREADY_POSTED', 'The transfer is already posted.'),
+    ('EN', 'ERR_ACCOUNT_NUMBER_EXISTS', 'An account with this number already exists.') ON CONFLICT DO NOTHING;
+
+-- The name of the inventory audit's reference number, which its message of an empty field shows.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'REFERENCE_NUMBER', 'Reference Number') ON CONFLICT DO NOTHING;
+
+-- The names of the item and product editors' fields.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'ITEM_CODE', 'Item Code'), ('EN', 'ITEM_NAME', 'Item Name'), ('EN', 'DESCRIPTION', 'Description'),
+    ('EN', 'UNIT_OF_MEASURE', 'Unit Of Measure'), ('EN', 'PURCHASE_PRICE', 'Purchase Price'),
+    ('EN', 'SELLING_PRICE', 'Selling Price'), ('EN', 'REORDER_LEVEL', 'Re-order Level'), ('EN', 'DEPARTMENT', 'Department'),
+    ('EN', 'SECTION', 'Section'), ('EN', 'CATEGORY', 'Category'), ('EN', 'SUB_CATEGORY', 'Sub Category'),
+    ('EN', 'BRAND', 'Brand'), ('EN', 'MANUFACTURER', 'Manufacturer'),
+    ('EN', 'PRICE_INCLUSIVE_SALE_TAXES', 'Price includes sale taxes'), ('EN', 'ACTIVE', 'Active'),
+    ('EN', 'PRODUCT_CODE', 'Product Code'), ('EN', 'COLOR', 'Color'), ('EN', 'SIZE', 'Size'),
+    ('EN', 'VARIANTS', 'Variants'), ('EN', 'NORMAL_ITEM', 'Normal item'),
+    ('EN', 'ITEM_WITH_VARIANTS', 'Product with variants') ON CONFLICT DO NOTHING;

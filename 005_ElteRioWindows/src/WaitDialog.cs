@@ -19,6 +19,7 @@ namespace ElteRio.Windows
         private static WaitDialog m_Current;
 
         private readonly Label m_Message;
+        private bool m_CloseWhenShown;
 
         private WaitDialog(string title, string message)
         {
@@ -32,13 +33,24 @@ namespace ElteRio.Windows
         }
 
         /// <summary>
-        /// Shows the window until HideWaitDialog.
+        /// Shows the window until HideWaitDialog, which the work the caller has started makes
+        /// when it is done; returns then.
         /// </summary>
         public static void ShowWaitDialog(string title, string message)
         {
             HideWaitDialog();
-            m_Current = new WaitDialog(title, message);
-            m_Current.Show();
+            using (WaitDialog dlg = new WaitDialog(title, message))
+            {
+                dlg.Shown += (s, e) =>
+                {
+                    if (dlg.m_CloseWhenShown)
+                    {
+                        dlg.Close();
+                    }
+                };
+                m_Current = dlg;
+                dlg.ShowDialog();
+            }
         }
 
         public static void ShowWaitDialog(string message)
@@ -51,7 +63,9 @@ namespace ElteRio.Windows
         /// </summary>
         public static void ShowWaitDialog(string title, string message, UIMethodDelegate work)
         {
-            ShowWaitDialog(title, message);
+            HideWaitDialog();
+            m_Current = new WaitDialog(title, message);
+            m_Current.Show();
             try
             {
                 Application.DoEvents();
@@ -107,7 +121,12 @@ namespace ElteRio.Windows
         {
             WaitDialog current = m_Current;
             m_Current = null;
-            if (current != null)
+            if ((current != null) && !current.IsHandleCreated)
+            {
+                // Hidden before it is up: it closes once it shows.
+                current.m_CloseWhenShown = true;
+            }
+            else if (current != null)
             {
                 CUtility.InvokeUIMethod(current, current.Close);
             }

@@ -1,25 +1,18 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Imports customers' accounts from a CSV file.
     /// </summary>
-    public class ImportCustomersFromCSVFileDialog : ThemedForm
+    public class ImportCustomersFromCSVFileDialog : ImportAccountsFromFileDialog
     {
-        public string SelectedFileName { get; set; }
-        public string SelectedSourceType { get; set; }
+        public ImportCustomersFromCSVFileDialog() : base(CImportFileReader.CSV_FILE, POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE)
+        {
+        }
     }
 }

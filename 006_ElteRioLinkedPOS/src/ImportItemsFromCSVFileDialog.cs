@@ -1,26 +1,12 @@
-#region
-
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
-
-#endregion
-
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Imports items from a CSV file.
     /// </summary>
-    public class ImportItemsFromCSVFileDialog : ThemedForm
+    public class ImportItemsFromCSVFileDialog : ImportItemsFromFileDialog
     {
-        public string SelectedFileName { get; set; }
-        public int SelectedItemsType { get; set; }
-        public string SelectedSourceType { get; set; }
+        public ImportItemsFromCSVFileDialog() : base(CImportFileReader.CSV_FILE)
+        {
+        }
     }
 }

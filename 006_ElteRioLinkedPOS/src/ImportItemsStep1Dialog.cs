@@ -1,26 +1,20 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The first step of the items' import: the kind of file, the file and the type of the items.
     /// </summary>
-    public class ImportItemsStep1Dialog : ThemedForm
+    public class ImportItemsStep1Dialog : ImportFileStep1Dialog
     {
-        public string SelectedFileName { get; set; }
-        public int SelectedItemsType { get; set; }
-        public string SelectedSourceType { get; set; }
+        public ImportItemsStep1Dialog() : base(true)
+        {
+        }
+
+        protected override string HeadingText => CLocale.GetTextByName("IMPORT_ITEMS", "Import Items");
     }
 }

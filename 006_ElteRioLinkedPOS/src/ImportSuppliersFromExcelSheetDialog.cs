@@ -1,25 +1,18 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Imports suppliers' accounts from the first sheet of an Excel file.
     /// </summary>
-    public class ImportSuppliersFromExcelSheetDialog : ThemedForm
+    public class ImportSuppliersFromExcelSheetDialog : ImportAccountsFromFileDialog
     {
-        public string SelectedFileName { get; set; }
-        public string SelectedSourceType { get; set; }
+        public ImportSuppliersFromExcelSheetDialog() : base(CImportFileReader.EXCEL_SHEET, POSConstants.SUBHEAD_ACCOUNTS_PAYABLE)
+        {
+        }
     }
 }

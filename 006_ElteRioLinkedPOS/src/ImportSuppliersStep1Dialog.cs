@@ -1,25 +1,20 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The first step of the suppliers' import: the kind of file and the file.
     /// </summary>
-    public class ImportSuppliersStep1Dialog : ThemedForm
+    public class ImportSuppliersStep1Dialog : ImportFileStep1Dialog
     {
-        public string SelectedFileName { get; set; }
-        public string SelectedSourceType { get; set; }
+        public ImportSuppliersStep1Dialog() : base(false)
+        {
+        }
+
+        protected override string HeadingText => CLocale.GetTextByName("IMPORT_SUPPLIERS", "Import Suppliers");
     }
 }

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,14 +15,58 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The items of _ItemType (of every type for All) to choose from, under the filters given in
+    /// _Filters; several may be chosen when _AllowMultipleRowSection is set. OK gives the chosen
+    /// items in _SelectedItemsList and the filters then set in _Filters and _SelectedFilter.
     /// </summary>
-    public class ItemLookupDialog : ThemedForm
+    public partial class ItemLookupDialog : ThemedForm
     {
         public bool _AllowMultipleRowSection { get; set; }
-        public List<ElteRio.Windows.CFilter> _Filters { get; set; }
+        public List<CFilter> _Filters { get; set; }
         public enItemType _ItemType { get; set; }
-        public ElteRio.Common.CSelectedFilter _SelectedFilter { get; set; }
-        public List<VMItem> _SelectedItemsList { get; set; }
+        public CSelectedFilter _SelectedFilter { get; set; }
+        public List<VMItem> _SelectedItemsList { get; set; } = new List<VMItem>();
+
+        public ItemLookupDialog()
+        {
+            InitializeComponent();
+            WhiteLabel.WL.Apply(this);
+        }
+
+        private void ItemLookupDialog_Load(object sender, EventArgs e)
+        {
+            if (this.DesignMode)
+            {
+                return;
+            }
+
+            this.Text = CLocale.GetTextByName("SELECT_ITEMS", "Select Items");
+            gvList._AllowMultipleRowSelection = _AllowMultipleRowSection;
+            gvList._SelectedFilter = _SelectedFilter;
+            gvList._Filters = _Filters;
+            gvList.RefreshCurrentPage();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetItemsLookupList(_ItemType, ref dataSource, filtersList?.Transform());
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
+        }
+
+        private void gvList__OnOkButtonClickedEx(Dictionary<int, DataRow> _SelectedRows)
+        {
+            _SelectedItemsList = _SelectedRows.OrderBy(r => r.Key).Select(r => CValueIjector.InjectFrom(new VMItem(), r.Value)).ToList();
+            _Filters = gvList._Filters;
+            _SelectedFilter = gvList._SelectedFilter;
+            this.DialogResult = DialogResult.OK;
+        }
     }
 }

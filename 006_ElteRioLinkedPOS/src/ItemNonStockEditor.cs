@@ -1,29 +1,23 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The item editor for a non-stock item, which it saves as one.
     /// </summary>
-    public class ItemNonStockEditor : ThemedForm
+    public class ItemNonStockEditor : ItemEditor
     {
-        public enObjectMode ObjectMode { get; set; }
-        /// <summary>
-        /// Raised when the editor closes with OK.
-        /// </summary>
-        public event OKDialog OnOKDialog;
-        public VMItem _Item { get; set; }
+        protected override enItemType ItemType => enItemType.NonStockItem;
+
+        protected override enReturnCode SaveItem(VMItem _Item)
+        {
+            return CClientContext.Current.LinkedPOS.SaveUpdateItemNonStock(_Item);
+        }
     }
 }

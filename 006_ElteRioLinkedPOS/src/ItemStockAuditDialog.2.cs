@@ -342,6 +342,10 @@ namespace ElteRio.LinkedPOS
                         ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(ElteRio.LinkedPOS.Exceptions.enReturnCode.ERR_DATA_OPERATION_FAILED), this.FindForm());
                     });
                 }
+                finally
+                {
+                    WaitDialog.HideWaitDialog();
+                }
                 // The flag is set after the catch block as well, so a caught exception still leads
                 // to the success message after the error message.
                 importExportCompletedSunccessfully = true;

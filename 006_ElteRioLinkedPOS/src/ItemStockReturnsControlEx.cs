@@ -1,26 +1,19 @@
 #region
 
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The stock every office returned, in a grid.
     /// </summary>
-    public class ItemStockReturnsControlEx : UserControl
+    public class ItemStockReturnsControlEx : ItemStockReturnsControl
     {
-        public void RefreshListControl()
+        protected override List<int> Offices
         {
+            get { return null; }
         }
     }
 }

@@ -1,26 +1,19 @@
 #region
 
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The stock every office sent to the others, in a grid; Post posts the chosen transfer to the ledger.
     /// </summary>
-    public class ItemStockTransfersControlEx : UserControl
+    public class ItemStockTransfersControlEx : ItemStockTransfersControl
     {
-        public void RefreshListControl()
+        protected override List<int> Offices
         {
+            get { return null; }
         }
     }
 }

@@ -1,13 +1,8 @@
 #region
 
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +10,40 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Asks whether the new item is a normal item or a product with variants; OK gives the
+    /// choice in ItemWithVariants.
     /// </summary>
-    public class NormalItemOrWithVariantsDialog : ThemedForm
+    public partial class NormalItemOrWithVariantsDialog : ThemedForm
     {
         public bool ItemWithVariants { get; set; }
+
+        public NormalItemOrWithVariantsDialog()
+        {
+            InitializeComponent();
+            WhiteLabel.WL.Apply(this);
+        }
+
+        private void NormalItemOrWithVariantsDialog_Load(object sender, EventArgs e)
+        {
+            if (this.DesignMode)
+            {
+                return;
+            }
+
+            this.TranslateControls();
+            rdoItemWithVariants.Checked = ItemWithVariants;
+            rdoNormalItem.Checked = !ItemWithVariants;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            ItemWithVariants = rdoItemWithVariants.Checked;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
     }
 }

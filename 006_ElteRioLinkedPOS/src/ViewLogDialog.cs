@@ -1,13 +1,8 @@
 #region
 
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +10,28 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Shows the lines of a log that the caller sets in LogText, to read and close.
     /// </summary>
-    public class ViewLogDialog : ThemedForm
+    public partial class ViewLogDialog : ThemedForm
     {
+        public ViewLogDialog()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
         public string LogText { get; set; }
+
+        private void ViewLogDialog_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+            Text = CLocale.GetTextByName("LOG", "Log");
+            btnClose.Text = CLocale.GetTextByName("CLOSE", "Close");
+            txtLog.Text = LogText ?? "";
+            txtLog.Select(0, 0);
+        }
     }
 }

@@ -116,13 +116,13 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetCustomerDetailedStatementForReport(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerMasterStatement, out DataTable _DtCustomerDetailStatement);
         enReturnCode GetCustomerStatementForReport(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerStatement);
         void GetDeliveryRidersList(ref List<VMUserProfile> _DeliveryRiders, List<ElteRio.Common.CDFilter> _Filters);
-        void GetDepositItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _p2, bool _IncludeImages);
+        enReturnCode GetDepositItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _Filters, bool _IncludeImages);
         void GetDiscountData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDiscountData);
         void GetExpensesData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtExpensesData);
         enReturnCode GetFinancialStatements(int _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, out ulong[] _FinancialStatement);
         enReturnCode GetForeignCurrencies(ref SortedList<int, VMAccountingFX> _MultiCurrencies);
         void GetForeignCurrencyStock(List<ElteRio.Common.CDFilter> _Filters, ref DataTable _DataSource);
-        void GetItem(string _ItemIdPK, ref VMItem _VmItem, bool _p2);
+        enReturnCode GetItem(string _ItemIdPK, ref VMItem _VmItem, bool _IncludeImage);
         enReturnCode GetItemAvailableStock(string _ItemIdPK, enItemType _ItemType, ref decimal _ItemStock);
         void GetItemDiscountDefinitionList(List<int> _Offices, ref List<VMDiscountDefinitions> _List, List<ElteRio.Common.CDFilter> _Filters, ref DataTable _Temp, bool _p4);
         DataTable GetItemPurchases(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, enItemSalesReportType _ItemSalesReportType);
@@ -136,13 +136,13 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         DataTable GetItemsExpiryReportData(List<int> _p0, System.DateTime _ExpiryOnOrBeforeDate, object _p2, out DataTable _DtItemsExpiryData);
         IResultArgs GetItemsExpiryReportData(out DataTable _DtItemsExpiryData);
         IResultArgs GetItemsExpiryReportData(System.DateTime _ExpiryOnOrBeforeDate, out DataTable _DtItemsExpiryData);
-        void GetItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _p2, bool _IncludeImages);
-        enReturnCode GetItemsListForExport(ref List<VMItem> _Items, object _p1);
+        enReturnCode GetItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _Filters, bool _IncludeImages);
+        enReturnCode GetItemsListForExport(ref List<VMItem> _Items, List<CDFilter> _Filters);
         enReturnCode GetItemsListForExport(ref List<VMItem> _ItemsList);
         DataTable GetItemsListReportData(List<int> _p0, object _p1, out DataTable _ItemsListReportData);
         DataTable GetItemsMovementReportData(List<int> _p0, System.DateTime _StartDate, System.DateTime _EndDate, object _p3, out DataTable _DtItemsMovementData);
         IResultArgs GetItemsMovementReportData(System.DateTime _StartDate, System.DateTime _EndDate, out DataTable _DtItemsMovementData);
-        void GetItemsNonStockList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _p2, bool _IncludeImages);
+        enReturnCode GetItemsNonStockList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _Filters, bool _IncludeImages);
         DataTable GetItemsNonStockListReportData(List<int> _p0, object _p1, out DataTable _ItemsNonStockListReportData);
         IResultArgs GetItemsPurchasesReportData(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsPurchasesReportData);
         DataTable GetItemsSalesAndSaleReturnsData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate);
@@ -202,7 +202,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         void GetUsersList(ref List<VMUserProfile> _UsersList, List<ElteRio.Common.CDFilter> _Filters);
         enReturnCode GetWaitersList(ref List<VMUserProfile> _UserProfiles, List<ElteRio.Common.CDFilter> _p1);
         enReturnCode ImportInventoryAuditDetailsFromExcel(string _ItemStockAuditPK, int _LocationIdFK, string _FilePath, out List<System.Tuple<string, string>> _ItemsNotFound, out List<System.Tuple<string, string>> _ItemsNotFoundBySerNo, out List<System.Tuple<string, string>> _ItemsNotFoundByAuditPk, out bool _ImportExportCompletedSunccessfully);
-        enReturnCode ImportItem(CImportItemViewModel _VmItemImport, out VMItem _VmItem, bool _p2);
+        enReturnCode ImportItem(CImportItemViewModel _VmItemImport, out VMItem _VmItem, bool _UpdateExisting);
         void ItemStockListReports(System.DateTime _Date, bool _p1, bool _p2, out DataTable _DtItemStockListReportData);
         void ItemsListReports(System.DateTime _Date, bool _p1, bool _p2, out DataSet _ItemsListReportData);
         void ItemsNonStockListReports(System.DateTime _Date, bool _p1, bool _p2, out DataSet _ItemsNonStockListReportData);
@@ -252,8 +252,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         void SaleTaxOnPurchaseListReport(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTaxData);
         void SalesAndSaleOrdersReturnedListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList);
         enReturnCode SaveOwnerInvestment(List<int> _Offices, VMPaymentInfo _PaymentInfo);
-        void SaveUpdateItem(VMItem _List);
-        void SaveUpdateItemNonStock(VMItem _VmItem);
+        enReturnCode SaveUpdateItem(VMItem _Item);
+        enReturnCode SaveUpdateItemNonStock(VMItem _Item);
         enReturnCode SaveUpdateItemStockAudit(VMItemsStockAudit _ItemsStockAudit);
         void SaveUpdateItemStockAuditDetails(VMItemsStockAuditDetails _ItemStockDetails);
         void SupplierDetailedStatementReport(List<int> _p0, string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierMasterStatement, out DataTable _DtSupplierDetailStatement);
@@ -319,9 +319,21 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode SaveRuleSets(List<VMRuleSets> _RuleSets);
 
         // Items: items, products, non-stock and deposit items and their editors.
+        enReturnCode GetProductsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters, bool _IncludeImages);
+        enReturnCode GetProductVariants(string _CommonSKU, ref List<VMItem> _Variants);
+        enReturnCode SaveUpdateProduct(List<VMItem> _Variants);
+        enReturnCode GetItemsLookupList(enItemType _ItemType, ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Stock: stock, batches, inventory and the inventory audit.
+        enReturnCode GetItemsStockList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Purchasing: purchase orders and returns, stock transfers and returns, auto-orders, imports and exports.
+        enReturnCode GetPurchaseOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPurchaseAutoOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPurchaseReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetItemStockTransfersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode PostItemStockTransfer(string _ItemStockTransferIdPK);
+        enReturnCode GetItemStockReturnsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode ImportAccount(int _SubHeadIdPK, string _AccountNumber, string _AccountName);
     }
 }

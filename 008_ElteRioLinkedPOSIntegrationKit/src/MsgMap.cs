@@ -22,7 +22,9 @@ namespace ElteRio.LinkedPOS.Exceptions
             { enReturnCode.LPS_InvalidPassword, "SignIn ID or Password is incorrect." },
             { enReturnCode.LPS_UserLockedOut, "Invalid user." },
             { enReturnCode.LPS_UserNotActive, "User not active." },
-            { enReturnCode.PermissionDenied, "You do not have permission to do this." }
+            { enReturnCode.PermissionDenied, "You do not have permission to do this." },
+            { enReturnCode.ERR_ITEM_CODE_ALREADY_EXISTS, "An item with this code already exists." },
+            { enReturnCode.ERR_PRODUCT_CODE_ALREADY_EXISTS, "A product with this code already exists." }
         };
 
         /// <summary>

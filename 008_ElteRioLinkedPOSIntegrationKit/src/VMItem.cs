@@ -21,54 +21,57 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public string CategoryCode { get; set; }
         public string CategoryName { get; set; }
         public string CommonSKU { get; set; }
-        public object DefaultImage { get; set; }
+        public byte[] DefaultImage { get; set; }
         public decimal DefaultPurchaseQuantity { get; set; }
         public decimal DefaultSellingQuantity { get; set; }
         public string DefaultSupplierAccountNumber { get; set; }
         public string DepartmentCode { get; set; }
         public string DepartmentName { get; set; }
         public int ExpiryCheckDays { get; set; }
-        public object ForAgeGroup { get; set; }
-        public object ForGenderGroup { get; set; }
-        public object ForSeason { get; set; }
-
-
+        public string ForAgeGroup { get; set; }
+        public string ForGenderGroup { get; set; }
+        public string ForSeason { get; set; }
         public string InternalItemCode { get; set; }
         public string InternationalItemCode { get; set; }
+        public string ExternalItemCode { get; set; }
+        public string SKU { get; set; }
+        public string ItemGroup { get; set; }
+        public int UnitOfMeasureIdFK { get; set; }
+        public bool IsPriceInclusivePurchaseTaxes { get; set; }
         public bool IsPriceInclusiveSaleTaxes { get; set; }
         public int? IsVariant { get; set; }
         public string ItemCode { get; set; }
         public string ItemColor { get; set; }
         public string ItemDescription { get; set; }
-        public object ItemDesign { get; set; }
-        public object ItemFlavor { get; set; }
-        public object ItemFormula { get; set; }
+        public string ItemDesign { get; set; }
+        public string ItemFlavor { get; set; }
+        public string ItemFormula { get; set; }
         /// <summary>
         /// The item's id, as the callers that take the item from a list read it.
         /// </summary>
         public string ItemIdFK { get => ItemIdPK; set => ItemIdPK = value; }
-        public object ItemIngredients { get; set; }
+        public string ItemIngredients { get; set; }
         public string ItemName { get; set; }
-        public object ItemPackaging { get; set; }
-        public object ItemRack { get; set; }
+        public string ItemPackaging { get; set; }
+        public string ItemRack { get; set; }
         public string ItemShortName { get; set; }
         public string ItemSize { get; set; }
-        public object ItemSmell { get; set; }
-        public object ItemTags { get; set; }
-        public object ItemTaste { get; set; }
-        public object ItemTexture { get; set; }
+        public string ItemSmell { get; set; }
+        public string ItemTags { get; set; }
+        public string ItemTaste { get; set; }
+        public string ItemTexture { get; set; }
         public decimal ItemWeight { get; set; }
         public string ManufacturerName { get; set; }
         public decimal Margin { get; set; }
         public decimal MaximumSellingQuantity { get; set; }
         public decimal MinimumSellingQuantity { get; set; }
         public int PriceInclusiveTaxes { get; set; }
-        public object Property1 { get; set; }
-        public object Property2 { get; set; }
-        public object Property3 { get; set; }
-        public object Property4 { get; set; }
-        public object Property5 { get; set; }
-        public object Property6 { get; set; }
+        public string Property1 { get; set; }
+        public string Property2 { get; set; }
+        public string Property3 { get; set; }
+        public string Property4 { get; set; }
+        public string Property5 { get; set; }
+        public string Property6 { get; set; }
         public decimal PurchasePriceAfterTax { get; set; }
         public decimal PurchasePriceDiscountAmount { get; set; }
         public decimal PurchasePriceDiscountPercent { get; set; }
@@ -76,15 +79,15 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public decimal PurchasePricePerUnitAfterDiscount { get; set; }
         public decimal PurchasePriceTaxAmount { get; set; }
         public decimal PurchasePriceTaxPercent { get; set; }
-        public object QualityGroup { get; set; }
+        public string QualityGroup { get; set; }
         public decimal Quantity { get; set; }
         public double ReOrderLevel { get; set; }
         public string SectionCode { get; set; }
         public string SectionName { get; set; }
         public decimal SellingPricePerUnit { get; set; }
-        public object SerialNumber1 { get; set; }
-        public object SerialNumber2 { get; set; }
-        public object SerialNumber3 { get; set; }
+        public string SerialNumber1 { get; set; }
+        public string SerialNumber2 { get; set; }
+        public string SerialNumber3 { get; set; }
         public int StatusIdFK { get; set; }
         public string SubCategoryCode { get; set; }
         public string SubCategoryName { get; set; }

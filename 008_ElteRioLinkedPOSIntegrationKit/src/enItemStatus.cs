@@ -2,6 +2,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public enum enItemStatus
     {
-        Active
+        Active = 1,
+        Inactive = 2
     }
 }

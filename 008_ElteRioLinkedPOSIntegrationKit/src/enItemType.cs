@@ -6,6 +6,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         Inventory = Regular,
         NonStockItem = 2,
         SERVICE = 3,
+        Deposit = 4,
         All = 0
     }
 }

@@ -3,9 +3,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     public enum enObjectMode
     {
         ADD,
-        Add,
+        Add = ADD,
+        Insert = ADD,
         EDIT,
-        Insert,
-        Update
+        Update = EDIT
     }
 }

@@ -7,7 +7,8 @@ namespace ElteRio.MessagingCommon
         public enum enDataMessageType
         {
             RequestForLicense = 1,
-            CheckLicense = 2
+            CheckLicense = 2,
+            RequestForItemsCatalogue = 3
         }
 
         public static readonly CPOSClient INSTANCE = new CPOSClient();

@@ -15,7 +15,7 @@ namespace TenTec.Windows.iGridLib
     /// DataGridView. A row keeps its Tag and its place through sorting; a committed edit raises
     /// AfterCommitEdit.
     /// </summary>
-    public class iGrid : UserControl
+    public class iGrid : UserControl, System.ComponentModel.ISupportInitialize
     {
         private readonly DataGridView m_View = new DataGridView();
         private iGBorderStyle m_BorderStyle = iGBorderStyle.Flat;
@@ -179,6 +179,17 @@ namespace TenTec.Windows.iGridLib
                 m_View.ResumeLayout();
                 m_View.Invalidate();
             }
+        }
+
+        /// <summary>
+        /// The designer's initialization brackets; the grid needs nothing done in them.
+        /// </summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         private void View_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
