@@ -678,6 +678,20 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
     ReturnTotal numeric(18, 4) DEFAULT 0,
     CreatedBy integer);
 
+-- Sales terminal: the sales terminal, its options, sale orders with their items, payments, ledger entries and receipts.
+
+-- Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
+
+-- Customers and suppliers: the customers' and the suppliers' lists and editors.
+
+-- Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
+
+-- Property: the property floor, the front desk, stays and property sales.
+
+-- Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
+
+-- Reports: the report window and printing, item and purchase reports.
+
 -- Seed rows.
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;

@@ -335,5 +335,19 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode PostItemStockTransfer(string _ItemStockTransferIdPK);
         enReturnCode GetItemStockReturnsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode ImportAccount(int _SubHeadIdPK, string _AccountNumber, string _AccountName);
+
+        // Sales terminal: the sales terminal, its options, sale orders with their items, payments, ledger entries and receipts.
+
+        // Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
+
+        // Customers and suppliers: the customers' and the suppliers' lists and editors.
+
+        // Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
+
+        // Property: the property floor, the front desk, stays and property sales.
+
+        // Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
+
+        // Reports: the report window and printing, item and purchase reports.
     }
 }
