@@ -1,26 +1,27 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The customers' accounts, in a grid; a user who may add customers adds and edits them here.
     /// </summary>
-    public class CustomersListControl : UserControl
+    public class CustomersListControl : AccountsListControl
     {
-        public void RefreshListControl()
+        public CustomersListControl() : base(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE, (ushort)enPermissionModule.Customers_Add, CLocale.GetTextByName("CUSTOMERS", "Customers"))
         {
+        }
+
+        protected override enReturnCode GetAccountsList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        {
+            return CClientContext.Current.LinkedPOS.GetCustomerAccountsList(ref _DataSource, _Filters);
         }
     }
 }

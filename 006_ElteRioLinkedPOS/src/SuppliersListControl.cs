@@ -1,26 +1,27 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The suppliers' accounts, in a grid; a user who may add suppliers adds and edits them here.
     /// </summary>
-    public class SuppliersListControl : UserControl
+    public class SuppliersListControl : AccountsListControl
     {
-        public void RefreshListControl()
+        public SuppliersListControl() : base(POSConstants.SUBHEAD_ACCOUNTS_PAYABLE, (ushort)enPermissionModule.Suppiers_AddSuppiers, CLocale.GetTextByName("SUPPLIERS", "Suppliers"))
         {
+        }
+
+        protected override enReturnCode GetAccountsList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        {
+            return CClientContext.Current.LinkedPOS.GetSupplierAccountsList(ref _DataSource, _Filters);
         }
     }
 }

@@ -1,0 +1,68 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class AccountsListControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gvList = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // gvList
+            // 
+            this.gvList._Columns = new ElteRio.Windows.CGridColumn[] {
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "AccountNumber",
+                    DisplayName = "ACCOUNT_NUMBER",
+                    DisplayOrder = 0,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 140
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "AccountName",
+                    DisplayName = "NAME",
+                    DisplayOrder = 1,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 300
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "AccountCode",
+                    DisplayName = "ACCOUNT_CODE",
+                    DisplayOrder = 2,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 120
+                }
+            };
+            this.gvList._ShowNewButton = true;
+            this.gvList._ShowEditButton = true;
+            this.gvList._ShowRemoveButton = false;
+            this.gvList._ShowOkButton = false;
+            this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gvList.Name = "gvList";
+            this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
+            this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
+            this.gvList._OnNewButtonClicked += new ElteRio.Windows.NewButtonClicked(this.gvList__OnNewButtonClicked);
+            this.gvList._OnEditButtonClicked += new ElteRio.Windows.EditButtonClicked(this.gvList__OnEditButtonClicked);
+            this.gvList._OnRowDoubleClicked += new ElteRio.Windows.RowDoubleClicked(this.gvList__OnRowDoubleClicked);
+            // 
+            // AccountsListControl
+            // 
+            this.Controls.Add(this.gvList);
+            this.Name = "AccountsListControl";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.GridViewSimple gvList;
+    }
+}
