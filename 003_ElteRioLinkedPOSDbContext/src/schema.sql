@@ -683,6 +683,9 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
 -- Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
 
 -- Customers and suppliers: the customers' and the suppliers' lists and editors.
+-- The names of the customers' and the suppliers' lists' columns and of their editor's fields.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'ACCOUNT_NUMBER', 'Account Number'), ('EN', 'NAME', 'Name'), ('EN', 'ACCOUNT_CODE', 'Account Code') ON CONFLICT DO NOTHING;
 
 -- Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
 
