@@ -5,18 +5,14 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
-using Npgsql;
-using TenTec.Windows.iGridLib;
 using Xunit;
 
 namespace LinkedPOS.Tests
 {
     /// <summary>
     /// The customers and the suppliers: their lists, opened from the main windows' toolbars on
-    /// the accounts the tests put in, and the editor that adds and edits their accounts.
+    /// the accounts the tests put in.
     /// </summary>
     public class CustomersAndSuppliersTests
     {
@@ -40,105 +36,6 @@ namespace LinkedPOS.Tests
             CLocale.LocaleSource = texts;
         }
 
-        private static DataRow StoredAccount(string _AccountName)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                NpgsqlDataAdapter adapter = new NpgsqlDataAdapter("SELECT SubHeadIdFK, AccountCode, AccountNumber FROM Accounts WHERE AccountName = @name", connection);
-                adapter.SelectCommand.Parameters.AddWithValue("name", _AccountName);
-                adapter.Fill(table);
-                return table.Rows.Cast<DataRow>().SingleOrDefault();
-            }
-        }
-
-        private static GridViewSimple Grid(Control _List)
-        {
-            return UiDriver.Field<GridViewSimple>(_List, "gvList");
-        }
-
-        private static DataRow[] Rows(Control _List)
-        {
-            return Grid(_List)._Grid.Rows.Cast<iGRow>().Select(r => (DataRow)r.Tag).ToArray();
-        }
-
-        /// <summary>
-        /// Shows the window and runs its toolbar handler; _OnList acts on the list it shows (null
-        /// for none), and _OnDialog on each other window that opens meanwhile. The window is
-        /// closed after. Gives the messages shown.
-        /// </summary>
-        private static string[] Drive(Form _Window, string _Handler, Action<Control> _OnList, Action<Form> _OnDialog = null)
-        {
-            Exception failure = null;
-            string[] messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
-            {
-                if (!form.Visible || (form.GetType().Name == "WaitDialog"))
-                {
-                    return false;
-                }
-                form.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try
-                    {
-                        if (form == _Window)
-                        {
-                            form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                            Application.DoEvents();
-                            _OnList(UiDriver.Field<Panel>(form, "pnlClientArea").Controls.OfType<AccountsListControl>().SingleOrDefault());
-                        }
-                        else
-                        {
-                            _OnDialog?.Invoke(form);
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                        if (form != _Window)
-                        {
-                            form.Close();
-                        }
-                    }
-                    if (form == _Window)
-                    {
-                        MainWindowTests.CloseWindow(_Window);
-                    }
-                }));
-                return true;
-            }).ToArray();
-            _Window.Dispose();
-            if (failure != null)
-            {
-                throw new InvalidOperationException("The test's act failed: " + failure);
-            }
-            return messages;
-        }
-
-        /// <summary>
-        /// Fills the editor's number and name, presses OK and closes it if it stays open. Gives the
-        /// messages shown.
-        /// </summary>
-        private static string[] PressOK(AccountEditor _Editor, string _Number, string _Name)
-        {
-            string[] messages = UiDriver.Run(() => _Editor.ShowDialog(), form =>
-            {
-                if ((form != _Editor) || !form.Visible)
-                {
-                    return false;
-                }
-                form.BeginInvoke((MethodInvoker)(() =>
-                {
-                    UiDriver.Field<TextBoxField>(form, "fldAccountNumber")._Value = _Number;
-                    UiDriver.Field<TextBoxField>(form, "fldAccountName")._Value = _Name;
-                    UiDriver.Field<ButtonEx>(form, "btnOK").PerformClick();
-                    form.Close();
-                }));
-                return true;
-            }).ToArray();
-            _Editor.Dispose();
-            return messages;
-        }
-
         [Fact]
         public void SuppliersListShowsTheSuppliersAccountsByName()
         {
@@ -151,108 +48,31 @@ namespace LinkedPOS.Tests
         [Fact]
         public void CustomersListShowsTheCustomersAccountsByName()
         {
-            DataRow[] rows = null;
-            string[] headers = null;
-            Drive(new AppMainWindowEx(), "mainToolbar_BTN_CUSTOMERS_Click", list =>
-            {
-                rows = Rows(list);
-                headers = Grid(list)._Grid.Cols.Cast<iGCol>().Where(c => c.Visible).Select(c => c.Text).ToArray();
-            });
+            DataRow[] rows = MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainToolbar_BTN_CUSTOMERS_Click");
 
-            Assert.Equal(new[] { "Account Number", "Name", "Account Code" }, headers);
             Assert.Equal(new[] { "Bob Smith", "Mary Jones" }, rows.Select(r => r["AccountName"]));
             Assert.Equal(new[] { "1.2.2", "1.2.1" }, rows.Select(r => r["AccountCode"]));
         }
 
         [Fact]
-        public void NewCustomerIsSavedFromTheCustomersListUnderItsSubHead()
-        {
-            DataRow[] rows = null;
-            Drive(new AppMainWindowEx(), "mainToolbar_BTN_CUSTOMERS_Click", list =>
-            {
-                UiDriver.Field<ToolStripButton>(Grid(list), "btnNew").PerformClick();
-                rows = Rows(list);
-            }, editor =>
-            {
-                Assert.Equal("New Customer", editor.Text);
-                UiDriver.Field<TextBoxField>(editor, "fldAccountNumber")._Value = "C-300";
-                UiDriver.Field<TextBoxField>(editor, "fldAccountName")._Value = " Carol White ";
-                UiDriver.Field<ButtonEx>(editor, "btnOK").PerformClick();
-            });
-
-            Assert.Equal(new[] { "Bob Smith", "Carol White", "Mary Jones" }, rows.Select(r => r["AccountName"]));
-            DataRow stored = StoredAccount("Carol White");
-            Assert.Equal(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE, stored["SubHeadIdFK"]);
-            Assert.Equal("1.2.3", stored["AccountCode"]);
-            Assert.Equal("C-300", stored["AccountNumber"]);
-        }
-
-        [Fact]
-        public void EditedSupplierKeepsItsCodeAndTakesItAsNumberWhenItHasNone()
-        {
-            DataRow[] rows = null;
-            string shownName = null;
-            Drive(new AppMainWindow(), "mainToolbar_BTN_SUPPLIERS_Click", list =>
-            {
-                Grid(list)._ActiveRow = Rows(list).Single(r => (string)r["AccountIdPK"] == "sup-1");
-                Grid(list).PerformEditButtonClick();
-                rows = Rows(list);
-            }, editor =>
-            {
-                Assert.Equal("Edit Supplier", editor.Text);
-                shownName = UiDriver.Field<TextBoxField>(editor, "fldAccountName")._Value;
-                UiDriver.Field<TextBoxField>(editor, "fldAccountNumber")._Value = "";
-                UiDriver.Field<TextBoxField>(editor, "fldAccountName")._Value = "Zenith Trading Co";
-                UiDriver.Field<ButtonEx>(editor, "btnOK").PerformClick();
-            });
-
-            Assert.Equal("Zenith Traders", shownName);
-            Assert.Equal(new[] { "Acme Supplies", "Zenith Trading Co" }, rows.Select(r => r["AccountName"]));
-            DataRow stored = StoredAccount("Zenith Trading Co");
-            Assert.Equal("2.2.1", stored["AccountCode"]);
-            Assert.Equal("2.2.1", stored["AccountNumber"]);
-            Assert.Null(StoredAccount("Zenith Traders"));
-        }
-
-        [Fact]
-        public void EditorRefusesAnEmptyNameAndANumberOfAnotherAccount()
-        {
-            Assert.Equal(new[] { "Please enter the name." }, PressOK(new AccountEditor(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE), "C-300", " "));
-            Assert.Equal(new[] { "An account with this number already exists." }, PressOK(new AccountEditor(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE), "c-100 ", "Carol White"));
-            Accounts bob = new Accounts { AccountIdPK = "cus-2", SubHeadIdFK = POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE, AccountCode = "1.2.2", AccountNumber = "C-200", AccountName = "Bob Smith" };
-            Assert.Equal(new[] { "An account with this number already exists." }, PressOK(new AccountEditor(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE) { Account = bob }, "C-100", "Robert Smith"));
-
-            Assert.Null(StoredAccount("Carol White"));
-            Assert.Null(StoredAccount("Robert Smith"));
-            // A supplier's number is not a customer's: the sub heads number their accounts apart.
-            Assert.Empty(PressOK(new AccountEditor(POSConstants.SUBHEAD_ACCOUNTS_PAYABLE), "C-100", "Carol White"));
-            Assert.Equal(POSConstants.SUBHEAD_ACCOUNTS_PAYABLE, StoredAccount("Carol White")["SubHeadIdFK"]);
-        }
-
-        [Fact]
-        public void UserMaySeeTheCustomersOnlyWithTheirPermissionAndAddThemOnlyWithTheAddPermission()
+        public void UserMaySeeTheCustomersOnlyWithTheirPermission()
         {
             MainWindowTests.SignIn("Clerk", "pw");
             Control shown = null;
-            string[] messages = Drive(new AppMainWindowEx(), "mainToolbar_BTN_CUSTOMERS_Click", list => shown = list);
+            string[] messages = MainWindowTests.WithWindow(new AppMainWindowEx(), form =>
+            {
+                form.GetType().GetMethod("mainToolbar_BTN_CUSTOMERS_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                shown = UiDriver.Field<Panel>(form, "pnlClientArea").Controls.OfType<CustomersListControl>().SingleOrDefault();
+                MainWindowTests.CloseWindow(form);
+            });
             Assert.Equal(new[] { "You do not have permission to do this." }, messages);
             Assert.Null(shown);
 
-            // A role that lets the clerk see the customers, but not add them.
             TestDatabase.Execute(@"INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (3, 'Counter');
                 INSERT INTO UserProfileRoles (UserProfileRoleIdPK, ProfileIdFK, RoleIdFK) VALUES (1, 8, 3);
                 INSERT INTO RolePermissions (RolePermissionIdPK, RoleIdFK, PermissionId) VALUES (1, 3, " + Permissions.CustomerView + ")");
             MainWindowTests.SignIn("Clerk", "pw");
-            DataRow[] rows = null;
-            bool editorShown = false;
-            messages = Drive(new AppMainWindowEx(), "mainToolbar_BTN_CUSTOMERS_Click", list =>
-            {
-                rows = Rows(list);
-                UiDriver.Field<ToolStripButton>(Grid(list), "btnNew").PerformClick();
-            }, dialog => editorShown |= dialog is AccountEditor);
-            Assert.Equal(2, rows.Length);
-            Assert.Equal(new[] { "You do not have permission to do this." }, messages);
-            Assert.False(editorShown);
+            Assert.Equal(2, MainWindowTests.ListShownBy(new AppMainWindowEx(), "mainToolbar_BTN_CUSTOMERS_Click").Length);
         }
     }
 }

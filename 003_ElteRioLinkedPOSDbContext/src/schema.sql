@@ -683,7 +683,7 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
 -- Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
 
 -- Customers and suppliers: the customers' and the suppliers' lists and editors.
--- The names of the customers' and the suppliers' lists' columns and of their editor's fields.
+-- The names of the customers' and the suppliers' lists' columns.
 INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'ACCOUNT_NUMBER', 'Account Number'), ('EN', 'NAME', 'Name'), ('EN', 'ACCOUNT_CODE', 'Account Code') ON CONFLICT DO NOTHING;
 

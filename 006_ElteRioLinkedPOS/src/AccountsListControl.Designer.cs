@@ -43,17 +43,14 @@ namespace ElteRio.LinkedPOS
                     Width = 120
                 }
             };
-            this.gvList._ShowNewButton = true;
-            this.gvList._ShowEditButton = true;
+            this.gvList._ShowNewButton = false;
+            this.gvList._ShowEditButton = false;
             this.gvList._ShowRemoveButton = false;
             this.gvList._ShowOkButton = false;
             this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gvList.Name = "gvList";
             this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
             this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
-            this.gvList._OnNewButtonClicked += new ElteRio.Windows.NewButtonClicked(this.gvList__OnNewButtonClicked);
-            this.gvList._OnEditButtonClicked += new ElteRio.Windows.EditButtonClicked(this.gvList__OnEditButtonClicked);
-            this.gvList._OnRowDoubleClicked += new ElteRio.Windows.RowDoubleClicked(this.gvList__OnRowDoubleClicked);
             // 
             // AccountsListControl
             // 

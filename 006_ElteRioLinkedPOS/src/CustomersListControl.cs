@@ -11,11 +11,11 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// The customers' accounts, in a grid; a user who may add customers adds and edits them here.
+    /// The customers' accounts, in a grid.
     /// </summary>
     public class CustomersListControl : AccountsListControl
     {
-        public CustomersListControl() : base(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE, (ushort)enPermissionModule.Customers_Add, CLocale.GetTextByName("CUSTOMERS", "Customers"))
+        public CustomersListControl() : base(CLocale.GetTextByName("CUSTOMERS", "Customers"))
         {
         }
 

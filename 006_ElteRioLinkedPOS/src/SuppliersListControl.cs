@@ -11,11 +11,11 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// The suppliers' accounts, in a grid; a user who may add suppliers adds and edits them here.
+    /// The suppliers' accounts, in a grid.
     /// </summary>
     public class SuppliersListControl : AccountsListControl
     {
-        public SuppliersListControl() : base(POSConstants.SUBHEAD_ACCOUNTS_PAYABLE, (ushort)enPermissionModule.Suppiers_AddSuppiers, CLocale.GetTextByName("SUPPLIERS", "Suppliers"))
+        public SuppliersListControl() : base(CLocale.GetTextByName("SUPPLIERS", "Suppliers"))
         {
         }
 

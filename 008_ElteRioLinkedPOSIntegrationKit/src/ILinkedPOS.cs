@@ -341,7 +341,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         // Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
 
         // Customers and suppliers: the customers' and the suppliers' lists and editors.
-        enReturnCode SaveUpdateAccount(int _SubHeadIdPK, string _AccountIdPK, string _AccountNumber, string _AccountName);
 
         // Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
 
