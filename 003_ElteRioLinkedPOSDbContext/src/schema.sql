@@ -682,6 +682,63 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
 
 -- Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
 
+-- The sale orders the sales list shows: the office and desk, the customer, the total, and who
+-- made each and when.
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS AccountIdFK varchar(255);
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS GrandTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CreatedDate timestamp;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CreatedBy integer;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CreatedByName varchar(100);
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS OfficeIdFK integer;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS SalesDeskIdFK integer;
+
+CREATE TABLE IF NOT EXISTS SaleOrderReturns (
+    SaleOrderReturnIdPK varchar(255) PRIMARY KEY,
+    ReturnNumber varchar(50),
+    SaleOrderIdFK varchar(255),
+    AccountIdFK varchar(255),
+    ReturnDate timestamp,
+    ReturnTotal numeric(18, 4) DEFAULT 0,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    CreatedBy integer);
+
+-- A sale on lay-by: the customer pays in parts by the expiry date; status 0 is outstanding.
+CREATE TABLE IF NOT EXISTS SaleOrderOnLayby (
+    SaleOrderOnLaybyIdPK varchar(255) PRIMARY KEY,
+    InvoiceNumber varchar(50),
+    AccountIdFK varchar(255),
+    GrandTotal numeric(18, 4) DEFAULT 0,
+    AmountPaid numeric(18, 4) DEFAULT 0,
+    CreatedDate timestamp,
+    CreatedBy integer,
+    LaybyExpiryDate timestamp,
+    LaybyStatusIdPK integer DEFAULT 0,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer);
+
+CREATE TABLE IF NOT EXISTS Quotations (
+    QuotationIdPK varchar(255) PRIMARY KEY,
+    QuotationNumber varchar(50),
+    AccountIdFK varchar(255),
+    QuotationDate timestamp,
+    GrandTotal numeric(18, 4) DEFAULT 0,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    CreatedBy integer);
+
+-- The orders placed online: by the office with its suppliers (IsMyOrder) or by customers with
+-- the office.
+CREATE TABLE IF NOT EXISTS OnlineOrders (
+    OnlineOrderIdPK varchar(255) PRIMARY KEY,
+    OrderNumber varchar(50),
+    IsMyOrder boolean DEFAULT false,
+    AccountIdFK varchar(255),
+    OrderDate timestamp,
+    OrderTotal numeric(18, 4) DEFAULT 0,
+    OfficeIdFK integer,
+    CreatedBy integer);
+
 -- Customers and suppliers: the customers' and the suppliers' lists and editors.
 
 -- Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.

@@ -339,6 +339,12 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         // Sales terminal: the sales terminal, its options, sale orders with their items, payments, ledger entries and receipts.
 
         // Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
+        enReturnCode GetSaleOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetSaleReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetLaybySalesList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetQuotationsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetMyOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetCustomerOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Customers and suppliers: the customers' and the suppliers' lists and editors.
 
