@@ -9,6 +9,7 @@ using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using Npgsql;
+using TenTec.Windows.iGridLib;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -32,7 +33,8 @@ namespace LinkedPOS.Tests
                 INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
                     ('cus-1', 7, '1.2.1', 'C-100', 'Ann Buyer'), ('cus-2', 7, '1.2.2', 'C-200', 'Ben Client'),
                     ('sup-1', 8, '2.2.1', 'S-100', 'Acme Traders');
-                DELETE FROM SaleOrders; DELETE FROM SaleOrderReturns; DELETE FROM SaleOrderOnLayby; DELETE FROM Quotations; DELETE FROM OnlineOrders;
+                DELETE FROM SaleOrders; DELETE FROM SaleOrderReturns; DELETE FROM SaleOrderOnLayby; DELETE FROM OnlineOrders;
+                DELETE FROM Quotations; DELETE FROM QuotationItems; DELETE FROM QuotationItemDiscounts;
                 DELETE FROM Settings WHERE SettingName IN ('QuotationsGreetingsText', 'QuotationsTermsAndConditionsText');");
             MainWindowTests.SignIn("Admin", "Admin");
             // The texts of the locale, as the splash screen loads them.
@@ -61,11 +63,11 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
-        /// Shows the main window, runs its handler and, for the dialog it opens, _OnDialog; then
-        /// closes the window. Gives the messages shown and whether a list control of type T was
-        /// put in the client area.
+        /// Shows the main window, runs its handler, then _OnWindow on the window (when given)
+        /// and, for each dialog that opens, _OnDialog; then closes the window. Gives the messages
+        /// shown and whether a list control of type T was put in the client area.
         /// </summary>
-        private static string[] RunHandler<T>(Form _Window, string _Handler, Action<Form> _OnDialog, out bool _ListShown)
+        private static string[] RunHandler<T>(Form _Window, string _Handler, Action<Form> _OnDialog, out bool _ListShown, Action<Control> _OnList = null)
         {
             Exception failure = null;
             bool listShown = false;
@@ -85,8 +87,12 @@ namespace LinkedPOS.Tests
                             if (form == _Window)
                             {
                                 form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                                listShown = UiDriver.Field<Panel>(form, "pnlClientArea").Controls.OfType<T>().Any();
-                                MainWindowTests.CloseWindow(form);
+                                T list = UiDriver.Field<Panel>(form, "pnlClientArea").Controls.OfType<T>().FirstOrDefault();
+                                listShown = list != null;
+                                if (listShown)
+                                {
+                                    _OnList?.Invoke(list as Control);
+                                }
                             }
                             else
                             {
@@ -96,6 +102,13 @@ namespace LinkedPOS.Tests
                         catch (Exception ex)
                         {
                             failure = failure ?? ex;
+                        }
+                        finally
+                        {
+                            if (form == _Window)
+                            {
+                                MainWindowTests.CloseWindow(form);
+                            }
                         }
                     }));
                     return true;
@@ -107,6 +120,11 @@ namespace LinkedPOS.Tests
             }
             _ListShown = listShown;
             return messages;
+        }
+
+        private static DataRow[] Rows(Control _List, string _Grid)
+        {
+            return UiDriver.Field<GridViewSimple>(_List, _Grid)._Grid.Rows.Cast<iGRow>().Select(r => (DataRow)r.Tag).ToArray();
         }
 
         private static void SetQuotationOptions(string _Greetings, string _Terms, out string[] _Shown)
@@ -173,6 +191,39 @@ namespace LinkedPOS.Tests
                 ('qt-2', 'QT-2', 'cus-2', '12/09/2026 11:00:00', 75, 2, 1)");
             DataRow quotation = MainWindowTests.ListShownBy(new AppMainWindow(), "mainToolbar_BTN_QUOTATIONS_QUOTATIONS_Click").Single();
             Assert.Equal(new object[] { "QT-1", "Ann Buyer", 450m }, new[] { "QuotationNumber", "CustomerName", "GrandTotal" }.Select(c => quotation[c]));
+        }
+
+        [Fact]
+        public void DiscountingAQuotedItemLowersItAndTheQuotationsTotal()
+        {
+            TestDatabase.Execute(@"INSERT INTO Quotations (QuotationIdPK, QuotationNumber, AccountIdFK, QuotationDate, GrandTotal, OfficeIdFK) VALUES
+                    ('qt-1', 'QT-1', 'cus-1', '12/09/2026 10:00:00', 250, 1);
+                INSERT INTO QuotationItems (QuotationItemIdPK, QuotationIdFK, SerialNumber, ItemName, QuantityQuoted, PricePerUnit, ItemSubTotal, ItemTaxableSubTotal) VALUES
+                    ('qi-1', 'qt-1', 1, 'Desk Lamp', 4, 50, 200, 200), ('qi-2', 'qt-1', 2, 'Bulb', 10, 5, 50, 50)");
+            DataRow[] items = null;
+            DataRow[] quotations = null;
+            string[] messages = RunHandler<QuotationListControl>(new AppMainWindow(), "mainToolbar_BTN_QUOTATIONS_QUOTATIONS_Click", dialog =>
+            {
+                Assert.IsType<QuotationItemDiscountSelectionDialog>(dialog);
+                UiDriver.Field<RadioButton>(dialog, "rbDiscountPercent").Checked = true;
+                UiDriver.Field<NumericFieldOSK>(dialog, "fldPercentDiscount")._Value = 15;
+                UiDriver.Field<ButtonEx>(dialog, "tbnOK").PerformClick();
+            }, out bool _, list =>
+            {
+                GridViewSimple gvItems = UiDriver.Field<GridViewSimple>(list, "gvItems");
+                Assert.Equal(new[] { "Desk Lamp", "Bulb" }, Rows(list, "gvItems").Select(r => r["ItemName"]));
+                gvItems._ActiveRow = Rows(list, "gvItems")[0];
+                UiDriver.Field<ButtonEx>(list, "btnDiscount").PerformClick();
+                items = Rows(list, "gvItems");
+                quotations = Rows(list, "gvList");
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new object[] { 30m, 0m }, items.Select(r => r["ItemTotalDiscount"]));
+            Assert.Equal(new object[] { 170m, 50m }, items.Select(r => r["ItemTaxableSubTotal"]));
+            Assert.Equal(220m, quotations.Single()["GrandTotal"]);
+            Assert.Equal(new object[] { 15m, 30m }, Query("SELECT DiscountAmountOrPercent, UnitDiscountAmountCalculated FROM QuotationItemDiscounts WHERE QuotationItemIdFK = 'qi-1'").Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal((int)enItemSpecialSaleType.DiscountPercentage, Query("SELECT ItemSpecialSaleType FROM QuotationItems WHERE QuotationItemIdPK = 'qi-1'").Rows[0][0]);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 #region
 
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -13,8 +14,9 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.AppContext
 {
     /// <summary>
-    /// Sales lists: the current office's sales, sale returns, sales on lay-by and quotations,
-    /// and the orders placed online by the office with its suppliers and by customers with it.
+    /// Sales lists: the current office's sales, sale returns, sales on lay-by and quotations
+    /// with the discounts of the quoted items, and the orders placed online by the office with
+    /// its suppliers and by customers with it.
     /// </summary>
     public partial class CAppContext
     {
@@ -85,6 +87,125 @@ namespace ElteRio.LinkedPOS.AppContext
                 AddNames(_DataSource, "AccountIdFK", "CustomerName", id => customers.FirstOrDefault(c => c.AccountIdPK == id as string)?.AccountName);
             }
             return rc;
+        }
+
+        /// <summary>
+        /// The items of the quotation, in their order.
+        /// </summary>
+        public enReturnCode GetQuotationItemsList(string _QuotationIdPK, ref DataTable _DataSource)
+        {
+            List<QuotationItems> items = null;
+            enReturnCode rc = m_DbContext.GetList(ref items, new { QuotationIdFK = _QuotationIdPK ?? "" });
+            if (rc == enReturnCode.Success)
+            {
+                _DataSource = items.OrderBy(i => i.SerialNumber).ToList().ToDataTable();
+            }
+            return rc;
+        }
+
+        /// <summary>
+        /// The quotation's item with its totals, its special sale type and the discounts applied
+        /// to it, as QuotationItemDiscountSelectionDialog edits them.
+        /// </summary>
+        public enReturnCode GetQuotedItem(string _QuotationItemIdPK, ref VMQuotationItemsQuoted _QuotedItem)
+        {
+            QuotationItems item = null;
+            List<QuotationItemDiscounts> discounts = null;
+            enReturnCode rc = m_DbContext.GetFirstOrDefault(ref item, new { QuotationItemIdPK = _QuotationItemIdPK ?? "" });
+            if ((rc != enReturnCode.Success) || ((rc = m_DbContext.GetList(ref discounts, new { QuotationItemIdFK = _QuotationItemIdPK ?? "" })) != enReturnCode.Success))
+            {
+                return rc;
+            }
+            if (item == null)
+            {
+                return enReturnCode.InvalidArgument;
+            }
+            _QuotedItem = new VMQuotationItemsQuoted
+            {
+                ItemSubTotal = item.ItemSubTotal,
+                ItemTotalDiscount = item.ItemTotalDiscount,
+                ItemTaxableSubTotal = item.ItemTaxableSubTotal,
+                ItemSpecialSaleType = item.ItemSpecialSaleType,
+                HasCustomizedDiscountRules = item.HasCustomizedDiscountRules,
+                AppliedDiscountRuleList = discounts.Select(d => new VMDiscountDefinitionQuoted(new VMDiscountDefinitions
+                {
+                    DiscountDefinitionIdPK = d.DiscountDefinitionIdFK,
+                    DiscountTypeIdFK = d.DiscountTypeIdFK,
+                    DiscountAmountOrPercent = d.DiscountAmountOrPercent
+                })
+                {
+                    UnitDiscountAmountCalculated = d.UnitDiscountAmountCalculated
+                }).ToList()
+            };
+            return rc;
+        }
+
+        /// <summary>
+        /// Saves the discounts applied to the quotation's item. Each discount is worked out on
+        /// the item's subtotal: a percent as that part of it, an amount as it is; the special
+        /// discount (the cached special percent or fixed definition) is a percent or an amount
+        /// as the item's special sale type says, and a gift, sample or promotion is the whole
+        /// subtotal. The item's discount is their sum, up to its subtotal; the quotation's
+        /// total is its items' subtotals less their discounts.
+        /// </summary>
+        public enReturnCode SaveQuotedItemDiscounts(string _QuotationItemIdPK, VMQuotationItemsQuoted _QuotedItem)
+        {
+            QuotationItems item = null;
+            List<QuotationItemDiscounts> discounts = null;
+            enReturnCode rc = m_DbContext.GetFirstOrDefault(ref item, new { QuotationItemIdPK = _QuotationItemIdPK ?? "" });
+            if ((rc != enReturnCode.Success) || ((rc = m_DbContext.GetList(ref discounts, new { QuotationItemIdFK = _QuotationItemIdPK ?? "" })) != enReturnCode.Success))
+            {
+                return rc;
+            }
+            if ((item == null) || (_QuotedItem == null))
+            {
+                return enReturnCode.InvalidArgument;
+            }
+            Quotations quotation = null;
+            List<QuotationItems> items = null;
+            if (((rc = m_DbContext.GetFirstOrDefault(ref quotation, new { QuotationIdPK = item.QuotationIdFK })) != enReturnCode.Success) ||
+                ((rc = m_DbContext.GetList(ref items, new { QuotationIdFK = item.QuotationIdFK })) != enReturnCode.Success))
+            {
+                return rc;
+            }
+
+            enItemSpecialSaleType saleType = (enItemSpecialSaleType)(_QuotedItem.ItemSpecialSaleType ?? 0);
+            string specialPercentId = Cache.ItemSpecialDiscountPercentDefination?.DiscountDefinitionIdPK;
+            string specialFixedId = Cache.ItemSpecialDiscountFixedDefination?.DiscountDefinitionIdPK;
+            DbEntityList dbEntities = new DbEntityList();
+            discounts.ForEach(d => dbEntities.Delete(d));
+            decimal totalDiscount = 0;
+            foreach (VMDiscountDefinitionQuoted applied in _QuotedItem.AppliedDiscountRuleList ?? new List<VMDiscountDefinitionQuoted>())
+            {
+                VMDiscountDefinitions definition = applied.DiscountDefinition;
+                bool isSpecial = (saleType != enItemSpecialSaleType.None) && ((definition.DiscountDefinitionIdPK == specialPercentId) || (definition.DiscountDefinitionIdPK == specialFixedId));
+                bool isPercent = isSpecial ? (saleType != enItemSpecialSaleType.DiscountFixed) : (definition.DiscountTypeIdFK == CConstants.LP_DISCOUNT_DEFINITION_TYPE_PERCENT_AMOUNT);
+                applied.UnitDiscountAmountCalculated = Math.Round(isPercent ? (item.ItemSubTotal / 100 * definition.DiscountAmountOrPercent) : definition.DiscountAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
+                totalDiscount += applied.UnitDiscountAmountCalculated;
+                dbEntities.Insert(new QuotationItemDiscounts
+                {
+                    QuotationItemDiscountIdPK = Guid.NewGuid().ToString(),
+                    QuotationItemIdFK = item.QuotationItemIdPK,
+                    DiscountDefinitionIdFK = definition.DiscountDefinitionIdPK,
+                    DiscountTypeIdFK = isPercent ? CConstants.LP_DISCOUNT_DEFINITION_TYPE_PERCENT_AMOUNT : CConstants.LP_DISCOUNT_DEFINITION_TYPE_FIXED_AMOUNT,
+                    DiscountAmountOrPercent = definition.DiscountAmountOrPercent,
+                    UnitDiscountAmountCalculated = applied.UnitDiscountAmountCalculated
+                });
+            }
+
+            item.ItemTotalDiscount = Math.Min(totalDiscount, item.ItemSubTotal);
+            item.ItemTaxableSubTotal = item.ItemSubTotal - item.ItemTotalDiscount;
+            item.ItemSpecialSaleType = (int)saleType;
+            item.HasCustomizedDiscountRules = _QuotedItem.HasCustomizedDiscountRules ?? 0;
+            _QuotedItem.ItemTotalDiscount = item.ItemTotalDiscount;
+            _QuotedItem.ItemTaxableSubTotal = item.ItemTaxableSubTotal;
+            dbEntities.Update(item);
+            if (quotation != null)
+            {
+                quotation.GrandTotal = items.Where(i => i.QuotationItemIdPK != item.QuotationItemIdPK).Sum(i => i.ItemTaxableSubTotal) + item.ItemTaxableSubTotal;
+                dbEntities.Update(quotation);
+            }
+            return m_DbContext.SaveUpdateTransaction(dbEntities);
         }
 
         /// <summary>

@@ -727,6 +727,29 @@ CREATE TABLE IF NOT EXISTS Quotations (
     SalesDeskIdFK integer,
     CreatedBy integer);
 
+-- The items of a quotation, and the discounts applied to each (QuotationItemDiscountSelectionDialog).
+CREATE TABLE IF NOT EXISTS QuotationItems (
+    QuotationItemIdPK varchar(255) PRIMARY KEY,
+    QuotationIdFK varchar(255),
+    SerialNumber integer,
+    ItemIdFK varchar(255),
+    ItemName varchar(255),
+    QuantityQuoted numeric(18, 4) DEFAULT 0,
+    PricePerUnit numeric(18, 4) DEFAULT 0,
+    ItemSubTotal numeric(18, 4) DEFAULT 0,
+    ItemTotalDiscount numeric(18, 4) DEFAULT 0,
+    ItemTaxableSubTotal numeric(18, 4) DEFAULT 0,
+    ItemSpecialSaleType integer DEFAULT 0,
+    HasCustomizedDiscountRules integer DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS QuotationItemDiscounts (
+    QuotationItemDiscountIdPK varchar(255) PRIMARY KEY,
+    QuotationItemIdFK varchar(255),
+    DiscountDefinitionIdFK varchar(255),
+    DiscountTypeIdFK integer DEFAULT 0,
+    DiscountAmountOrPercent numeric(18, 4) DEFAULT 0,
+    UnitDiscountAmountCalculated numeric(18, 4) DEFAULT 0);
+
 -- The orders placed online: by the office with its suppliers (IsMyOrder) or by customers with
 -- the office.
 CREATE TABLE IF NOT EXISTS OnlineOrders (

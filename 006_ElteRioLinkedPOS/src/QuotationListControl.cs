@@ -1,7 +1,9 @@
 #region
 
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -13,18 +15,26 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// The current office's quotations, in a grid.
+    /// The current office's quotations, in a grid, and the items of the current one below;
+    /// Discount discounts the chosen item (QuotationItemDiscountSelectionDialog).
     /// </summary>
     public partial class QuotationListControl : UserControl
     {
+        /// <summary>
+        /// The quotation whose items are shown.
+        /// </summary>
+        private string m_QuotationIdPK;
+
         public QuotationListControl()
         {
             InitializeComponent();
+            btnDiscount.Text = CLocale.GetTextByName("DISCOUNT", "Discount");
         }
 
         public void RefreshListControl()
         {
             gvList.RefreshCurrentPage();
+            ShowItemsOfCurrentQuotation();
         }
 
         private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
@@ -39,6 +49,71 @@ namespace ElteRio.LinkedPOS
             {
                 Msg.Err(CLocale.GetErrMsg(rc), this);
             }
+        }
+
+        private void gvList_CurRowChanged(object sender, EventArgs e)
+        {
+            if ((gvList._ActiveRow?["QuotationIdPK"] as string) != m_QuotationIdPK)
+            {
+                ShowItemsOfCurrentQuotation();
+            }
+        }
+
+        private void ShowItemsOfCurrentQuotation()
+        {
+            m_QuotationIdPK = gvList._ActiveRow?["QuotationIdPK"] as string;
+            gvItems.RefreshCurrentPage();
+        }
+
+        private void gvItems__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            if (m_QuotationIdPK == null)
+            {
+                return;
+            }
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetQuotationItemsList(m_QuotationIdPK, ref dataSource);
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
+        }
+
+        private void btnDiscount_Click(object sender, EventArgs e)
+        {
+            DataRow itemRow = gvItems._ActiveRow;
+            if (itemRow == null)
+            {
+                return;
+            }
+            string quotationItemIdPK = (string)itemRow["QuotationItemIdPK"];
+            VMQuotationItemsQuoted quotedItem = null;
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetQuotedItem(quotationItemIdPK, ref quotedItem);
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+                return;
+            }
+            using (QuotationItemDiscountSelectionDialog dialog = new QuotationItemDiscountSelectionDialog(quotedItem))
+            {
+                if (dialog.ShowDialog(this.FindForm()) != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            rc = CClientContext.Current.LinkedPOS.SaveQuotedItemDiscounts(quotationItemIdPK, quotedItem);
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+                return;
+            }
+
+            // The quotation's total changes with its item's discount: both lists are loaded
+            // again, on the same quotation and item.
+            string quotationIdPK = m_QuotationIdPK;
+            gvList.RefreshCurrentPage();
+            gvList._ActiveRow = gvList._Grid.Rows.Cast<TenTec.Windows.iGridLib.iGRow>().Select(r => r.Tag as DataRow).FirstOrDefault(r => (r?["QuotationIdPK"] as string) == quotationIdPK);
+            ShowItemsOfCurrentQuotation();
+            gvItems._ActiveRow = gvItems._Grid.Rows.Cast<TenTec.Windows.iGridLib.iGRow>().Select(r => r.Tag as DataRow).FirstOrDefault(r => (r?["QuotationItemIdPK"] as string) == quotationItemIdPK);
         }
     }
 }

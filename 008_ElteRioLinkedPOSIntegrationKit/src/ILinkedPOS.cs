@@ -343,6 +343,9 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetSaleReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetLaybySalesList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetQuotationsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetQuotationItemsList(string _QuotationIdPK, ref DataTable _DataSource);
+        enReturnCode GetQuotedItem(string _QuotationItemIdPK, ref VMQuotationItemsQuoted _QuotedItem);
+        enReturnCode SaveQuotedItemDiscounts(string _QuotationItemIdPK, VMQuotationItemsQuoted _QuotedItem);
         enReturnCode GetMyOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetCustomerOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
