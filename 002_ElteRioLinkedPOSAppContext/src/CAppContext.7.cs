@@ -222,11 +222,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
         }
 
-        public DataTable GetItemPurchases(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, enItemSalesReportType _ItemSalesReportType)
-        {
-            return default;
-        }
-
         public void GetItemSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesAndReturnsReportData)
         {
             _DtItemsSalesAndReturnsReportData = default;
@@ -235,60 +230,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void GetItemSalesReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData, bool _BIsSummary)
         {
             _DtItemsSalesReportData = default;
-        }
-
-        public DataTable GetItemsExpiryReportData(List<int> _p0, object _p1, out DataTable _DtItemsExpiryData)
-        {
-            _DtItemsExpiryData = default;
-            return default;
-        }
-
-        public DataTable GetItemsExpiryReportData(List<int> _p0, System.DateTime _ExpiryOnOrBeforeDate, object _p2, out DataTable _DtItemsExpiryData)
-        {
-            _DtItemsExpiryData = default;
-            return default;
-        }
-
-        public IResultArgs GetItemsExpiryReportData(out DataTable _DtItemsExpiryData)
-        {
-            _DtItemsExpiryData = default;
-            return default;
-        }
-
-        public IResultArgs GetItemsExpiryReportData(System.DateTime _ExpiryOnOrBeforeDate, out DataTable _DtItemsExpiryData)
-        {
-            _DtItemsExpiryData = default;
-            return default;
-        }
-
-        public DataTable GetItemsListReportData(List<int> _p0, object _p1, out DataTable _ItemsListReportData)
-        {
-            _ItemsListReportData = default;
-            return default;
-        }
-
-        public DataTable GetItemsMovementReportData(List<int> _p0, System.DateTime _StartDate, System.DateTime _EndDate, object _p3, out DataTable _DtItemsMovementData)
-        {
-            _DtItemsMovementData = default;
-            return default;
-        }
-
-        public IResultArgs GetItemsMovementReportData(System.DateTime _StartDate, System.DateTime _EndDate, out DataTable _DtItemsMovementData)
-        {
-            _DtItemsMovementData = default;
-            return default;
-        }
-
-        public DataTable GetItemsNonStockListReportData(List<int> _p0, object _p1, out DataTable _ItemsNonStockListReportData)
-        {
-            _ItemsNonStockListReportData = default;
-            return default;
-        }
-
-        public IResultArgs GetItemsPurchasesReportData(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsPurchasesReportData)
-        {
-            _DtItemsPurchasesReportData = default;
-            return default;
         }
 
         public DataTable GetItemsSalesAndSaleReturnsData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate)
@@ -301,60 +242,15 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public DataTable GetItemsStockReportData(List<int> _p0, object _p1, out DataTable _DtItemStockListReportData)
-        {
-            _DtItemStockListReportData = default;
-            return default;
-        }
-
-        public DataTable GetItemsUnderStockReportData(List<int> _p0, object _p1, out DataTable _DtItemsUnderStockData)
-        {
-            _DtItemsUnderStockData = default;
-            return default;
-        }
-
-        public IResultArgs GetItemsUnderStockReportData(out DataTable _DtItemsUnderStockData)
-        {
-            _DtItemsUnderStockData = default;
-            return default;
-        }
-
         public void GetLaybyItemsStockReportData(int _p0, int _CurrentSaleDesk, object _p2, out DataTable _DtLayItemsStock)
         {
             _DtLayItemsStock = default;
-        }
-
-        public enReturnCode GetOfflinePurchaseOrder(out VMPurchaseOrders _PurchaseOrder, object _p1, string _PurchaseOrderNum)
-        {
-            _PurchaseOrder = default;
-            return enReturnCode.Fail;
-        }
-
-        public IRespOfPurchaseOrderList GetOfflinePurchaseOrder(object _p0, string _PurchaseOrderNum)
-        {
-            return default;
         }
 
         public enReturnCode GetPPEReportData(bool _ShowPPEAll, bool _ShowPPEInHand, bool _ShowPPESold, bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, out DataTable _DtPPEReportData)
         {
             _DtPPEReportData = default;
             return enReturnCode.Fail;
-        }
-
-        public DataTable GetProductsListReportData(List<int> _p0, object _p1, out DataTable _ProductListReportData)
-        {
-            _ProductListReportData = default;
-            return default;
-        }
-
-        public enReturnCode GetPuchaseOrderItems(object _PurchaseOrderIdPK, ref List<VMPurchaseOrderItemsPurchased> _LstpurchaseOrder)
-        {
-            return enReturnCode.Fail;
-        }
-
-        public IRespOfPurchaseOrderItemsPurchasedList GetPuchaseOrderItems(object _PurchaseOrderIdPK)
-        {
-            return default;
         }
 
         public void GetPurchaseOrderList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderList)
@@ -364,23 +260,6 @@ namespace ElteRio.LinkedPOS.AppContext
 
         public object GetPurchaseOrderList(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList)
         {
-            return default;
-        }
-
-        public IResultArgs GetPurchaseOrderReportData(int _OrderType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderReportData)
-        {
-            _DtPurchaseOrderReportData = default;
-            return default;
-        }
-
-        public DataTable GetPurchaseOrderReturnsList(System.DateTime _FromDate, System.DateTime _ToDate)
-        {
-            return default;
-        }
-
-        public IResultArgs GetPurchaseReturnsReportData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderList)
-        {
-            _DtPurchaseOrderList = default;
             return default;
         }
 
@@ -467,17 +346,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public DataTable GetSupplierPurchaseOrderList(System.DateTime _fromDate, System.DateTime _toDate, string _supplierId)
-        {
-            return default;
-        }
-
-        public IResultArgs GetSupplierPurchaseOrderReportData(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierPurchaseOrderReportData)
-        {
-            _DtSupplierPurchaseOrderReportData = default;
-            return default;
-        }
-
         public enReturnCode GetSupplierStatementForReport(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierStatement)
         {
             _DtSupplierStatement = default;
@@ -525,32 +393,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public void ItemStockListReports(System.DateTime _Date, bool _p1, bool _p2, out DataTable _DtItemStockListReportData)
-        {
-            _DtItemStockListReportData = default;
-        }
-
-        public void ItemsListReports(System.DateTime _Date, bool _p1, bool _p2, out DataSet _ItemsListReportData)
-        {
-            _ItemsListReportData = default;
-        }
-
-        public void ItemsNonStockListReports(System.DateTime _Date, bool _p1, bool _p2, out DataSet _ItemsNonStockListReportData)
-        {
-            _ItemsNonStockListReportData = default;
-        }
-
-        public void ItemsPurchasesDetailReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsPurchasesReportData)
-        {
-            _DtItemsPurchasesReportData = default;
-        }
-
-        public DataTable ItemsPurchasesSummaryReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsPurchasesReportData)
-        {
-            _DtItemsPurchasesReportData = default;
-            return default;
-        }
-
         public DataTable ItemsSalesAndReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsSalesAndReturnsReportData)
         {
             _DtItemsSalesAndReturnsReportData = default;
@@ -568,46 +410,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public IResultArgs PrintItemsExpiryReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public IResultArgs PrintItemsMovementReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public IResultArgs PrintItemsPurchasesReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public IResultArgs PrintItemsUnderStockReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public IResultArgs PrintPurchaseOrderReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public IResultArgs PrintPurchaseReturnsReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public IResultArgs PrintSupplierPurchaseOrderReport(string _EmailAddress, bool _IsPdf, object[] _Args)
-        {
-            return default;
-        }
-
-        public void ProductListReports(System.DateTime _Date, bool _p1, bool _p2, out DataSet _ProductListReportData)
-        {
-            _ProductListReportData = default;
-        }
-
         public void PropertyOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, out DataTable _DtPayments)
         {
             _DtRestuSaleOrderList = default;
@@ -618,18 +420,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtPPEReportData = default;
             return enReturnCode.Fail;
-        }
-
-        public DataTable PurchaseOrderListReportData(List<int> _p0, int _OrderType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderReportData)
-        {
-            _DtPurchaseOrderReportData = default;
-            return default;
-        }
-
-        public DataTable PurchaseOrdersReturnedListReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderList)
-        {
-            _DtPurchaseOrderList = default;
-            return default;
         }
 
         public enReturnCode ReportAccountingStatement_WithLedgerTransaction_Dynamic(System.DateTime _FromDate, System.DateTime _ToDate, int _NUserId, int _NSalesDeskId, out DataTable _M_AccountingTransactionsDataTable)
@@ -761,12 +551,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtSupplierMasterStatement = default;
             _DtSupplierDetailStatement = default;
-        }
-
-        public DataTable SupplierPurchaseOrder(List<int> _p0, string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierPurchaseOrderReportData)
-        {
-            _DtSupplierPurchaseOrderReportData = default;
-            return default;
         }
 
         public DataTable SupplierStatementReport(List<int> _p0, string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierStatement)

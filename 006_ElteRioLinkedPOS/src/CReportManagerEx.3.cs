@@ -115,45 +115,12 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static object ItemsExpiryReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static object ItemsListReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void ItemsMovementReport(System.DateTime _StartDate, System.DateTime _EndDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void ItemsPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
-        public static object ItemsStockReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static object ItemsUnderStockReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
         public static void ListReport(FastReport.Report _R, string _p1, string _p2, DataTable _Data, System.Windows.Forms.Form _MainWindowInstance, ElteRio.Windows.CFilter _DataFilter, AddedFieldFlags _AddedFields, string _p7, string _p8, string _p9)
         {
-        }
-
-        public static object PODetailsReport(VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
         }
 
         public static void PrintAccountTransactionsReport(string _p0, DataTable _M_AccountingTransactionsDataTable)
@@ -181,10 +148,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void PrintPurchaseOrder(VMPurchaseOrders _PurchaseOrder, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static object PrintRestuItemSalesReport { get; set; }
         public static object PrintRestuOrdersListReceipt { get; set; }
         public static object PrintRetailItemSalesReport { get; set; }
@@ -196,20 +159,7 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static object ProductsListReport(object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
         public static void PropertyOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, DataTable _DtPayments, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void PurchasesOrderListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void PurchasesOrderReturnedListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -253,15 +203,7 @@ namespace ElteRio.LinkedPOS
             SaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
         }
 
-        public static void SetReportHeaderOptions(FastReport.Report _Report)
-        {
-        }
-
         public static void SupplierDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, DataTable _DtSupplierMasterStatement, DataTable _DtSupplierDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void SupplierPurchaseOrdersReport(string _SupplierName, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -320,8 +262,5 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void PrintDataTable(DataTable _Data, int _OfficeId, string _p2, string _p3, DateTime _FromDate, DateTime _ToDate, string _NoteId, string _ReportTitle, string _OK, int _p9, string[] _HeaderInfo, string _Items, params string[] _Captions)
-        {
-        }
     }
 }

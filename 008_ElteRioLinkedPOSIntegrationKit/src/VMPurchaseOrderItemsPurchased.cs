@@ -15,5 +15,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public class VMPurchaseOrderItemsPurchased
     {
+        public string ItemCode { get; set; }
+        public string ItemName { get; set; }
+        public decimal Quantity { get; set; }
+        public decimal CostPerUnit { get; set; }
+        public decimal Total { get; set; }
     }
 }

@@ -17,5 +17,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         public List<VMPurchaseOrderItemsPurchased> OrderItems { get; set; }
         public object PurchaseOrderIdPK { get; set; }
+        public string PurchaseOrderNumber { get; set; }
+        public DateTime OrderDate { get; set; }
+        public string SupplierName { get; set; }
+        public string OfficeName { get; set; }
+        public decimal OrderTotal { get; set; }
     }
 }
