@@ -285,7 +285,7 @@ namespace ElteRio.LinkedPOS
                 // The file name contains a space before ".frx", and the path must match the file
                 // on disk exactly. The path is relative, so it resolves against the process's
                 // current directory.
-                report.Load(@".\Reports\CustomerSaleOrdersList .frx");
+                report.Load(@".\Reports\CustomerSaleOrdersList.frx");
                 report.RegisterData(dsReports);
                 foreach (DataSourceBase datasource in report.Dictionary.DataSources)
                     datasource.Enabled = true;

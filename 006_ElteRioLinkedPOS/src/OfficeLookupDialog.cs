@@ -3,11 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +16,62 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Asks for one of the offices; _SelectedOffice holds it once the dialog returns OK.
     /// </summary>
-    public class OfficeLookupDialog : ThemedForm
+    public partial class OfficeLookupDialog : ThemedForm
     {
-        public VMOrgOffices _SelectedOffice { get; set; }
+        public OfficeLookupDialog()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
+        private List<VMOrgOffices> m_Offices = new List<VMOrgOffices>();
+
+        public VMOrgOffices _SelectedOffice { get; private set; }
+
+        private void OfficeLookupDialog_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            Text = lblHeading.Text = CLocale.GetTextByName("SELECT_OFFICE", "Select Office");
+            if (CClientContext.Current.LinkedPOS.GetOfficesList(ref m_Offices, null) == enReturnCode.Success)
+            {
+                foreach (VMOrgOffices office in m_Offices)
+                {
+                    cboOffice.AddItem(new CListBoxInt32Item { Text = office.OfficeName, Value = office.OfficeIdPK, Tag = office });
+                }
+                cboOffice._SelectedIndex = 0;
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            VMOrgOffices selectedOffice = (cboOffice._SelectedIndex < 0) ? null : m_Offices.FirstOrDefault(o => o.OfficeIdPK == cboOffice._SelectedValue);
+            if (selectedOffice == null)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_SELECT_OFFICE", "Select an office."), this);
+                return;
+            }
+            _SelectedOffice = selectedOffice;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

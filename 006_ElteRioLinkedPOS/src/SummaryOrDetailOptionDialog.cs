@@ -3,11 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +16,51 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Asks whether a report is printed in summary or in detail; IsSummary holds the choice once
+    /// the dialog returns OK.
     /// </summary>
-    public class SummaryOrDetailOptionDialog : ThemedForm
+    public partial class SummaryOrDetailOptionDialog : ThemedForm
     {
-        public bool IsSummary { get; set; }
+        public SummaryOrDetailOptionDialog()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
+        public bool IsSummary { get; private set; } = true;
+
+        private void SummaryOrDetailOptionDialog_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            Text = lblHeading.Text = CLocale.GetTextByName("SUMMARY_OR_DETAIL", "Summary or Detail");
+            rbSummary.Text = CLocale.GetTextByName("SUMMARY", "Summary");
+            rbDetail.Text = CLocale.GetTextByName("DETAIL", "Detail");
+            rbSummary.Checked = IsSummary;
+            rbDetail.Checked = !IsSummary;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            IsSummary = rbSummary.Checked;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
