@@ -195,7 +195,7 @@ namespace ElteRio.LinkedPOS.DbContext
         /// </summary>
         public enReturnCode GetPurchaseOrderItemsReport(string _PurchaseOrderIdPK, out DataTable _Data)
         {
-            string sql = "SELECT i.ItemCode, i.ItemName, s.StockReceived AS Quantity, s.CostNetPerUnit AS CostPerUnit, s.StockReceived * s.CostNetPerUnit AS Total "
+            string sql = "SELECT i.ItemCode, i.ItemName, s.StockReceived AS Quantity, s.CostNetPerUnit AS CostPerUnit, ROUND(s.StockReceived * s.CostNetPerUnit, 4) AS Total "
                 + ITEMS_PURCHASED + " WHERE p.PurchaseOrderIdPK = @Id ORDER BY i.ItemCode";
             return ReportQuery("PurchaseOrderItems", sql, new List<NpgsqlParameter> { new NpgsqlParameter("@Id", _PurchaseOrderIdPK ?? "") }, out _Data);
         }
@@ -222,7 +222,7 @@ namespace ElteRio.LinkedPOS.DbContext
             if (!_IsSummary)
             {
                 string detail = "SELECT p.PurchaseOrderNumber, p.OrderDate, i.ItemName, a.AccountName AS SupplierName, s.StockReceived AS Quantity, "
-                    + "s.CostNetPerUnit AS CostPrice, s.StockReceived * s.CostNetPerUnit AS TotalCost " + ITEMS_PURCHASED + where + " ORDER BY p.OrderDate, i.ItemName";
+                    + "s.CostNetPerUnit AS CostPrice, ROUND(s.StockReceived * s.CostNetPerUnit, 4) AS TotalCost " + ITEMS_PURCHASED + where + " ORDER BY p.OrderDate, i.ItemName";
                 return ReportQuery("ItemsPurchases", detail, parameters, out _Data);
             }
             string groups;
@@ -239,7 +239,7 @@ namespace ElteRio.LinkedPOS.DbContext
                     break;
             }
             string sql = "SELECT " + groups + ", ROUND(SUM(s.StockReceived * s.CostNetPerUnit) / NULLIF(SUM(s.StockReceived), 0), 4) AS CostPrice, "
-                + "SUM(s.StockReceived * i.SellingPricePerUnit) AS Total, SUM(s.StockReceived * s.CostNetPerUnit) AS TotalCost, "
+                + "ROUND(SUM(s.StockReceived * i.SellingPricePerUnit), 4) AS Total, ROUND(SUM(s.StockReceived * s.CostNetPerUnit), 4) AS TotalCost, "
                 + "SUM(s.StockReceived) AS Quantity, MAX(i.SellingPricePerUnit) AS SellPrice "
                 + ITEMS_PURCHASED + where + " GROUP BY " + groups.Replace(" AS SupplierName", "") + " ORDER BY " + groups.Replace(" AS SupplierName", "");
             return ReportQuery("ItemsPurchases", sql, parameters, out _Data);

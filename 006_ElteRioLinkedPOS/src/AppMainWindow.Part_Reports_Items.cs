@@ -173,7 +173,7 @@ namespace ElteRio.LinkedPOS
                     bool isPdf = e1.IsPdf;
                     PrintReport(emailAddress, isPdf,
                                         CClientContext.Current.LinkedPOS.PrintItemsExpiryReport,
-                                        null);
+                                        new object[] { expiryOnOrBeforeDate });
                 };
 
                 frm.ShowDialog(this);

@@ -278,7 +278,7 @@ namespace ElteRio.LinkedPOS
 
 			using (var _ReportForm = new ReportDataWindow())
 			{
-				_ReportForm.ReportTitle = CLocale.GetTextByName("PRODUCTS_LIST", "Products List");
+				_ReportForm.ReportTitle = CLocale.GetTextByName("ITEMS_NON_STOCK_LIST", "Items (Non-Stock) List");
 				_ReportForm.ReportData = _reportData.itemsListReportData;
 				_ReportForm.OnPrintReportData += _reportData.btnPrintReport_Click;
 				_ReportForm.ShowDialog(this);
@@ -544,7 +544,7 @@ namespace ElteRio.LinkedPOS
 
 			using (var _ReportForm = new ReportDataWindow())
 			{
-				_ReportForm.ReportTitle = CLocale.GetTextByName("ITEMS_EXPRY", "Items Expiry");
+				_ReportForm.ReportTitle = CLocale.GetTextByName("ITEMS_MOVEMENT", "Items Movement");
 				_ReportForm.ReportData = _reportData.dtItemsMovementData;
 				_ReportForm.OnPrintReportData += _reportData.btnPrintReport_Click;
 				_ReportForm.ShowDialog(this);

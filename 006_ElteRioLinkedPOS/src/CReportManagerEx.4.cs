@@ -174,8 +174,12 @@ namespace ElteRio.LinkedPOS
         /// </summary>
         public static void SetReportHeaderOptions(FastReport.Report _Report)
         {
-            VMCurrentUser user = CClientContext.Current.LinkedPOS.CurrentUser;
-            _Report.SetParameterValue("lblOfficeName", user?.CurrentOfficeName);
+            VMOrgOffices office = null;
+            if (CClientContext.Current.LinkedPOS.CurrentUser != null)
+            {
+                CClientContext.Current.LinkedPOS.GetOffice(CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, out office);
+            }
+            _Report.SetParameterValue("lblOfficeName", office?.OfficeName);
             _Report.SetParameterValue("lblPrintedOn", CFormatHelper.FormDateTime(CDT.GetCurrentDateTime(), CLocale.DateFormat));
         }
     }
