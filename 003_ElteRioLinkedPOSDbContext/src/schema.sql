@@ -691,6 +691,18 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
 -- Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
 
 -- Reports: the report window and printing, item and purchase reports.
+-- The names of the report dialogs' fields.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'FromDate', 'From Date'),
+    ('EN', 'ToDate', 'To Date'),
+    ('EN', 'StartDate', 'Start Date'),
+    ('EN', 'EndDate', 'End Date'),
+    ('EN', 'Date', 'Date'),
+    ('EN', 'ORDER_TYPE', 'Order Type'),
+    ('EN', 'SUPPLIER', 'Supplier'),
+    ('EN', 'PURCHASE_ORDER_NUMBER', 'Purchase Order Number'),
+    ('EN', 'REPORT_TYPE', 'Report Type'),
+    ('EN', 'OFFICE', 'Office') ON CONFLICT DO NOTHING;
 
 -- Seed rows.
 
