@@ -119,10 +119,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void ListReport(FastReport.Report _R, string _p1, string _p2, DataTable _Data, System.Windows.Forms.Form _MainWindowInstance, ElteRio.Windows.CFilter _DataFilter, AddedFieldFlags _AddedFields, string _p7, string _p8, string _p9)
-        {
-        }
-
         public static void PrintAccountTransactionsReport(string _p0, DataTable _M_AccountingTransactionsDataTable)
         {
         }

@@ -170,6 +170,35 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
+        /// Prints the rows as a plain list in the report given, under the heading and the two
+        /// summary lines of the company, unless reports are set to "None".
+        /// </summary>
+        public static void ListReport(FastReport.Report _R, string _p1, string _p2, DataTable _Data, System.Windows.Forms.Form _MainWindowInstance, ElteRio.Windows.CFilter _DataFilter, AddedFieldFlags _AddedFields, string _p7, string _p8, string _p9)
+        {
+            using (_R)
+            {
+                if (string.Compare(CAppConfig.ReportsPrintOrPreview, "None", true) == 0)
+                {
+                    return;
+                }
+
+                _R.Load(@".\Reports\DefaultRptTemplate.frx");
+                _R.RegisterData(_Data ?? new DataTable("ReportData"), "ReportData");
+                foreach (FastReport.Data.DataSourceBase item in _R.Dictionary.DataSources)
+                {
+                    item.Enabled = true;
+                }
+                SetReportHeaderOptions(_R);
+
+                _R.SetParameterValue("lblHeading", _p2);
+                _R.SetParameterValue("lblSummaryLine1", _p8);
+                _R.SetParameterValue("lblSummaryLine2", _p9);
+
+                PrintOrPreviewReport(_R, _p1, _MainWindowInstance);
+            }
+        }
+
+        /// <summary>
         /// The header of every report: the office that prints it and when.
         /// </summary>
         public static void SetReportHeaderOptions(FastReport.Report _Report)
