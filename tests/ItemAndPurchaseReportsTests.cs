@@ -36,6 +36,8 @@ namespace LinkedPOS.Tests
                 DELETE FROM Accounts WHERE SubHeadIdFK = 8;
                 INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
                     ('sup-r1', 8, '2.2.1', 'S-100', 'Acme Traders'), ('sup-r2', 8, '2.2.2', 'S-200', 'Bolt Supplies');
+                DELETE FROM ItemCategories;
+                INSERT INTO ItemCategories (CategoryIdPK, CategoryCode, CategoryName) VALUES (1, 'FOOD', 'Food'), (2, 'DRINK', 'Drinks');
                 DELETE FROM Items; DELETE FROM ItemStock; DELETE FROM PurchaseOrders; DELETE FROM PurchaseReturns;
                 INSERT INTO Items (ItemIdPK, ItemCode, ItemName, ItemType, IsVariant, CommonSKU, PurchasePricePerUnit, SellingPricePerUnit, ReOrderLevel) VALUES
                     ('it-1', 'RPT-001', 'Rice Bag', 1, 0, NULL, 40, 50, 10),
@@ -171,6 +173,44 @@ namespace LinkedPOS.Tests
             Assert.Equal(DialogResult.None, _Dialog.DialogResult);
             SetDates(_Dialog, _From, _To, _FromDate, _ToDate);
             PressOK(_Dialog);
+        }
+
+        /// <summary>
+        /// Shows the dialog and acts on it once it is up; gives the messages it showed.
+        /// </summary>
+        private static string[] RunDialog(Form _Dialog, Action<Form> _Act)
+        {
+            Exception failure = null;
+            string[] messages = UiDriver.Run(() => _Dialog.ShowDialog(), form =>
+            {
+                if ((form != _Dialog) || !form.Visible)
+                {
+                    return false;
+                }
+                form.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try
+                    {
+                        _Act(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        form.Close();
+                    }
+                }));
+                return true;
+            }, answer: text => DialogResult.OK).ToArray();
+            if (failure != null)
+            {
+                throw new InvalidOperationException("The test's act failed: " + failure);
+            }
+            return messages;
+        }
+
+        private static void Check(CheckedListBox _List, string _Text)
+        {
+            _List.SetItemChecked(_List.Items.Cast<CListBoxInt32Item>().ToList().FindIndex(i => i.Text == _Text), true);
         }
 
         private const string END_BEFORE_START = "The end date is before the start date.";
@@ -371,6 +411,46 @@ namespace LinkedPOS.Tests
             ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_PurchaseReports_PurchaseOrderListReport_Click", dialog => dialog.Close());
             Assert.Equal(new[] { "You do not have permission to do this." }, run.Messages);
             Assert.Null(run.Rows);
+        }
+    
+        [Fact]
+        public void OfficeAndCategoryDialogsRefuseNoChoiceAndGiveWhatWasChosen()
+        {
+            using (SelectOfficesDialog dialog = new SelectOfficesDialog())
+            {
+                string[] messages = RunDialog(dialog, form =>
+                {
+                    PressOK(form);
+                    Check(UiDriver.Field<CheckedListBox>(form, "lstOffices"), "Branch Two");
+                    PressOK(form);
+                });
+                Assert.Equal(new[] { "Select an office." }, messages);
+                Assert.Equal(new[] { 2 }, dialog.SelectedOffices);
+            }
+
+            using (OfficeLookupDialogEx dialog = new OfficeLookupDialogEx())
+            {
+                string[] messages = RunDialog(dialog, form =>
+                {
+                    UiDriver.Field<ComboBoxInt32ValueField>(form, "cboOffice")._SelectedValue = 2;
+                    EndBeforeStartThenOK(form, "fldFromDate", "fldToDate", TODAY.AddDays(-7), TODAY);
+                });
+                Assert.Equal(new[] { END_BEFORE_START }, messages);
+                Assert.Equal("Branch Two", dialog._SelectedOffice.OfficeName);
+                Assert.Equal(new[] { TODAY.AddDays(-7), TODAY.AddDays(1).AddSeconds(-1) }, new[] { dialog._FromDate, dialog._ToDate });
+            }
+
+            using (ItemCategoryLookupDialog dialog = new ItemCategoryLookupDialog())
+            {
+                string[] messages = RunDialog(dialog, form =>
+                {
+                    PressOK(form);
+                    Check(UiDriver.Field<CheckedListBox>(form, "lstCategories"), "Drinks");
+                    PressOK(form);
+                });
+                Assert.Equal(new[] { "Select an item category." }, messages);
+                Assert.Equal(new[] { 2 }, dialog.SelectedItemCategories.Select(c => c.CategoryIdPK));
+            }
         }
     }
 }

@@ -20,13 +20,13 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class OfficeLookupDialog : ThemedForm
     {
+        private List<VMOrgOffices> m_Offices = new List<VMOrgOffices>();
+
         public OfficeLookupDialog()
         {
             InitializeComponent();
             WL.Apply(this);
         }
-
-        private List<VMOrgOffices> m_Offices = new List<VMOrgOffices>();
 
         public VMOrgOffices _SelectedOffice { get; private set; }
 

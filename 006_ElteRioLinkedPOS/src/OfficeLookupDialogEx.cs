@@ -21,13 +21,13 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class OfficeLookupDialogEx : ThemedForm
     {
+        private List<VMOrgOffices> m_Offices = new List<VMOrgOffices>();
+
         public OfficeLookupDialogEx()
         {
             InitializeComponent();
             WL.Apply(this);
         }
-
-        private List<VMOrgOffices> m_Offices = new List<VMOrgOffices>();
 
         public System.DateTime _FromDate { get; private set; }
         public VMOrgOffices _SelectedOffice { get; private set; }
