@@ -257,6 +257,5 @@ namespace ElteRio.LinkedPOS
         public class BranchSaleDayWise : BranchSale
         {
         }
-
     }
 }
