@@ -452,5 +452,27 @@ namespace LinkedPOS.Tests
                 Assert.Equal(new[] { 2 }, dialog.SelectedItemCategories.Select(c => c.CategoryIdPK));
             }
         }
+    
+        [Fact]
+        public void RestaurantReceiptIsPrintedWithItsItemsAndNothingForNoOrder()
+        {
+            string printouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
+            Directory.CreateDirectory(printouts);
+            string[] before = Directory.GetFiles(printouts);
+            CReportManagerEx.PrintRestuOrderReceipt(null, "", null, false);
+            Assert.Empty(Directory.GetFiles(printouts).Except(before));
+
+            VMRestuOrder order = new VMRestuOrder
+            {
+                RestuOrderIdPK = "ro-1", FloorName = "Ground", TableOrRoomName = "T4", CreatedDate = TODAY, GrandTotal = 20, PaidSettled = 25,
+                SoldItems = new List<VMRestuOrderItemSold> { new VMRestuOrderItemSold { SerialNumber = 1, ItemCode = "RPT-001", ItemName = "Rice Bag", QuantitySold = 2, EditedPricePerUnit = 10, ItemTotal = 20 } },
+            };
+            CReportManagerEx.PrintRestuOrderReceipt(order, "", null, false);
+            string printout = File.ReadAllText(Directory.GetFiles(printouts).Except(before).Single());
+            Assert.Contains("Report: RestuOrderReceipt", printout);
+            Assert.Contains("valTable = Ground T4", printout);
+            Assert.Contains("valPaid = 25", printout);
+            Assert.Contains("1\tRPT-001\tRice Bag\t2\t10\t20", printout);
+        }
     }
 }

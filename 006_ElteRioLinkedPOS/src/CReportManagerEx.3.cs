@@ -230,10 +230,6 @@ namespace ElteRio.LinkedPOS
             ItemsSalesAndReturnsReport(fromDate, toDate, e.ReportData, CClientGlobal.MainWindowInstance);
         }
 
-        public static void PrintRestuOrderReceipt(VMRestuOrder _RestuOrder, string _Header, Form parentWindow, bool isDirectPrint, bool autoClose = true)
-        {
-        }
-
         public static void PrintRetailSaleReceipt(VMSaleOrder saleOrder, string printerName = null, bool autoClose = true, Form parentWindow = null)
         {
         }
