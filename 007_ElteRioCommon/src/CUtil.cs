@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -14,13 +15,17 @@ using ElteRio.Windows;
 namespace ElteRio.Common
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Where the program finds its files.
     /// </summary>
     public static class CUtil
     {
+        /// <summary>
+        /// The default report template (DefaultRptTemplate) with the extension given, in the
+        /// Reports folder beside the program.
+        /// </summary>
         public static string GetRptTemplatePath(string _p0)
         {
-            return default;
+            return Path.Combine(CUtility.ApplicationDirectory.FullName, "Reports", "DefaultRptTemplate" + _p0);
         }
     }
 }
