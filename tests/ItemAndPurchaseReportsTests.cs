@@ -273,6 +273,10 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "RPT-001" }, run.Column("ItemCode"));
             Assert.Equal("Head Office", run.Column("OfficeName").Single());
             Assert.Contains("Rice Bag\tHead Office\tPO-R1", run.Printout("ItemsExpiry"));
+
+            run = RunReport(new AppMainWindow(), "mnuReports_ItemsReports_ItemsExpiry_Click");
+            Assert.Equal(new[] { "RPT-001" }, run.Column("ItemCode"));
+            Assert.DoesNotContain("Salt Pack", run.Printout("ItemsExpiry"));
         }
 
         [Fact]
@@ -299,6 +303,11 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { 30m, 8m, 22m }, new[] { "StockReceived", "StockOut", "StockAvailable" }.Select(c => Convert.ToDecimal(salt[c])));
             Assert.Equal(20m, Convert.ToDecimal(run.Rows.Single(r => (string)r["ItemCode"] == "RPT-001")["StockReceived"]));
             Assert.Contains("valFromDate = " + CFormatHelper.FormDateTime(TODAY.AddDays(-20), CLocale.DateFormat), run.Printout("ItemsMovement"));
+
+            run = RunReport(new AppMainWindow(), "mnuReports_ItemsReports_ItemsMovement_Click",
+                dialog => EndBeforeStartThenOK(dialog, "fldStartDate", "fldEndDate", TODAY.AddDays(-20), TODAY));
+            Assert.Equal(new[] { "RPT-001", "RPT-002" }, run.Column("ItemCode"));
+            Assert.Contains("RPT-002\tSalt Pack\t30", run.Printout("ItemsMovement"));
         }
 
         [Fact]
@@ -334,6 +343,16 @@ namespace LinkedPOS.Tests
             Assert.Contains("lblHeading = Purchase Orders List", printout);
             Assert.Contains("PO-R2", printout);
             Assert.DoesNotContain("PO-R1", printout);
+
+            run = RunReport(new AppMainWindow(), "mnuReports_PurchsesReports_SupplierPurchaseOrders_Click", dialog =>
+            {
+                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboSupplier")._SelectedValue = "sup-r1";
+                SetDates(dialog, "fldFromDate", "fldToDate", TODAY.AddDays(-30), TODAY);
+                PressOK(dialog);
+            });
+            Assert.Equal(new[] { "PO-R1" }, run.Column("PurchaseOrderNumber"));
+            Assert.Contains("valSupplier = Acme Traders", run.Printout("SupplierPurchaseOrders"));
+            Assert.Contains("PO-R1", run.Printout("SupplierPurchaseOrders"));
         }
 
         [Fact]
@@ -363,6 +382,12 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "PR-R1" }, run.Column("ReturnNumber"));
             Assert.Equal("PO-R1", run.Column("PurchaseOrderNumber").Single());
             Assert.Contains("PR-R1", run.Printout("DefaultRptTemplate"));
+
+            run = RunReport(new AppMainWindow(), "mnuRepoets_PurchaseReports_PurchaseReturnsReport_Click",
+                dialog => EndBeforeStartThenOK(dialog, "fldStartDate", "fldEndDate", TODAY.AddDays(-30), TODAY));
+            Assert.Equal(new[] { "PR-R1" }, run.Column("ReturnNumber"));
+            Assert.Contains("PR-R1", run.Printout("PurchaseOrdersReturnedList"));
+            Assert.DoesNotContain("PR-R0", run.Printout("PurchaseOrdersReturnedList"));
         }
 
         [Fact]
