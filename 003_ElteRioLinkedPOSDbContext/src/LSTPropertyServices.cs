@@ -4,5 +4,6 @@ namespace ElteRio.LinkedPOS.DbContext
     {
         public int PropertyServiceIdPK { get; set; }
         public string PropertyServiceName { get; set; }
+        public decimal ServicePrice { get; set; }
     }
 }

@@ -687,6 +687,64 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
 -- Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
 
 -- Property: the property floor, the front desk, stays and property sales.
+-- The rooms (units) of the property, on their floors, each with its type and its rate a night.
+CREATE TABLE IF NOT EXISTS PropertyUnits (
+    PropertyUnitIdPK integer PRIMARY KEY,
+    PropertyUnitName varchar(255),
+    PropertyUnitTypeIdFK integer DEFAULT 0,
+    FloorName varchar(255),
+    RatePerNight numeric(18, 4) DEFAULT 0);
+
+-- The price of one of a room service.
+ALTER TABLE LSTPropertyServices ADD COLUMN IF NOT EXISTS ServicePrice numeric(18, 4) DEFAULT 0;
+
+-- A stay in a unit that the front desk checked in: its nights, the room charge and the services
+-- with their taxes, the total and what was paid.
+CREATE TABLE IF NOT EXISTS PropertyReservations (
+    PropertyReservationIdPK varchar(255) PRIMARY KEY,
+    InvoiceNumber varchar(50),
+    PropertyUnitIdFK integer,
+    GuestName varchar(255),
+    CheckInDate timestamp,
+    CheckOutDate timestamp,
+    Nights integer DEFAULT 0,
+    RatePerNight numeric(18, 4) DEFAULT 0,
+    RoomCharge numeric(18, 4) DEFAULT 0,
+    RoomTax numeric(18, 4) DEFAULT 0,
+    ServicesTotal numeric(18, 4) DEFAULT 0,
+    ServicesTax numeric(18, 4) DEFAULT 0,
+    GrandTotal numeric(18, 4) DEFAULT 0,
+    AmountPaid numeric(18, 4) DEFAULT 0,
+    PropertyReservationStatusIdFK integer DEFAULT 0,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    CreatedBy integer,
+    CreatedDate timestamp);
+
+CREATE TABLE IF NOT EXISTS PropertyReservationServices (
+    PropertyReservationServiceIdPK varchar(255) PRIMARY KEY,
+    PropertyReservationIdFK varchar(255),
+    PropertyServiceIdFK integer,
+    Quantity numeric(18, 4) DEFAULT 0,
+    Price numeric(18, 4) DEFAULT 0,
+    ServiceTotal numeric(18, 4) DEFAULT 0,
+    ServiceTax numeric(18, 4) DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS PropertyReservationPayments (
+    PropertyReservationPaymentIdPK varchar(255) PRIMARY KEY,
+    PropertyReservationIdFK varchar(255),
+    PaymentMode integer,
+    Amount numeric(18, 4) DEFAULT 0,
+    CreatedBy integer,
+    CreatedDate timestamp);
+
+-- The messages of the front desk.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'ERR_PROPERTY_UNIT_NOT_SELECTED', 'Select the room.'),
+    ('EN', 'ERR_GUEST_NAME_NOT_SPECIFIED', 'Enter the guest''s name.'),
+    ('EN', 'ERR_STAY_NIGHTS_NOT_SPECIFIED', 'Enter one night or more.'),
+    ('EN', 'ERR_PROPERTY_UNIT_OCCUPIED', 'The room is taken on these nights.'),
+    ('EN', 'ERR_AMOUNT_PAID_LESS_THAN_TOTAL', 'The amount paid is less than the total.') ON CONFLICT DO NOTHING;
 
 -- Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
 

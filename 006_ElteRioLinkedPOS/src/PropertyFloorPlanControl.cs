@@ -1,7 +1,6 @@
 #region
 
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,9 +14,73 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The property's floors with their units: each unit shows its name, its type and whether it
+    /// is vacant or, while a stay covers the present moment, the guest's name and the day the stay
+    /// ends. The plan is read again each time the control is put on a window.
     /// </summary>
-    public class PropertyFloorPlanControl : UserControl
+    public partial class PropertyFloorPlanControl : UserControl
     {
+        public PropertyFloorPlanControl()
+        {
+            InitializeComponent();
+        }
+
+        private void PropertyFloorPlanControl_ParentChanged(object sender, EventArgs e)
+        {
+            if ((Parent != null) && !DesignMode)
+            {
+                RefreshFloorPlan();
+            }
+        }
+
+        private void RefreshFloorPlan()
+        {
+            lblHeading.Text = CLocale.GetTextByName("PROPERTY_FLOOR_LAYOUT", "Property Floor Layout");
+            DataTable units = null;
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetPropertyUnitsList(ref units, null);
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+                return;
+            }
+            pnlUnits.SuspendLayout();
+            pnlUnits.Controls.Clear();
+            string floor = null;
+            foreach (DataRow unit in units.Rows)
+            {
+                string unitFloor = Convert.ToString(unit["FloorName"]);
+                if ((floor == null) || (floor != unitFloor))
+                {
+                    floor = unitFloor;
+                    Label floorLabel = new Label
+                    {
+                        AutoSize = true,
+                        Font = new Font(Font, FontStyle.Bold),
+                        Margin = new Padding(6, 12, 6, 6),
+                        Text = string.IsNullOrEmpty(floor) ? CLocale.GetTextByName("FLOOR", "Floor") : floor
+                    };
+                    pnlUnits.Controls.Add(floorLabel);
+                    pnlUnits.SetFlowBreak(floorLabel, true);
+                    if (pnlUnits.Controls.Count > 1)
+                    {
+                        pnlUnits.SetFlowBreak(pnlUnits.Controls[pnlUnits.Controls.Count - 2], true);
+                    }
+                }
+                bool occupied = unit["GuestName"] != DBNull.Value;
+                pnlUnits.Controls.Add(new Label
+                {
+                    BorderStyle = BorderStyle.FixedSingle,
+                    BackColor = occupied ? Color.MistyRose : Color.Honeydew,
+                    Margin = new Padding(6),
+                    Size = new Size(160, 80),
+                    Tag = unit["PropertyUnitIdPK"],
+                    TextAlign = ContentAlignment.MiddleCenter,
+                    Text = string.Format("{0}\n{1}\n{2}", unit["PropertyUnitName"], unit["PropertyUnitTypeName"], occupied
+                        ? string.Format("{0} ({1} {2})", unit["GuestName"], CLocale.GetTextByName("UNTIL", "until"), ((DateTime)unit["CheckOutDate"]).ToString(CLocale.DateFormat))
+                        : CLocale.GetTextByName("VACANT", "Vacant"))
+                });
+            }
+            pnlUnits.ResumeLayout();
+        }
     }
 }

@@ -345,6 +345,10 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         // Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
 
         // Property: the property floor, the front desk, stays and property sales.
+        enReturnCode GetPropertyUnitsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode CalculatePropertyReservation(VMPropertyReservation _Reservation);
+        enReturnCode SavePropertyReservation(VMPropertyReservation _Reservation);
+        enReturnCode GetPropertySaleOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
 

@@ -11,6 +11,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     {
         public int PropertyServiceIdPK { get; set; }
         public string PropertyServiceName { get; set; }
+        public decimal ServicePrice { get; set; }
         public enAction Action { get; set; }
         public List<VMPropertyServiceTaxes> PropertyServiceTaxes { get; set; }
     }
