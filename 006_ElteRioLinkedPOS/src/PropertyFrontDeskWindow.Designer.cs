@@ -24,11 +24,11 @@ namespace ElteRio.LinkedPOS
             this.fldNights = new ElteRio.Windows.NumericFieldOSK();
             this.fldService = new ElteRio.Windows.ComboBoxInt32ValueField();
             this.fldQuantity = new ElteRio.Windows.NumericFieldOSK();
-            this.fldRoomCharge = new ElteRio.Windows.NumericFieldOSK();
-            this.fldRoomTax = new ElteRio.Windows.NumericFieldOSK();
-            this.fldServicesTotal = new ElteRio.Windows.NumericFieldOSK();
-            this.fldServicesTax = new ElteRio.Windows.NumericFieldOSK();
-            this.fldGrandTotal = new ElteRio.Windows.NumericFieldOSK();
+            this.fldRoomCharge = new ElteRio.Windows.TextBoxField();
+            this.fldRoomTax = new ElteRio.Windows.TextBoxField();
+            this.fldServicesTotal = new ElteRio.Windows.TextBoxField();
+            this.fldServicesTax = new ElteRio.Windows.TextBoxField();
+            this.fldGrandTotal = new ElteRio.Windows.TextBoxField();
             this.fldAmountPaid = new ElteRio.Windows.NumericFieldOSK();
             this.gvServices = new System.Windows.Forms.DataGridView();
             this.colService = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -80,13 +80,13 @@ namespace ElteRio.LinkedPOS
             // 
             // fldNights
             // 
+            this.fldNights._DecimalPlaces = 0;
             this.fldNights._LabelText = "NIGHTS";
             this.fldNights._MinimumValue = new decimal(new int[] {0, 0, 0, 0});
             this.fldNights.Location = new System.Drawing.Point(12, 202);
             this.fldNights.Name = "fldNights";
-            this.fldNights.Size = new System.Drawing.Size(300, 44);
+            this.fldNights.Size = new System.Drawing.Size(180, 44);
             this.fldNights.TabIndex = 4;
-            this.fldNights._OnValueChanged += new ElteRio.Windows.NumericValueChanged(this.fldNights__OnValueChanged);
             // 
             // fldService
             // 
@@ -108,7 +108,6 @@ namespace ElteRio.LinkedPOS
             // 
             // fldRoomCharge
             // 
-            this.fldRoomCharge._DecimalPlaces = 2;
             this.fldRoomCharge._LabelText = "ROOM_CHARGE";
             this.fldRoomCharge._ReadOnly = true;
             this.fldRoomCharge.Location = new System.Drawing.Point(328, 262);
@@ -118,7 +117,6 @@ namespace ElteRio.LinkedPOS
             // 
             // fldRoomTax
             // 
-            this.fldRoomTax._DecimalPlaces = 2;
             this.fldRoomTax._LabelText = "ROOM_TAX";
             this.fldRoomTax._ReadOnly = true;
             this.fldRoomTax.Location = new System.Drawing.Point(543, 262);
@@ -128,7 +126,6 @@ namespace ElteRio.LinkedPOS
             // 
             // fldServicesTotal
             // 
-            this.fldServicesTotal._DecimalPlaces = 2;
             this.fldServicesTotal._LabelText = "SERVICES";
             this.fldServicesTotal._ReadOnly = true;
             this.fldServicesTotal.Location = new System.Drawing.Point(328, 312);
@@ -138,7 +135,6 @@ namespace ElteRio.LinkedPOS
             // 
             // fldServicesTax
             // 
-            this.fldServicesTax._DecimalPlaces = 2;
             this.fldServicesTax._LabelText = "SERVICES_TAX";
             this.fldServicesTax._ReadOnly = true;
             this.fldServicesTax.Location = new System.Drawing.Point(543, 312);
@@ -148,7 +144,6 @@ namespace ElteRio.LinkedPOS
             // 
             // fldGrandTotal
             // 
-            this.fldGrandTotal._DecimalPlaces = 2;
             this.fldGrandTotal._LabelText = "TOTAL";
             this.fldGrandTotal._ReadOnly = true;
             this.fldGrandTotal.Location = new System.Drawing.Point(328, 362);
@@ -302,11 +297,11 @@ namespace ElteRio.LinkedPOS
         private ElteRio.Windows.NumericFieldOSK fldNights;
         private ElteRio.Windows.ComboBoxInt32ValueField fldService;
         private ElteRio.Windows.NumericFieldOSK fldQuantity;
-        private ElteRio.Windows.NumericFieldOSK fldRoomCharge;
-        private ElteRio.Windows.NumericFieldOSK fldRoomTax;
-        private ElteRio.Windows.NumericFieldOSK fldServicesTotal;
-        private ElteRio.Windows.NumericFieldOSK fldServicesTax;
-        private ElteRio.Windows.NumericFieldOSK fldGrandTotal;
+        private ElteRio.Windows.TextBoxField fldRoomCharge;
+        private ElteRio.Windows.TextBoxField fldRoomTax;
+        private ElteRio.Windows.TextBoxField fldServicesTotal;
+        private ElteRio.Windows.TextBoxField fldServicesTax;
+        private ElteRio.Windows.TextBoxField fldGrandTotal;
         private ElteRio.Windows.NumericFieldOSK fldAmountPaid;
         private System.Windows.Forms.DataGridView gvServices;
         private System.Windows.Forms.DataGridViewTextBoxColumn colService;

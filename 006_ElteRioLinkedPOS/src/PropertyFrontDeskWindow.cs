@@ -133,13 +133,13 @@ namespace ElteRio.LinkedPOS
             gvServices.Rows.Clear();
             foreach (VMPropertyReservationService service in _Stay.Services)
             {
-                gvServices.Rows.Add(service.PropertyServiceName, service.Quantity, service.Price, service.ServiceTotal, service.ServiceTax);
+                gvServices.Rows.Add(service.PropertyServiceName, service.Quantity, Amount(service.Price), Amount(service.ServiceTotal), Amount(service.ServiceTax));
             }
-            fldRoomCharge._Value = _Stay.RoomCharge;
-            fldRoomTax._Value = _Stay.RoomTax;
-            fldServicesTotal._Value = _Stay.ServicesTotal;
-            fldServicesTax._Value = _Stay.ServicesTax;
-            fldGrandTotal._Value = _Stay.GrandTotal;
+            fldRoomCharge._Value = Amount(_Stay.RoomCharge);
+            fldRoomTax._Value = Amount(_Stay.RoomTax);
+            fldServicesTotal._Value = Amount(_Stay.ServicesTotal);
+            fldServicesTax._Value = Amount(_Stay.ServicesTax);
+            fldGrandTotal._Value = Amount(_Stay.GrandTotal);
         }
 
         /// <summary>
@@ -155,14 +155,6 @@ namespace ElteRio.LinkedPOS
                 return;
             }
             ShowCharges(stay);
-        }
-
-        private void fldNights__OnValueChanged(object _NumericBox, decimal _NewValue)
-        {
-            if (fldUnit._SelectedValue > 0)
-            {
-                Calculate();
-            }
         }
 
         private void btnAddService_Click(object sender, EventArgs e)
