@@ -68,11 +68,11 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
-        /// Shows the main window and runs its toolbar handler; _OnDialog acts on the window the
-        /// handler opens and closes it, and the main window is closed after. Gives the messages
-        /// shown.
+        /// Shows the main window and runs its toolbar handler, then _OnWindow; _OnDialog acts on
+        /// each window opened then and closes it, and the main window is closed after. Gives the
+        /// messages shown.
         /// </summary>
-        private static string[] Drive(Form _Window, string _Handler, Action<Form> _OnDialog)
+        private static string[] Drive(Form _Window, string _Handler, Action<Form> _OnDialog, Action<Form> _OnWindow = null)
         {
             Exception failure = null;
             string[] messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
@@ -88,6 +88,7 @@ namespace LinkedPOS.Tests
                         if (form == _Window)
                         {
                             form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                            _OnWindow?.Invoke(form);
                             MainWindowTests.CloseWindow(form);
                         }
                         else
@@ -145,6 +146,32 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(new[] { "First Floor", "101\nSingle\nVacant", "102\nDouble\nAnn Lee (until " + DateTime.Today.AddDays(1).ToString(CLocale.DateFormat) + ")",
                 "Second Floor", "201\nDouble\nVacant" }, tiles);
+        }
+
+        [Fact]
+        public void FloorLayoutAddsAUnitWithItsNameOnly()
+        {
+            string[] tiles = null;
+
+            string[] messages = Drive(new AppMainWindow(), "mainToolbar_BTN_PROPERTY_FLOOR_LAYOUT_Click", dialog =>
+            {
+                Assert.IsType<PropertyUnitDialog>(dialog);
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                UiDriver.Field<TextBoxField>(dialog, "fldName")._Value = "301";
+                UiDriver.Field<ComboBoxInt32ValueField>(dialog, "fldUnitType")._SelectedValue = 2;
+                UiDriver.Field<TextBoxField>(dialog, "fldFloor")._Value = "Third Floor";
+                UiDriver.Field<NumericFieldOSK>(dialog, "fldRate")._Value = 200;
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+            }, window =>
+            {
+                Control plan = UiDriver.Field<Panel>(window, "pnlClientArea").Controls.Cast<Control>().Single();
+                UiDriver.Field<ButtonFlat>(plan, "btnNewUnit").PerformClick();
+                tiles = UiDriver.Field<FlowLayoutPanel>(plan, "pnlUnits").Controls.Cast<Control>().Select(c => c.Text).ToArray();
+            });
+
+            Assert.Equal(new[] { "Enter the room's name." }, messages);
+            Assert.Equal(new[] { "Third Floor", "301\nDouble\nVacant" }, tiles.Skip(5));
+            Assert.Equal(new object[] { 4, "301", 2, "Third Floor", 200m }, Query("SELECT * FROM PropertyUnits WHERE PropertyUnitIdPK = 4").Rows[0].ItemArray);
         }
 
         [Fact]

@@ -54,6 +54,34 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
+        /// Adds a unit (id 0, which gets the next id) or changes one; a unit needs a name.
+        /// </summary>
+        public enReturnCode SavePropertyUnit(VMPropertyUnit _Unit)
+        {
+            if (_Unit == null)
+            {
+                return enReturnCode.InvalidArgument;
+            }
+            if (string.IsNullOrWhiteSpace(_Unit.PropertyUnitName))
+            {
+                return enReturnCode.ERR_PROPERTY_UNIT_NAME_NOT_SPECIFIED;
+            }
+            DbEntityList dbEntities = new DbEntityList();
+            if (_Unit.PropertyUnitIdPK == 0)
+            {
+                int maxId = 0;
+                m_DbContext.GetMaxId("PropertyUnits", "PropertyUnitIdPK", ref maxId);
+                _Unit.PropertyUnitIdPK = maxId + 1;
+                dbEntities.Insert(CValueIjector.InjectFrom(new PropertyUnits(), _Unit));
+            }
+            else
+            {
+                dbEntities.Update(CValueIjector.InjectFrom(new PropertyUnits(), _Unit));
+            }
+            return m_DbContext.SaveUpdateTransaction(dbEntities);
+        }
+
+        /// <summary>
         /// Whether a tax rule applies to a charge: a rule for everything always does, a rule for
         /// named entries when it names the unit or service, and a rule with a limit when the
         /// charge (condition 5) or the quantity (condition 6) reaches it.

@@ -744,7 +744,8 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'ERR_GUEST_NAME_NOT_SPECIFIED', 'Enter the guest''s name.'),
     ('EN', 'ERR_STAY_NIGHTS_NOT_SPECIFIED', 'Enter one night or more.'),
     ('EN', 'ERR_PROPERTY_UNIT_OCCUPIED', 'The room is taken on these nights.'),
-    ('EN', 'ERR_AMOUNT_PAID_LESS_THAN_TOTAL', 'The amount paid is less than the total.') ON CONFLICT DO NOTHING;
+    ('EN', 'ERR_AMOUNT_PAID_LESS_THAN_TOTAL', 'The amount paid is less than the total.'),
+    ('EN', 'ERR_PROPERTY_UNIT_NAME_NOT_SPECIFIED', 'Enter the room''s name.') ON CONFLICT DO NOTHING;
 
 -- Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
 

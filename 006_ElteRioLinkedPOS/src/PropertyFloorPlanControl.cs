@@ -16,7 +16,8 @@ namespace ElteRio.LinkedPOS
     /// <summary>
     /// The property's floors with their units: each unit shows its name, its type and whether it
     /// is vacant or, while a stay covers the present moment, the guest's name and the day the stay
-    /// ends. The plan is read again each time the control is put on a window.
+    /// ends. The plan is read again each time the control is put on a window. New Room adds a
+    /// unit, and a double click on a unit changes it.
     /// </summary>
     public partial class PropertyFloorPlanControl : UserControl
     {
@@ -36,6 +37,7 @@ namespace ElteRio.LinkedPOS
         private void RefreshFloorPlan()
         {
             lblHeading.Text = CLocale.GetTextByName("PROPERTY_FLOOR_LAYOUT", "Property Floor Layout");
+            btnNewUnit.Text = CLocale.GetTextByName("NEW_ROOM", "New Room");
             DataTable units = null;
             enReturnCode rc = CClientContext.Current.LinkedPOS.GetPropertyUnitsList(ref units, null);
             if (rc != enReturnCode.Success)
@@ -67,20 +69,50 @@ namespace ElteRio.LinkedPOS
                     }
                 }
                 bool occupied = unit["GuestName"] != DBNull.Value;
-                pnlUnits.Controls.Add(new Label
+                Label tile = new Label
                 {
                     BorderStyle = BorderStyle.FixedSingle,
                     BackColor = occupied ? Color.MistyRose : Color.Honeydew,
                     Margin = new Padding(6),
                     Size = new Size(160, 80),
-                    Tag = unit["PropertyUnitIdPK"],
+                    Tag = new VMPropertyUnit
+                    {
+                        PropertyUnitIdPK = (int)unit["PropertyUnitIdPK"],
+                        PropertyUnitName = Convert.ToString(unit["PropertyUnitName"]),
+                        PropertyUnitTypeIdFK = (int)unit["PropertyUnitTypeIdFK"],
+                        FloorName = unitFloor,
+                        RatePerNight = (decimal)unit["RatePerNight"]
+                    },
                     TextAlign = ContentAlignment.MiddleCenter,
                     Text = string.Format("{0}\n{1}\n{2}", unit["PropertyUnitName"], unit["PropertyUnitTypeName"], occupied
                         ? string.Format("{0} ({1} {2})", unit["GuestName"], CLocale.GetTextByName("UNTIL", "until"), ((DateTime)unit["CheckOutDate"]).ToString(CLocale.DateFormat))
                         : CLocale.GetTextByName("VACANT", "Vacant"))
-                });
+                };
+                tile.DoubleClick += Unit_DoubleClick;
+                pnlUnits.Controls.Add(tile);
             }
             pnlUnits.ResumeLayout();
+        }
+
+        private void EditUnit(VMPropertyUnit _Unit)
+        {
+            using (PropertyUnitDialog dialog = new PropertyUnitDialog { Unit = _Unit })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    RefreshFloorPlan();
+                }
+            }
+        }
+
+        private void btnNewUnit_Click(object sender, EventArgs e)
+        {
+            EditUnit(new VMPropertyUnit());
+        }
+
+        private void Unit_DoubleClick(object sender, EventArgs e)
+        {
+            EditUnit((VMPropertyUnit)((Control)sender).Tag);
         }
     }
 }

@@ -346,6 +346,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         // Property: the property floor, the front desk, stays and property sales.
         enReturnCode GetPropertyUnitsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode SavePropertyUnit(VMPropertyUnit _Unit);
         enReturnCode CalculatePropertyReservation(VMPropertyReservation _Reservation);
         enReturnCode SavePropertyReservation(VMPropertyReservation _Reservation);
         enReturnCode GetPropertySaleOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
