@@ -131,9 +131,9 @@ namespace LinkedPOS.Tests
         [Fact]
         public void FloorLayoutShowsEachFloorsUnitsAndWhoStaysInThem()
         {
-            TestDatabase.Execute(@"INSERT INTO PropertyReservations (PropertyReservationIdPK, InvoiceNumber, PropertyUnitIdFK, GuestName, CheckInDate, CheckOutDate, Nights, OfficeIdFK) VALUES
-                ('st-1', '000001', 2, 'Ann Lee', date_trunc('day', localtimestamp) - interval '1 day', date_trunc('day', localtimestamp) + interval '1 day', 2, 1),
-                ('st-2', '000002', 3, 'Bo Chan', date_trunc('day', localtimestamp) - interval '5 day', date_trunc('day', localtimestamp) - interval '2 day', 3, 1)");
+            Func<int, string> day = days => DateTime.Today.AddDays(days).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            TestDatabase.Execute(string.Format(@"INSERT INTO PropertyReservations (PropertyReservationIdPK, InvoiceNumber, PropertyUnitIdFK, GuestName, CheckInDate, CheckOutDate, Nights, OfficeIdFK) VALUES
+                ('st-1', '000001', 2, 'Ann Lee', '{0}', '{1}', 2, 1), ('st-2', '000002', 3, 'Bo Chan', '{2}', '{3}', 3, 1)", day(-1), day(1), day(-5), day(-2)));
             string[] tiles = null;
 
             MainWindowTests.WithWindow(new AppMainWindow(), form =>
