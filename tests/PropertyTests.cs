@@ -198,6 +198,7 @@ namespace LinkedPOS.Tests
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Cash.AccountIdPK, 196m, 0m }, ledger.Rows[0].ItemArray);
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, 0m, 16.95m }, ledger.Rows[1].ItemArray);
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Sales.AccountIdPK, 0m, 179.05m }, ledger.Rows[2].ItemArray);
+            Assert.Equal(new object[] { 1L, stay["propertyreservationidpk"] }, Query("SELECT COUNT(DISTINCT TransactionNumber), MAX(LedgerGeneralSourceSourceIdFK) FROM LedgerGeneral").Rows[0].ItemArray);
 
             DataRow sale = MainWindowTests.ListShownBy(new AppMainWindow(), "mainToolbar_BTN_PROPERTY_SALES_Click").Single();
             Assert.Equal(new object[] { "000001", "101", "Ann Lee", 196m, 16.95m, "Checked in" },

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ElteRio.Common;
+using ElteRio.LinkedPOS.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -250,14 +251,34 @@ namespace ElteRio.LinkedPOS.AppContext
                 CreatedBy = CurrentUser.UserId,
                 CreatedDate = now
             });
+            // One transaction: the cash taken in is debited, the sales and the sales tax payable
+            // are credited.
             decimal tax = _Reservation.RoomTax + _Reservation.ServicesTax;
-            string description = string.Format("{0} {1}", CLocale.GetTextByName("ROOM_SALE", "Room sale"), _Reservation.InvoiceNumber);
-            CAccountingManager.CreatePaymentEntries(new VMPaymentInfo { PaymentMode = _Reservation.PaymentMode, SettledAmount = _Reservation.GrandTotal - tax },
-                POSConstants.ACCOUNT_Cash.AccountIdPK, POSConstants.ACCOUNT_Sales.AccountIdPK, description, CurrentUser, dbEntities);
-            if (tax > decimal.Zero)
+            long transactionNumber = CAccountingManager.NextTransactionNumber;
+            foreach (var leg in new[]
             {
-                CAccountingManager.CreatePaymentEntries(new VMPaymentInfo { PaymentMode = _Reservation.PaymentMode, SettledAmount = tax },
-                    POSConstants.ACCOUNT_Cash.AccountIdPK, POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, description, CurrentUser, dbEntities);
+                new { Account = POSConstants.ACCOUNT_Cash.AccountIdPK, Debit = _Reservation.GrandTotal, Credit = decimal.Zero },
+                new { Account = POSConstants.ACCOUNT_Sales.AccountIdPK, Debit = decimal.Zero, Credit = _Reservation.GrandTotal - tax },
+                new { Account = POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, Debit = decimal.Zero, Credit = tax }
+            }.Where(l => (l.Debit != decimal.Zero) || (l.Credit != decimal.Zero)))
+            {
+                dbEntities.Insert(new LedgerGeneral
+                {
+                    LedgerIdPK = Guid.NewGuid().ToString(),
+                    AccountIdFK = leg.Account,
+                    EntrySequenceNumber = CAccountingManager.NextEntrySequenceNumber,
+                    TransactionNumber = transactionNumber,
+                    EntryDescription = string.Format("{0} {1}", CLocale.GetTextByName("ROOM_SALE", "Room sale"), _Reservation.InvoiceNumber),
+                    PaymentMode = _Reservation.PaymentMode,
+                    Debit = leg.Debit,
+                    Credit = leg.Credit,
+                    LedgerGeneralSourceTypeIdFK = LedgerSourceType.PropertyReservation,
+                    LedgerGeneralSourceSourceIdFK = stay.PropertyReservationIdPK,
+                    OfficeIdFK = stay.OfficeIdFK,
+                    SalesDeskIdFK = stay.SalesDeskIdFK,
+                    CreatedBy = stay.CreatedBy,
+                    CreatedDate = now
+                });
             }
             return m_DbContext.SaveUpdateTransaction(dbEntities);
         }
