@@ -42,11 +42,12 @@ namespace ElteRio.LinkedPOS.AppContext
                 DateTime now = CDT.GetCurrentDateTime();
                 _DataSource = units.OrderBy(u => u.FloorName).ThenBy(u => u.PropertyUnitName).ToList().ToDataTable();
                 AddNames(_DataSource, "PropertyUnitTypeIdFK", "PropertyUnitTypeName", id => unitTypes.FirstOrDefault(t => t.PropertyUnitTypeIdPK == (int)id)?.PropertyUnitTypeName);
-                AddNames(_DataSource, "PropertyUnitIdPK", "GuestName", id => stays.FirstOrDefault(s => (s.PropertyUnitIdFK == (int)id) && (s.CheckInDate <= now) && (s.CheckOutDate > now))?.GuestName);
+                _DataSource.Columns.Add("GuestName", typeof(string));
                 _DataSource.Columns.Add("CheckOutDate", typeof(DateTime));
                 foreach (DataRow row in _DataSource.Rows)
                 {
                     PropertyReservations stay = stays.FirstOrDefault(s => (s.PropertyUnitIdFK == (int)row["PropertyUnitIdPK"]) && (s.CheckInDate <= now) && (s.CheckOutDate > now));
+                    row["GuestName"] = (object)stay?.GuestName ?? DBNull.Value;
                     row["CheckOutDate"] = (object)stay?.CheckOutDate ?? DBNull.Value;
                 }
                 _DataSource.AcceptChanges();
