@@ -114,7 +114,7 @@ namespace LinkedPOS.Tests
 
         /// <summary>
         /// Fills the front desk with a stay in unit 101 for two nights with two laundry services,
-        /// paid with _Paid, and presses Check In. Gives what the desk showed before it emptied.
+        /// paid with _Paid, and presses Check In.
         /// </summary>
         private static void CheckIn(Form _Desk, string _GuestName, decimal _Paid)
         {
