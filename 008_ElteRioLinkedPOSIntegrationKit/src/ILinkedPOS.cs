@@ -347,6 +347,11 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         // Property: the property floor, the front desk, stays and property sales.
 
         // Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
+        enReturnCode SaveClientStation(VMOrgOfficeSalesDesks _SalesDesk);
+        enReturnCode GetLocaleLanguages(out List<string> _Languages);
+        enReturnCode SaveLocaleTexts(string _LanguageISO, DataTable _LocaleTable);
+        enReturnCode GetItemsAtReorderLevel(int _OfficeId, out DataTable _Items);
+        enReturnCode GetItemsNearExpiry(int _OfficeId, System.DateTime _Today, out DataTable _Items);
 
         // Reports: the report window and printing, item and purchase reports.
     }
