@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.FenreTor;
+using ElteRio.LinkedPOS;
+using ElteRio.LinkedPOS.DbContext;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+using ElteRio.Windows.Theme;
+using Npgsql;
+using Xunit;
+
+namespace LinkedPOS.Tests
+{
+    /// <summary>
+    /// The tools, settings and help menus of the main windows, run from their handlers behind the
+    /// licence check: colour scheme, calculator, settings, database settings and backup, licence
+    /// and about.
+    /// </summary>
+    public class ToolsAndSettingsTests
+    {
+        private static readonly string[] SETTINGS = { "AllowOverSelling", "PinCodeLength", "SyncOfficeId", "SyncOfficeCode", "SyncOfficeName" };
+
+        public ToolsAndSettingsTests()
+        {
+            TestDatabase.Use();
+            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
+                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
+                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
+                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
+                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+                DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "');");
+            MainWindowTests.SignIn("Admin", "Admin");
+            CRuntimeSettings.EnableRegisterStartEndOfDay = false;
+        }
+
+        private static DataTable Query(string _Sql)
+        {
+            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
+            {
+                DataTable table = new DataTable();
+                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>
+        /// Shows the main window, runs its handler directly (the edition that a licence gives
+        /// enables the menu items, and no licence is valid here), lets _OnDialog act on each
+        /// window the handler opens and _After on the main window once the handler is done, then
+        /// closes it. Message boxes are answered OK. Gives the messages shown.
+        /// </summary>
+        private static string[] RunHandler(Form _Window, string _Handler, Action<Form> _OnDialog, Action<Form> _After = null)
+        {
+            Exception failure = null;
+            Action<Action> guard = act =>
+            {
+                try
+                {
+                    act();
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                }
+            };
+            string[] messages;
+            using (_Window)
+            {
+                messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
+                {
+                    if (!form.Visible)
+                    {
+                        return false;
+                    }
+                    if (form == _Window)
+                    {
+                        form.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            guard(() => form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                            guard(() => _After?.Invoke(form));
+                            MainWindowTests.CloseWindow(form);
+                        }));
+                        return true;
+                    }
+                    form.BeginInvoke((MethodInvoker)(() => guard(() => _OnDialog(form))));
+                    return true;
+                }, answer: text => DialogResult.OK).ToArray();
+            }
+            // A handler that ends the program leaves Application.Exit's quit message queued: it
+            // is taken here, so that it does not end the next test's window.
+            Application.DoEvents();
+            AppMainWindow.ExitAppSilently = false;
+            AppMainWindowEx.ExitAppSilently = false;
+            if (failure != null)
+            {
+                throw new InvalidOperationException("The handler failed: " + failure);
+            }
+            return messages;
+        }
+
+        [Fact]
+        public void ColourSchemeIsSavedAndApplied()
+        {
+            try
+            {
+                RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_COLORSCHEME_DARK_Click", dialog => dialog.Close());
+                Assert.Equal("DarkTheme", CAppConfig.Theme);
+                Assert.Contains("<add key=\"Theme\" value=\"DarkTheme\" />", File.ReadAllText(typeof(CAppConfig).Assembly.Location + ".config"));
+                System.Drawing.Color applied = ThemeRenderer.Theme.ToolStripGradientBegin;
+                ThemeRenderer.InitTheme("DefaultTheme");
+                Assert.NotEqual(ThemeRenderer.Theme.ToolStripGradientBegin, applied);
+            }
+            finally
+            {
+                CAppConfig.Theme = "DefaultTheme";
+                CAppConfig.SaveUpdate();
+                ThemeRenderer.InitTheme("DefaultTheme");
+            }
+        }
+
+        [Fact]
+        public void CalculatorWithoutOneOnTheMachineShowsNoError()
+        {
+            bool opened = false;
+            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_CALCULATOR_Click", dialog => { opened = true; dialog.Close(); });
+            Assert.Empty(messages);
+            Assert.False(opened);
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReadBackAtTheNextStart()
+        {
+            try
+            {
+                string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_HELP_SETTINGS_Click", form =>
+                {
+                    if (form is SettingsDialog)
+                    {
+                        CheckedListBox options = UiDriver.Field<CheckedListBox>(form, "lstOptions");
+                        options.SetItemChecked(options.Items.IndexOf("Allow selling more than the stock"), true);
+                        UiDriver.Field<NumericUpDown>(form, "numPinCodeLength").Value = 6;
+                        UiDriver.Field<ButtonEx>(form, "btnOK").PerformClick();
+                    }
+                });
+
+                // The program ends so that the settings are used from the next start on.
+                Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
+                Assert.Equal(new object[] { "True" }, Query("SELECT SettingValue FROM Settings WHERE SettingName = 'AllowOverSelling'").Rows.Cast<DataRow>().Select(r => r[0]));
+                CRuntimeSettings.AllowOverSelling = false;
+                CRuntimeSettings.PinCodeLength = 4;
+                AppContextExtensionMethods.LoadRuntimeSettings();
+                Assert.True(CRuntimeSettings.AllowOverSelling);
+                Assert.Equal(6, CRuntimeSettings.PinCodeLength);
+            }
+            finally
+            {
+                TestDatabase.Execute("DELETE FROM Settings WHERE SettingName IN ('AllowOverSelling', 'PinCodeLength')");
+                CRuntimeSettings.AllowOverSelling = false;
+                CRuntimeSettings.PinCodeLength = 4;
+            }
+        }
+
+        [Fact]
+        public void SettingsAndDatabaseSettingsAreRefusedWithoutThePermission()
+        {
+            MainWindowTests.SignIn("Clerk", "pw");
+            foreach (string handler in new[] { "mainMenu_HELP_SETTINGS_Click", "mainMenu_HELP_DATABASE_Click" })
+            {
+                bool opened = false;
+                string[] messages = RunHandler(new AppMainWindowEx(), handler, dialog => { opened = true; dialog.Close(); });
+                Assert.Equal(new[] { "You do not have permission to do this." }, messages);
+                Assert.False(opened, handler);
+            }
+        }
+
+        [Fact]
+        public void SalesDeskIsSetUpOnThisComputer()
+        {
+            TestDatabase.Execute("UPDATE OrgOfficeSalesDesks SET SystemName = NULL, ProcessorID = NULL, MacAddress = NULL WHERE SalesDeskIdPK = 1");
+            using (var dialog = new SalesDeskSettingsEditor())
+            {
+                dialog.Show();
+                Assert.Equal("Sales Desk 1", UiDriver.Field<ComboBox>(dialog, "cmbSalesDesk").Text);
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            DataRow desk = Query("SELECT SystemName, ProcessorID, MacAddress FROM OrgOfficeSalesDesks WHERE SalesDeskIdPK = 1").Rows[0];
+            Assert.Equal(CUtility.GetComputerName(), desk["SystemName"]);
+            Assert.Equal(1, CAppConfig.SalesDeskId);
+        }
+
+        [Fact]
+        public void DatabaseSettingsBackUpTheDatabaseAndAreSaved()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "linkedpos-backup-" + Guid.NewGuid().ToString("N"));
+            string databaseBefore = CAppConfig.PrimaryDbName;
+            string status = null;
+            try
+            {
+                string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_HELP_DATABASE_Click", form =>
+                {
+                    if (!(form is DbSettingsDialog dialog))
+                    {
+                        return;
+                    }
+                    Assert.Equal(databaseBefore, dialog.Database);
+                    dialog.BackupDirectory = directory;
+                    dialog.AutoBackup = true;
+                    dialog.BackupSchedule = enBackupSchedule.OnApplicationExit;
+                    dialog.BackupDay = enBackupDay.Friday;
+                    dialog.OfficeId = 1;
+                    UiDriver.Field<ButtonEx>(dialog, "btnBackupNow").PerformClick();
+                    DateTime deadline = DateTime.Now.AddSeconds(20);
+                    while (!UiDriver.Field<ButtonEx>(dialog, "btnBackupNow").Enabled && (DateTime.Now < deadline))
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    status = UiDriver.Field<Label>(dialog, "lblBackupStatus").Text;
+                    UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                });
+
+                Assert.Equal("The backup is complete.", status);
+                string backup = Directory.GetDirectories(directory).Single();
+                DataSet items = new DataSet();
+                items.ReadXml(Path.Combine(backup, "OrgOffices.xml"));
+                Assert.Contains("Head Office", items.Tables[0].Rows.Cast<DataRow>().Select(r => r["officename"]));
+
+                Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
+                Assert.Equal(directory, CAppConfig.BackupDirectory);
+                Assert.True(CAppConfig.AutoBackup);
+                Assert.Equal(enBackupSchedule.OnApplicationExit, CAppConfig.BackupSchedule);
+                Assert.Equal(enBackupDay.Friday, CAppConfig.BackupDay);
+                Assert.Equal(databaseBefore, CAppConfig.PrimaryDbName);
+                Assert.Equal("HO", CAppConfig.OfficeCode);
+                Assert.Equal(new object[] { "HO" }, Query("SELECT SettingValue FROM Settings WHERE SettingName = 'SyncOfficeCode'").Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+            finally
+            {
+                CAppConfig.AutoBackup = false;
+                CAppConfig.BackupDirectory = null;
+                CAppConfig.SaveUpdate();
+                if (Directory.Exists(directory))
+                {
+                    Directory.Delete(directory, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void DatabaseSettingsNeedTheHostAndTheDatabase()
+        {
+            bool closed = true;
+            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_HELP_DATABASE_Click", form =>
+            {
+                if (form is DbSettingsDialog dialog)
+                {
+                    dialog.DbHost = "";
+                    UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                    closed = dialog.DialogResult == DialogResult.OK;
+                    dialog.Close();
+                }
+            });
+            Assert.Equal(new[] { "DB_HOST is empty. Please enter DB_HOST." }, messages);
+            Assert.False(closed);
+        }
+
+        [Fact]
+        public void LicenceMenuAsksForANewLicenceWhileNoneIsValid()
+        {
+            List<Type> shown = new List<Type>();
+            RunHandler(new AppMainWindowEx(), "mainMenu_HELP_LICENSE_Click", dialog => { shown.Add(dialog.GetType()); dialog.Close(); });
+            Assert.Equal(new[] { typeof(NewLicenseDialog) }, shown);
+        }
+
+        [Fact]
+        public void AboutShowsTheProgramAndThatItIsNotLicensed()
+        {
+            string[] texts = null;
+            RunHandler(new AppMainWindow(), "mainMenu_HELP_ABOUT_Click", dialog =>
+            {
+                texts = dialog.Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                dialog.Close();
+            });
+            Assert.Contains(POSConstants.AppInfo.ToLongString(), texts);
+            Assert.Contains("Not licensed.", texts);
+        }
+    }
+}
