@@ -13,7 +13,8 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.AppContext
 {
     /// <summary>
-    /// The tools: this computer's sales desk, the languages' texts and what the alerts watch.
+    /// The tools: this computer's sales desk, the languages' texts and what the alerts watch
+    /// (stock at its re-order level, batches near expiry, stays due to check out).
     /// </summary>
     public partial class CAppContext
     {
@@ -70,6 +71,11 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode GetItemsNearExpiry(int _OfficeId, DateTime _Today, out DataTable _Items)
         {
             return m_DbContext.GetItemsNearExpiry(_OfficeId, _Today, out _Items);
+        }
+
+        public enReturnCode GetStaysDueToCheckOut(int _OfficeId, DateTime _Today, out DataTable _Stays)
+        {
+            return m_DbContext.GetStaysDueToCheckOut(_OfficeId, _Today, out _Stays);
         }
     }
 }

@@ -112,5 +112,27 @@ namespace ElteRio.LinkedPOS.DbContext
                 return HandleException(ex);
             }
         }
+
+        /// <summary>
+        /// The office's stays, still checked in (status 1), whose check-out day has come.
+        /// </summary>
+        public enReturnCode GetStaysDueToCheckOut(int _OfficeId, DateTime _Today, out DataTable _Stays)
+        {
+            _Stays = null;
+            try
+            {
+                using (CDbClient dbc = new CDbClient(PrimaryDbSettings))
+                {
+                    _Stays = dbc.Query(@"SELECT InvoiceNumber, GuestName, CheckOutDate FROM PropertyReservations
+                        WHERE OfficeIdFK = @OfficeId AND PropertyReservationStatusIdFK = 1 AND CheckOutDate < @Tomorrow
+                        ORDER BY CheckOutDate", new[] { new NpgsqlParameter("@OfficeId", _OfficeId), new NpgsqlParameter("@Tomorrow", _Today.Date.AddDays(1)) });
+                }
+                return enReturnCode.Success;
+            }
+            catch (Exception ex)
+            {
+                return HandleException(ex);
+            }
+        }
     }
 }

@@ -1,26 +1,32 @@
 #region
 
-using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The office's alerts and notifications (items near expiry or at their re-order level, stays
+    /// due to check out), in a grid; each refresh gathers them anew.
     /// </summary>
-    public class AlertsAndNotificationsControl : UserControl
+    public partial class AlertsAndNotificationsControl : UserControl
     {
+        public AlertsAndNotificationsControl()
+        {
+            InitializeComponent();
+        }
+
         public void RefreshListControl()
         {
+            gvList.RefreshCurrentPage();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            dataSource = CAlertsAndNotificationsMonitoringEngine.INSTANCE.RefreshAlerts();
         }
     }
 }

@@ -352,6 +352,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode SaveLocaleTexts(string _LanguageISO, DataTable _LocaleTable);
         enReturnCode GetItemsAtReorderLevel(int _OfficeId, out DataTable _Items);
         enReturnCode GetItemsNearExpiry(int _OfficeId, System.DateTime _Today, out DataTable _Items);
+        enReturnCode GetStaysDueToCheckOut(int _OfficeId, System.DateTime _Today, out DataTable _Stays);
 
         // Reports: the report window and printing, item and purchase reports.
     }
