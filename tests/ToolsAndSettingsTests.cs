@@ -291,5 +291,87 @@ namespace LinkedPOS.Tests
             Assert.Contains(POSConstants.AppInfo.ToLongString(), texts);
             Assert.Contains("Not licensed.", texts);
         }
+
+        /// <summary>
+        /// Shows the main window, runs the handler that puts a screen into the client area, lets
+        /// _Act work on that screen, then closes the window. Gives the messages shown.
+        /// </summary>
+        private static string[] OnScreenShownBy(Form _Window, string _Handler, Action<Control> _Act)
+        {
+            return RunHandler(_Window, _Handler, dialog => dialog.Close(), form => _Act(UiDriver.Field<Panel>(form, "pnlClientArea").Controls.Cast<Control>().Single()));
+        }
+
+        [Fact]
+        public void TranslationIsEditedAndSaved()
+        {
+            TestDatabase.Execute(@"DELETE FROM Locale WHERE LanguageISO = 'SV';
+                INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES ('SV', 'SIGN_IN', 'Logga in')");
+            string[] languages = null;
+            string[] shown = null;
+            OnScreenShownBy(new AppMainWindowEx(), "mainMenu_TOOLS_TRANSLATION_Click", screen =>
+            {
+                Application.DoEvents();
+                ComboBox language = UiDriver.Field<ComboBox>(screen, "cmbLanguage");
+                languages = language.Items.Cast<string>().ToArray();
+                language.Text = "SV";
+                screen.GetType().GetMethod("LoadTexts", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+                DataTable texts = (DataTable)UiDriver.Field<DataGridView>(screen, "dgvTexts").DataSource;
+                shown = texts.Rows.Cast<DataRow>().Where(r => new[] { "SIGN_IN", "CANCEL" }.Contains(r["TextId"])).Select(r => r["TextId"] + "=" + r["EnglishText"] + "/" + r["LocaleText"]).ToArray();
+                texts.Rows.Cast<DataRow>().Single(r => (string)r["TextId"] == "CANCEL")["LocaleText"] = "Avbryt";
+                UiDriver.Field<ButtonEx>(screen, "btnSave").PerformClick();
+            });
+
+            Assert.Contains("EN", languages);
+            Assert.Contains("SV", languages);
+            Assert.Equal(new[] { "CANCEL=Cancel/", "SIGN_IN=Sign In/Logga in" }, shown);
+            Assert.Equal(new[] { "CANCEL=Avbryt", "SIGN_IN=Logga in" },
+                Query("SELECT TextId, LocaleText FROM Locale WHERE LanguageISO = 'SV' ORDER BY TextId").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
+        }
+
+        [Fact]
+        public void AlertsShowItemsNearExpiryAtTheirReorderLevelAndStaysDueToCheckOut()
+        {
+            TestDatabase.Execute(@"DELETE FROM ItemStock; DELETE FROM Items; DELETE FROM PropertyReservations;
+                INSERT INTO Items (ItemIdPK, ItemCode, ItemName, ReOrderLevel, ExpiryCheckDays) VALUES
+                    ('it-milk', 'MLK', 'Milk', 0, 3), ('it-rice', 'RCE', 'Rice', 10, 0), ('it-salt', 'SLT', 'Salt', 5, 0);
+                INSERT INTO ItemStock (ItemStockIdPK, ItemIdFK, OfficeIdFK, StockAvailable, ExpiryDate) VALUES
+                    ('st-1', 'it-milk', 1, 4, now() + interval '2 days'),
+                    ('st-2', 'it-milk', 1, 6, now() + interval '20 days'),
+                    ('st-3', 'it-rice', 1, 8, NULL),
+                    ('st-4', 'it-rice', 2, 50, NULL),
+                    ('st-5', 'it-salt', 1, 9, NULL);
+                INSERT INTO PropertyReservations (PropertyReservationIdPK, InvoiceNumber, GuestName, CheckOutDate, PropertyReservationStatusIdFK, OfficeIdFK) VALUES
+                    ('rs-1', 'PR-1', 'Ann Guest', now() - interval '1 day', 1, 1),
+                    ('rs-2', 'PR-2', 'Bo Guest', now() + interval '3 days', 1, 1),
+                    ('rs-3', 'PR-3', 'Cy Guest', now() - interval '2 days', 2, 1)");
+            string[] shown = null;
+            OnScreenShownBy(new AppMainWindow(), "mainMenu_TOOLS_ALERTS_NOTIFICATIONS_Click", screen =>
+            {
+                shown = UiDriver.Field<GridViewSimple>(screen, "gvList")._Grid.Rows.Cast<TenTec.Windows.iGridLib.iGRow>()
+                    .Select(r => (DataRow)r.Tag).Select(r => r["AlertType"] + ": " + r["Subject"] + ": " + r["Details"]).ToArray();
+            });
+
+            Assert.Equal(new[]
+            {
+                "Expiry: MLK Milk: Expires on " + CLocale.FormatDate(DateTime.Now.AddDays(2)) + "; 4 in stock.",
+                "Re-order: RCE Rice: 8 in stock; the re-order level is 10.",
+                "Check-out: PR-1 Ann Guest: Due to check out on " + CLocale.FormatDate(DateTime.Now.AddDays(-1)) + "."
+            }, shown);
+        }
+
+        [Fact]
+        public void HelpIsShownInTheClientAreaWhenNoBrowserOpensIt()
+        {
+            string heading = null;
+            string page = null;
+            OnScreenShownBy(new AppMainWindowEx(), "mainMenu_HELP_HELP_Click", screen =>
+            {
+                heading = UiDriver.Field<Control>(screen, "lblHeading").Text;
+                page = UiDriver.Field<RichTextBox>(screen, "txtPage").Text;
+            });
+            Assert.Equal("LinkedPOS Help", heading);
+            Assert.Contains("\u2022 Tools: colour scheme, translation, calculator", page);
+            Assert.DoesNotContain("<", page);
+        }
     }
 }
