@@ -615,7 +615,7 @@ namespace ElteRio.LinkedPOS
 
                 if (dlg.DarazIntegration != null)
                 {
-                    mainMenu_INTEGRATION.Visible = (dlg.DarazIntegration.Enabled == 1);
+                    mainMenu_INTEGRATION.Visible = mainMenu_INTEGRATION.Visible || (dlg.DarazIntegration.Enabled == 1);
                     mainMenu_INTEGRATION_DARAZ.Visible = (dlg.DarazIntegration.Enabled == 1);
                 }
             }

@@ -8,13 +8,20 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
     /// The online stores the program is linked to, as the settings ShopifyIntegrationEnabled and
-    /// DarazIntegrationEnabled give them.
+    /// DarazIntegrationEnabled give them: whether each is in use (SettingValue), and the store's
+    /// address and account (SettingValueEx, a CIntegration in JSON).
     /// </summary>
     public class CIntegrationManager
     {
+        public const string SHOPIFY_SETTING = "ShopifyIntegrationEnabled";
+        public const string DARAZ_SETTING = "DarazIntegrationEnabled";
+
         public class CIntegration
         {
             public bool Enabled { get; set; }
+            public string StoreUrl { get; set; }
+            public string UserName { get; set; }
+            public string ApiKey { get; set; }
         }
 
         public static readonly CIntegrationManager INSTANCE = new CIntegrationManager();
@@ -24,13 +31,23 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 
         public void Init(int _SalesDeskId)
         {
-            Shopify = new CIntegration { Enabled = IsEnabled("ShopifyIntegrationEnabled") };
-            Daraz = new CIntegration { Enabled = IsEnabled("DarazIntegrationEnabled") };
+            Shopify = Load(SHOPIFY_SETTING);
+            Daraz = Load(DARAZ_SETTING);
         }
 
-        private static bool IsEnabled(string _SettingName)
+        /// <summary>
+        /// The integration that the setting of that name holds; not in use when there is none.
+        /// </summary>
+        public static CIntegration Load(string _SettingName)
         {
-            return CTypeHelper.ToBoolean(CAppExtensionMethods.GetSettingValue(new VMSettings(), _SettingName, "False"), false).Value;
+            VMSettings setting = new VMSettings();
+            if (!CAppExtensionMethods.LoadSetting(setting, _SettingName))
+            {
+                return new CIntegration();
+            }
+            CIntegration integration = string.IsNullOrWhiteSpace(setting.SettingValueEx) ? new CIntegration() : CUtility.Deserialize<CIntegration>(setting.SettingValueEx);
+            integration.Enabled = CTypeHelper.ToBoolean(setting.SettingValue, false).Value;
+            return integration;
         }
     }
 }
