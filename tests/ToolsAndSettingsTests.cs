@@ -24,7 +24,8 @@ namespace LinkedPOS.Tests
     /// </summary>
     public class ToolsAndSettingsTests
     {
-        private static readonly string[] SETTINGS = { "AllowOverSelling", "PinCodeLength", "SyncOfficeId", "SyncOfficeCode", "SyncOfficeName" };
+        private static readonly string[] SETTINGS = { "AllowOverSelling", "PinCodeLength", "SyncOfficeId", "SyncOfficeCode", "SyncOfficeName", "SMSNotificationForInvoice",
+            "RestaurantSalesFeatureEnabled", "PropertyManagementFeatureEnabled", "LoyaltyProgramFeatureEnabled", "ShopifyIntegrationEnabled", "DarazIntegrationEnabled" };
 
         public ToolsAndSettingsTests()
         {
@@ -372,6 +373,105 @@ namespace LinkedPOS.Tests
             Assert.Equal("LinkedPOS Help", heading);
             Assert.Contains("\u2022 Tools: colour scheme, translation, calculator", page);
             Assert.DoesNotContain("<", page);
+        }
+
+        /// <summary>
+        /// Fills the SMS dialog's gateway account and test message.
+        /// </summary>
+        private static void FillSms(Form _Dialog, string _Phone)
+        {
+            UiDriver.Field<TextBoxField>(_Dialog, "fldGatewayUrl")._Value = "https://sms.example/api";
+            UiDriver.Field<TextBoxField>(_Dialog, "fldUserName")._Value = "shop";
+            UiDriver.Field<PasswordField>(_Dialog, "fldApiKey")._Value = "key-1";
+            UiDriver.Field<TextBoxField>(_Dialog, "fldSenderId")._Value = "MyShop";
+            UiDriver.Field<TextBoxField>(_Dialog, "fldTestPhone")._Value = _Phone;
+            UiDriver.Field<MultilineField>(_Dialog, "fldTestMessage")._Value = "Your order is ready.";
+        }
+
+        [Fact]
+        public void TextMessageGoesThroughTheGatewayAndItsAccountIsSaved()
+        {
+            string outbox = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SMSOutbox");
+            if (Directory.Exists(outbox))
+            {
+                Directory.Delete(outbox, true);
+            }
+            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_SMS_TEXT_MESSAGES_Click", dialog =>
+            {
+                FillSms(dialog, "+46 70 123 4567");
+                UiDriver.Field<CheckBoxEx>(dialog, "chkNotifyOnInvoice").Checked = true;
+                UiDriver.Field<ButtonEx>(dialog, "btnSend").PerformClick();
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(new[] { "The message is sent." }, messages);
+            string sent = File.ReadAllText(Directory.GetFiles(outbox).Single());
+            Assert.Contains("Account: shop", sent);
+            Assert.Contains("From: MyShop", sent);
+            Assert.Contains("To: +46701234567", sent);
+            Assert.EndsWith("Your order is ready." + Environment.NewLine, sent);
+            DataRow setting = Query("SELECT SettingValue, SettingValueEx FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows[0];
+            Assert.Equal("True", setting[0]);
+            Assert.Equal("https://sms.example/api", SMSFactory.GetGatewaySettings(new VMSettings { SettingValueEx = (string)setting[1] }).GatewayUrl);
+            Assert.Equal("key-1", SMSFactory.GetGatewaySettings(SMSFactory.Settings).ApiKey);
+        }
+
+        [Fact]
+        public void GatewayRefusesAWrongNumberAndTheDialogAnEmptyAccount()
+        {
+            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_SMS_TEXT_MESSAGES_Click", dialog =>
+            {
+                FillSms(dialog, "07x-12");
+                UiDriver.Field<ButtonEx>(dialog, "btnSend").PerformClick();
+                UiDriver.Field<PasswordField>(dialog, "fldApiKey")._Value = "";
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                dialog.Close();
+            });
+            Assert.Equal(new[] { "The phone number is not valid.", "SMS_API_KEY is empty. Please enter SMS_API_KEY." }, messages);
+            Assert.Equal(0, Query("SELECT * FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows.Count);
+        }
+
+        [Fact]
+        public void ModulesAreSavedForTheNextStart()
+        {
+            try
+            {
+                string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_MANAGE_MODULES_Click", dialog =>
+                {
+                    UiDriver.Field<CheckBoxEx>(dialog, "chkRestaurant").Checked = true;
+                    UiDriver.Field<CheckBoxEx>(dialog, "chkProperty").Checked = false;
+                    UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
+                Assert.Equal(new[] { "LoyaltyProgramFeatureEnabled=False", "PropertyManagementFeatureEnabled=False", "RestaurantSalesFeatureEnabled=True" },
+                    Query("SELECT SettingName, SettingValue FROM Settings WHERE SettingName LIKE '%FeatureEnabled' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
+            }
+            finally
+            {
+                TestDatabase.Execute("DELETE FROM Settings WHERE SettingName LIKE '%FeatureEnabled'");
+            }
+        }
+
+        [Fact]
+        public void IntegrationsShowTheMenusOfTheStoresInUse()
+        {
+            bool[] menus = null;
+            string[] messages = RunHandler(new AppMainWindow(), "mainMenu_TOOLS_MANAGE_INTEGRATIONS_Click", dialog =>
+            {
+                UiDriver.Field<CheckBoxEx>(dialog, "chkDaraz").Checked = true;
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+                UiDriver.Field<CheckBoxEx>(dialog, "chkDaraz").Checked = false;
+                UiDriver.Field<CheckBoxEx>(dialog, "chkShopify").Checked = true;
+                UiDriver.Field<TextBoxField>(dialog, "fldShopifyUrl")._Value = "https://shop.example";
+                UiDriver.Field<PasswordField>(dialog, "fldShopifyApiKey")._Value = "token-1";
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+            }, window => menus = new[] { "mainMenu_INTEGRATION", "mainMenu_INTEGRATION_SHOPIFY", "mainMenu_INTEGRATION_DARAZ" }.Select(m => UiDriver.Field<ToolStripItem>(window, m).Available).ToArray());
+
+            Assert.Equal(new[] { "DARAZ_API_URL is empty. Please enter DARAZ_API_URL." }, messages);
+            Assert.Equal(new[] { true, true, false }, menus);
+            Assert.True(CIntegrationManager.INSTANCE.Shopify.Enabled);
+            Assert.Equal("https://shop.example", CIntegrationManager.Load(CIntegrationManager.SHOPIFY_SETTING).StoreUrl);
+            Assert.False(CIntegrationManager.Load(CIntegrationManager.DARAZ_SETTING).Enabled);
         }
     }
 }
