@@ -473,5 +473,36 @@ namespace LinkedPOS.Tests
             Assert.Equal("https://shop.example", CIntegrationManager.Load(CIntegrationManager.SHOPIFY_SETTING).StoreUrl);
             Assert.False(CIntegrationManager.Load(CIntegrationManager.DARAZ_SETTING).Enabled);
         }
+
+        [Fact]
+        public void BarcodeLabelsArePrintedForTheItemsChosen()
+        {
+            TestDatabase.Execute(@"DELETE FROM ItemStock; DELETE FROM Items;
+                INSERT INTO Items (ItemIdPK, ItemCode, ItemName, SellingPricePerUnit) VALUES
+                    ('it-milk', 'MLK-1', 'Milk', 1.5), ('it-rice', 'RCE-2', 'Rice', 12)");
+            string printouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
+            string[] before = Directory.Exists(printouts) ? Directory.GetFiles(printouts) : new string[0];
+            string[] items = null;
+            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_PRINT_BARCODES_Click", dialog =>
+            {
+                DataTable table = (DataTable)UiDriver.Field<DataGridView>(dialog, "dgvItems").DataSource;
+                items = table.Rows.Cast<DataRow>().Select(r => r["ItemCode"] + " " + r["ItemName"] + " " + r["Labels"]).ToArray();
+                UiDriver.Field<ButtonEx>(dialog, "btnPrint").PerformClick();
+                table.Rows.Cast<DataRow>().Single(r => (string)r["ItemCode"] == "MLK-1")["Labels"] = 2;
+                UiDriver.Field<ButtonEx>(dialog, "btnPrint").PerformClick();
+                dialog.Close();
+            });
+
+            Assert.Equal(new[] { "MLK-1 Milk 0", "RCE-2 Rice 0" }, items);
+            Assert.Equal(new[] { "Enter the number of labels of at least one item.", "2 labels are printed." }, messages);
+            string[] printed = File.ReadAllLines(Directory.GetFiles(printouts).Except(before).Single());
+            Assert.Equal("Report: BarcodeLabels", printed[0]);
+            string[][] labels = printed.SkipWhile(l => l != "[BarcodeLabels]").Skip(1).Select(l => l.Split('\t')).ToArray();
+            Assert.Equal(new[] { "MLK-1 Milk 1.50", "MLK-1 Milk 1.50" }, labels.Select(l => string.Join(" ", l.Take(3))));
+            using (var image = new System.Drawing.Bitmap(new MemoryStream(Convert.FromBase64String(labels[0][3]))))
+            {
+                Assert.Equal("MLK-1", new ZXing.BarcodeReader().Decode(image).Text);
+            }
+        }
     }
 }

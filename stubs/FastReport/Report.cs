@@ -116,13 +116,13 @@ namespace FastReport.Data
         public bool Enabled { get; set; } = true;
 
         /// <summary>
-        /// Each row as its values joined by tabs.
+        /// Each row as its values joined by tabs; an image (bytes) as its Base64 text.
         /// </summary>
         public IEnumerable<string> Rows()
         {
             if (m_Data is DataTable table)
             {
-                return table.Rows.Cast<DataRow>().Select(r => string.Join("\t", r.ItemArray));
+                return table.Rows.Cast<DataRow>().Select(r => string.Join("\t", r.ItemArray.Select(v => (v is byte[] bytes) ? Convert.ToBase64String(bytes) : v)));
             }
             return ((m_Data as IEnumerable) ?? new object[0]).Cast<object>().Select(o => Convert.ToString(o));
         }
