@@ -504,5 +504,52 @@ namespace LinkedPOS.Tests
                 Assert.Equal("MLK-1", new ZXing.BarcodeReader().Decode(image).Text);
             }
         }
+
+        [Fact]
+        public void ShopifyPanelPublishesTheItemsWithTheirStock()
+        {
+            string stores = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OnlineStores");
+            if (Directory.Exists(stores))
+            {
+                Directory.Delete(stores, true);
+            }
+            TestDatabase.Execute(@"DELETE FROM ItemStock; DELETE FROM Items;
+                INSERT INTO Items (ItemIdPK, ItemCode, ItemName, SellingPricePerUnit, StatusIdFK) VALUES
+                    ('it-milk', 'MLK-1', 'Milk', 1.5, 1), ('it-rice', 'RCE-2', 'Rice', 12, 1), ('it-old', 'OLD-3', 'Old Tea', 3, 2);
+                INSERT INTO ItemStock (ItemStockIdPK, ItemIdFK, OfficeIdFK, StockAvailable) VALUES ('st-1', 'it-milk', 1, 7);
+                INSERT INTO Settings (SettingIdPK, SettingName, SettingValue, SettingValueEx, OfficeIdFK) VALUES
+                    ('set-shopify', 'ShopifyIntegrationEnabled', 'True', '{""StoreUrl"":""https://shop.example"",""ApiKey"":""token-1""}', 1)");
+            string[] before = null;
+            string[] after = null;
+            string[] messages = OnScreenShownBy(new AppMainWindow(), "mainMenu_INTEGRATION_SHOPIFY_Click", screen =>
+            {
+                Func<string[]> products = () => ((IEnumerable<ElteRio.Integration.CStoreProduct>)UiDriver.Field<DataGridView>(screen, "dgvProducts").DataSource)
+                    .Select(p => p.Sku + " " + p.Title + " " + p.Price + " " + p.Quantity).ToArray();
+                Application.DoEvents();
+                before = products();
+                UiDriver.Field<ButtonEx>(screen, "btnPublish").PerformClick();
+                after = products();
+            });
+
+            Assert.Empty(before);
+            Assert.Equal(new[] { "2 items are published to Shopify." }, messages);
+            Assert.Equal(new[] { "MLK-1 Milk 1.5000 7.0000", "RCE-2 Rice 12.0000 0" }, after);
+            Assert.True(File.Exists(Path.Combine(stores, "Shopify", "shop.example", "products.txt")));
+        }
+
+        [Fact]
+        public void DarazPanelIsRefusedWithoutTheSellersAccount()
+        {
+            TestDatabase.Execute(@"INSERT INTO Settings (SettingIdPK, SettingName, SettingValue, SettingValueEx, OfficeIdFK) VALUES
+                ('set-daraz', 'DarazIntegrationEnabled', 'True', '{""StoreUrl"":""https://api.daraz.example/rest"",""ApiKey"":""key-1""}', 1)");
+            bool listed = true;
+            string[] messages = OnScreenShownBy(new AppMainWindow(), "mainMenu_INTEGRATION_DARAZ_Click", screen =>
+            {
+                Application.DoEvents();
+                listed = UiDriver.Field<DataGridView>(screen, "dgvProducts").DataSource != null;
+            });
+            Assert.Equal(new[] { "The store refuses the request: the account is not given." }, messages);
+            Assert.False(listed);
+        }
     }
 }

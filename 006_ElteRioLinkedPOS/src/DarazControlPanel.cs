@@ -1,23 +1,24 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Integration;
+using ElteRio.Integration.Daraz;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The Daraz shop's panel (see OnlineStoreControlPanel).
     /// </summary>
-    public class DarazControlPanel : UserControl
+    public class DarazControlPanel : OnlineStoreControlPanel
     {
+        protected override string StoreName => "Daraz";
+
+        protected override COnlineStoreClient CreateClient()
+        {
+            CIntegrationManager.CIntegration daraz = CIntegrationManager.Load(CIntegrationManager.DARAZ_SETTING);
+            return new CDarazClient(daraz.StoreUrl, daraz.UserName, daraz.ApiKey);
+        }
     }
 }

@@ -1,23 +1,24 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.Integration;
+using ElteRio.Integration.Shopify;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The Shopify store's panel (see OnlineStoreControlPanel).
     /// </summary>
-    public class ShopifyControlPanel : UserControl
+    public class ShopifyControlPanel : OnlineStoreControlPanel
     {
+        protected override string StoreName => "Shopify";
+
+        protected override COnlineStoreClient CreateClient()
+        {
+            CIntegrationManager.CIntegration shopify = CIntegrationManager.Load(CIntegrationManager.SHOPIFY_SETTING);
+            return new CShopifyClient(shopify.StoreUrl, shopify.ApiKey);
+        }
     }
 }
