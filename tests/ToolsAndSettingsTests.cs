@@ -273,11 +273,32 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
-        public void LicenceMenuAsksForANewLicenceWhileNoneIsValid()
+        public void LicenceMenuAsksForANewLicenceWhileNoneIsConfirmed()
         {
+            // A licence file that the licence server has not confirmed: its holder is shown by
+            // the licence view, but the menu still asks for a new licence.
+            string file = Path.Combine(CUtility.ApplicationDirectory.FullName, "License.lic");
+            string licence = string.Join(Environment.NewLine, new[] { "00000000-0000-0000-0000-000000000003", "4", "LIC-1", "7" }.Concat(Enumerable.Repeat("", 13)).Concat(new[] { "Corner Shop", "shop@corner.example" }));
             List<Type> shown = new List<Type>();
-            RunHandler(new AppMainWindowEx(), "mainMenu_HELP_LICENSE_Click", dialog => { shown.Add(dialog.GetType()); dialog.Close(); });
+            try
+            {
+                File.WriteAllText(file, licence);
+                CLicenseInfo.INSTANCE.SetLicenseInfo(licence);
+                RunHandler(new AppMainWindowEx(), "mainMenu_HELP_LICENSE_Click", dialog => { shown.Add(dialog.GetType()); dialog.Close(); });
+                using (var view = new ViewLicenseDialog())
+                {
+                    view.Show();
+                    Assert.Equal("Corner Shop", UiDriver.Field<Label>(view, "lblBusienessName").Text);
+                    Assert.Equal("shop@corner.example", UiDriver.Field<Label>(view, "lblEmailValue").Text);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+                CLicenseInfo.INSTANCE.SetLicenseInfo("");
+            }
             Assert.Equal(new[] { typeof(NewLicenseDialog) }, shown);
+            Assert.False(CLicenseInfo.INSTANCE.IsValid);
         }
 
         [Fact]
