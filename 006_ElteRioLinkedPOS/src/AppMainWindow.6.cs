@@ -31,7 +31,7 @@ namespace ElteRio.LinkedPOS
                 Dialog.Database = CAppConfig.PrimaryDbName;
                 Dialog.DbUser = CAppConfig.PrimaryDbUser;
                 Dialog.DbPassword = CAppConfig.PrimaryDbPwd;
-                Dialog.HeadOfficeWebsite = CAppConfig.PrimaryLinkedPOSUrl;
+                Dialog.HeadOfficeWebsite = CAppConfig.SyncUrl;
 
                 Dialog.AutoBackup = CAppConfig.AutoBackup;
                 Dialog.BackupDirectory = CAppConfig.BackupDirectory;
