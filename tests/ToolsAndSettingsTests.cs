@@ -22,10 +22,19 @@ namespace LinkedPOS.Tests
     /// licence check: colour scheme, calculator, settings, database settings and backup, licence
     /// and about.
     /// </summary>
-    public class ToolsAndSettingsTests
+    public class ToolsAndSettingsTests : IDisposable
     {
-        private static readonly string[] SETTINGS = { "AllowOverSelling", "PinCodeLength", "SyncOfficeId", "SyncOfficeCode", "SyncOfficeName", "SMSNotificationForInvoice",
-            "RestaurantSalesFeatureEnabled", "PropertyManagementFeatureEnabled", "LoyaltyProgramFeatureEnabled", "ShopifyIntegrationEnabled", "DarazIntegrationEnabled" };
+        /// <summary>
+        /// The settings that these tests save: they are taken out again after each test, so
+        /// that the next main window of any test class starts with the settings that it sets.
+        /// </summary>
+        private static readonly string[] SETTINGS =
+        {
+            "AllowPinCodeSignIn", "AllowItemVariants", "AllowOverSelling", "EnableForeignCurrencies", "EnableLaybySales", "EnableOnScreenKeyboard",
+            "MergeSameItemsInSaleOrder", "OnAddingModifierAskForQuantity", "ShowNonStockItems", "ShowProducts", "LinkedItemDeptSecCatSubCat", "PinCodeLength",
+            "SyncOfficeId", "SyncOfficeCode", "SyncOfficeName", "SMSNotificationForInvoice",
+            "RestaurantSalesFeatureEnabled", "PropertyManagementFeatureEnabled", "LoyaltyProgramFeatureEnabled", "ShopifyIntegrationEnabled", "DarazIntegrationEnabled"
+        };
 
         public ToolsAndSettingsTests()
         {
@@ -38,6 +47,11 @@ namespace LinkedPOS.Tests
                 DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "');");
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
+        }
+
+        public void Dispose()
+        {
+            TestDatabase.Execute("DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "')");
         }
 
         private static DataTable Query(string _Sql)
@@ -161,7 +175,6 @@ namespace LinkedPOS.Tests
             }
             finally
             {
-                TestDatabase.Execute("DELETE FROM Settings WHERE SettingName IN ('AllowOverSelling', 'PinCodeLength')");
                 CRuntimeSettings.AllowOverSelling = false;
                 CRuntimeSettings.PinCodeLength = 4;
             }
@@ -455,22 +468,15 @@ namespace LinkedPOS.Tests
         [Fact]
         public void ModulesAreSavedForTheNextStart()
         {
-            try
+            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_MANAGE_MODULES_Click", dialog =>
             {
-                string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_MANAGE_MODULES_Click", dialog =>
-                {
-                    UiDriver.Field<CheckBoxEx>(dialog, "chkRestaurant").Checked = true;
-                    UiDriver.Field<CheckBoxEx>(dialog, "chkProperty").Checked = false;
-                    UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
-                });
-                Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
-                Assert.Equal(new[] { "LoyaltyProgramFeatureEnabled=False", "PropertyManagementFeatureEnabled=False", "RestaurantSalesFeatureEnabled=True" },
-                    Query("SELECT SettingName, SettingValue FROM Settings WHERE SettingName LIKE '%FeatureEnabled' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
-            }
-            finally
-            {
-                TestDatabase.Execute("DELETE FROM Settings WHERE SettingName LIKE '%FeatureEnabled'");
-            }
+                UiDriver.Field<CheckBoxEx>(dialog, "chkRestaurant").Checked = true;
+                UiDriver.Field<CheckBoxEx>(dialog, "chkProperty").Checked = false;
+                UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
+            });
+            Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
+            Assert.Equal(new[] { "LoyaltyProgramFeatureEnabled=False", "PropertyManagementFeatureEnabled=False", "RestaurantSalesFeatureEnabled=True" },
+                Query("SELECT SettingName, SettingValue FROM Settings WHERE SettingName LIKE '%FeatureEnabled' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
         }
 
         [Fact]
