@@ -18,9 +18,10 @@ using Xunit;
 namespace LinkedPOS.Tests
 {
     /// <summary>
-    /// The tools, settings and help menus of the main windows, run from their handlers behind the
-    /// licence check: colour scheme, calculator, settings, database settings and backup, licence
-    /// and about.
+    /// The tools, integration and help menus of the main windows, run from their handlers behind
+    /// the licence check: colour scheme, translation, calculator, text messages, barcodes, alerts,
+    /// modules, integrations, the online stores' panels, help, database settings and backup,
+    /// settings, licence and about.
     /// </summary>
     public class ToolsAndSettingsTests : IDisposable
     {

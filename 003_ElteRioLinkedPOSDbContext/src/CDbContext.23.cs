@@ -14,7 +14,7 @@ using Npgsql;
 namespace ElteRio.LinkedPOS.DbContext
 {
     /// <summary>
-    /// The tools' data: the languages' texts, and the stock that the alerts watch.
+    /// The tools' data: the languages' texts, and the stock and the stays that the alerts watch.
     /// </summary>
     public partial class CDbContext
     {
