@@ -831,28 +831,6 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'ERR_PROPERTY_UNIT_NAME_NOT_SPECIFIED', 'Enter the room''s name.') ON CONFLICT DO NOTHING;
 
 -- Tools: colour scheme, translations, SMS, barcodes, alerts, modules, integrations, online stores, help, database and program settings, licence view, about.
--- The stays at the property (as the property part creates them), whose check-outs the alerts watch.
-CREATE TABLE IF NOT EXISTS PropertyReservations (
-    PropertyReservationIdPK varchar(255) PRIMARY KEY,
-    InvoiceNumber varchar(50),
-    PropertyUnitIdFK integer,
-    GuestName varchar(255),
-    CheckInDate timestamp,
-    CheckOutDate timestamp,
-    Nights integer DEFAULT 0,
-    RatePerNight numeric(18, 4) DEFAULT 0,
-    RoomCharge numeric(18, 4) DEFAULT 0,
-    RoomTax numeric(18, 4) DEFAULT 0,
-    ServicesTotal numeric(18, 4) DEFAULT 0,
-    ServicesTax numeric(18, 4) DEFAULT 0,
-    GrandTotal numeric(18, 4) DEFAULT 0,
-    AmountPaid numeric(18, 4) DEFAULT 0,
-    PropertyReservationStatusIdFK integer DEFAULT 0,
-    OfficeIdFK integer,
-    SalesDeskIdFK integer,
-    CreatedBy integer,
-    CreatedDate timestamp);
-
 -- Reports: the report window and printing, item and purchase reports.
 -- The names of the report dialogs' fields.
 INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
