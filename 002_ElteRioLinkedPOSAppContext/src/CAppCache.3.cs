@@ -104,6 +104,7 @@ namespace ElteRio.LinkedPOS.AppContext
             RefreshItemSaleTaxDefinationsCache(_LanguageISO);
             RefreshCustomerItemDiscountDefinationsCache(_LanguageISO);
             RefreshItemsAndProductsCache(_LanguageISO);
+            RefreshRestaurantDepartmentsCache(_LanguageISO);
         }
 
         /// <summary>

@@ -14,9 +14,9 @@ namespace ElteRio.LinkedPOS.AppContext
 {
     /// <summary>
     /// The items and products of every type, by id, as the sales, restaurant and audit screens
-    /// read them; an item is sellable while it is active. The restaurant departments and the
-    /// special discount definitions stand with just what their callers use until the issues
-    /// that build them.
+    /// read them; an item is sellable while it is active; the restaurant departments. The special
+    /// discount definitions stand with just what their callers use until the issue that builds
+    /// them.
     /// </summary>
     public sealed partial class CAppCache
     {
@@ -97,6 +97,28 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         public List<VMCacheIntItem> RestaurantDepartments { get; } = new List<VMCacheIntItem>();
+
+        /// <summary>
+        /// The restaurant departments, by id and name.
+        /// </summary>
+        public void RefreshRestaurantDepartmentsCache(string _LanguageISO)
+        {
+            using (CDbContext _dbContext = new CDbContext())
+            {
+                List<RestuDepartments> _lstDepartments = null;
+                if (_dbContext.GetList(ref _lstDepartments) == enReturnCode.Success)
+                {
+                    lock (RestaurantDepartments)
+                    {
+                        RestaurantDepartments.Clear();
+                        foreach (RestuDepartments _Department in _lstDepartments.OrderBy(d => d.RestuDepartmentIdPK))
+                        {
+                            RestaurantDepartments.Add(new VMCacheIntItem { Val = _Department.RestuDepartmentIdPK, Txt = _Department.RestuDepartmentName, OfcId = CDefinitions.COD_INVALID_INDEX });
+                        }
+                    }
+                }
+            }
+        }
 
         /// <summary>
         /// The item or product, active or not; null when there is none of that id.

@@ -384,35 +384,16 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetRestuMenuCategories(string _MenuName, ref SortedList<int, VMRestuMenuCategory> _LstMenuCategories)
-        {
-        }
 
-        public void GetRestuMenuItems(int _MenuCategoryIdPK, ref SortedList<int, VMRestuMenu> _LstMenuItems)
-        {
-        }
 
-        public void GetRestuMenuSubCategories(int _MenuCategoryIdPK, ref SortedList<int, VMRestuMenuSubCategory> _LstMenuSubCategories)
-        {
-        }
 
-        public void GetRestuMenuSubCategoryItems(int _MenuCategoryIdPK, int _MenuSubCategoryIdPK, ref SortedList<int, VMRestuMenuSubCategoryItems> _LstMenuGroupCategoryItems)
-        {
-        }
 
         public void GetRestuOrder(object _p0, string _RestuOrderNumber, out VMRestuOrder _VmRestuOrder)
         {
             _VmRestuOrder = default;
         }
 
-        public enReturnCode GetRestuOrderOnly(string _RestuOrderIdPK, object _p1, ref VMRestuOrder _RestuOrder)
-        {
-            return enReturnCode.Fail;
-        }
 
-        public void GetRestuOrdersList(ref List<VMRestuOrder> _Orders, List<ElteRio.Common.CDFilter> _p1)
-        {
-        }
 
         public DataTable GetRetailSalesOrdersByOfficeId(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
         {
@@ -516,14 +497,7 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public void GetUserRestuMenu(int _UserId, ref List<string> _MenuList)
-        {
-        }
 
-        public enReturnCode GetWaitersList(ref List<VMUserProfile> _UserProfiles, List<ElteRio.Common.CDFilter> _p1)
-        {
-            return enReturnCode.Fail;
-        }
 
         public void ItemStockListReports(System.DateTime _Date, bool _p1, bool _p2, out DataTable _DtItemStockListReportData)
         {
@@ -786,20 +760,8 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtTipsData = default;
         }
 
-        public enReturnCode TransferRestaurantWaiterForTableOrRoom(string _RestuOrderIdPK, int _ProfileIdPK, string _FullName, int _UserId, string _FullName2)
-        {
-            return enReturnCode.Fail;
-        }
 
-        public enReturnCode TransferRestaurantTableOrRoom(string _RestuOrderIdPK, int _FloorId, int _TableOrRoomId, int _UserId, string _FullName)
-        {
-            return enReturnCode.Fail;
-        }
 
-        public enReturnCode SaveUpdateRestuOrder(VMRestuOrder _RestuOrder)
-        {
-            return enReturnCode.Fail;
-        }
 
         public enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile)
         {

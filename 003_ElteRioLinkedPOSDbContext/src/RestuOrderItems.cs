@@ -6,5 +6,14 @@ namespace ElteRio.LinkedPOS.DbContext
         public string ItemIdFK { get; set; }
         public decimal ItemTotal { get; set; }
         public decimal AverageItemTotalNetCost { get; set; }
+        public string RestuOrderIdFK { get; set; }
+        public int SerialNumber { get; set; }
+        public string ItemCode { get; set; }
+        public string ItemName { get; set; }
+        public decimal QuantitySold { get; set; }
+        public decimal PricePerUnit { get; set; }
+        public decimal ItemSubTotal { get; set; }
+        public decimal ItemTotalDiscount { get; set; }
+        public decimal ItemTotalTax { get; set; }
     }
 }

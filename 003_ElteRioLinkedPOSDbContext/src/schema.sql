@@ -685,6 +685,108 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
 -- Customers and suppliers: the customers' and the suppliers' lists and editors.
 
 -- Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
+-- The departments (kitchen, bar, ...) that menu items are sent to.
+CREATE TABLE IF NOT EXISTS RestuDepartments (
+    RestuDepartmentIdPK integer PRIMARY KEY,
+    RestuDepartmentName varchar(100));
+
+-- The menus: each menu (by name) holds categories, a category its items and its sub-categories,
+-- a sub-category its items, each at its place (OrderId).
+CREATE TABLE IF NOT EXISTS RestuMenuCategories (
+    MenuCategoryIdPK integer PRIMARY KEY,
+    MenuName varchar(100),
+    MenuCategoryName varchar(100),
+    OrderId integer DEFAULT 0);
+
+CREATE TABLE IF NOT EXISTS RestuMenuItems (
+    RestuMenuItemIdPK varchar(255) PRIMARY KEY,
+    MenuCategoryIdFK integer,
+    ItemIdFK varchar(255),
+    ItemName varchar(255),
+    OrderId integer DEFAULT 0,
+    IsActive integer DEFAULT 1);
+
+CREATE TABLE IF NOT EXISTS RestuMenuSubCategories (
+    RestuMenuSubCategoryIdPK varchar(255) PRIMARY KEY,
+    MenuCategoryIdFK integer,
+    MenuSubCategoryId integer,
+    MenuSubCategoryName varchar(100),
+    OrderId integer DEFAULT 0,
+    IsActive integer DEFAULT 1);
+
+CREATE TABLE IF NOT EXISTS RestuMenuSubCategoryItems (
+    RestuMenuSubCategoryItemIdPK varchar(255) PRIMARY KEY,
+    MenuCategoryIdFK integer,
+    MenuSubCategoryIdFK integer,
+    ItemIdFK varchar(255),
+    ItemName varchar(255),
+    OrderId integer DEFAULT 0,
+    IsActive integer DEFAULT 1);
+
+-- The menus a user may sell from at the restaurant terminal.
+CREATE TABLE IF NOT EXISTS UserRestuMenus (
+    UserRestuMenuIdPK varchar(255) PRIMARY KEY,
+    UserIdFK integer,
+    MenuName varchar(100));
+
+-- A restaurant order: its table, its state, its totals and what was paid; the waiter is the user
+-- it is created by (CreatedBy, CreatedByName), whom a transfer replaces.
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS StartEndOfDayId varchar(255);
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS PaymentModeIdFK integer DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS OrderSourceTypeIdFK integer DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS OrderTypeIdFK integer DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS RestuOrderStageIdFK integer DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS RestuOrderStatusIdFK integer DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS FloorId integer DEFAULT -1;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS FloorName varchar(100);
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS TableOrRoomId integer DEFAULT -1;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS TableOrRoomName varchar(100);
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS OrderSubTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS GrandDiscountAmount numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS GrandTaxAmount numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS DeliveryCharges numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS Tip numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS ServiceChargesTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS PaidSettled numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS CostOfGoodsSold numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS ModifiedBy integer;
+ALTER TABLE RestuOrders ADD COLUMN IF NOT EXISTS ModifiedDate timestamp;
+
+-- The lines of an order and the modifiers of each line.
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS RestuOrderIdFK varchar(255);
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS SerialNumber integer DEFAULT 0;
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS ItemCode varchar(100);
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS ItemName varchar(255);
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS QuantitySold numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS PricePerUnit numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS ItemSubTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS ItemTotalDiscount numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItems ADD COLUMN IF NOT EXISTS ItemTotalTax numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS RestuOrderIdFK varchar(255);
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS RestuOrderItemIdFK varchar(255);
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS SequenceNumber integer DEFAULT 0;
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS ItemCode varchar(100);
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS ItemName varchar(255);
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS QuantitySold numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS PricePerUnit numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS ItemSubTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS ItemTotalDiscount numeric(18, 4) DEFAULT 0;
+ALTER TABLE RestuOrderItemModifiers ADD COLUMN IF NOT EXISTS ItemTotalTax numeric(18, 4) DEFAULT 0;
+
+-- What was given back of a restaurant order.
+CREATE TABLE IF NOT EXISTS RestuOrderReturns (
+    RestuOrderReturnIdPK varchar(255) PRIMARY KEY,
+    ReturnNumber varchar(50),
+    RestuOrderIdFK varchar(255),
+    ReturnDate timestamp,
+    ReturnTotal numeric(18, 4) DEFAULT 0,
+    OfficeIdFK integer,
+    SalesDeskIdFK integer,
+    CreatedBy integer);
+
+-- The restaurant's first department, the kitchen.
+INSERT INTO RestuDepartments (RestuDepartmentIdPK, RestuDepartmentName) VALUES (1, 'Kitchen') ON CONFLICT DO NOTHING;
+
 
 -- Property: the property floor, the front desk, stays and property sales.
 

@@ -343,6 +343,13 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         // Customers and suppliers: the customers' and the suppliers' lists and editors.
 
         // Restaurant: menus, the floor and its tables, departments, the restaurant terminal and its orders.
+        enReturnCode GetRestuDepartmentsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetRestuMenuNames(ref List<string> _MenuNames);
+        enReturnCode SaveRestuMenu(string _MenuName, List<VMRestuMenuCategory> _MenuCategories);
+        enReturnCode GetRestuFloorPlan(ref string _FloorPlanXml);
+        enReturnCode SaveRestuFloorPlan(string _FloorPlanXml);
+        enReturnCode GetRestuOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetRestuOrderReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Property: the property floor, the front desk, stays and property sales.
 

@@ -13,6 +13,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     public class VMRestuOrder : VMSaleOrder
     {
         public string RestuOrderIdPK { get; set; }
+        public string InvoiceNumber { get; set; }
         public string AccountIdFK { get; set; }
         public string StartEndOfDayId { get; set; }
         public int PaymentModeIdFK { get; set; }
