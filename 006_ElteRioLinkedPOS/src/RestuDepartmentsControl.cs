@@ -1,9 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,9 +13,27 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The restaurant departments (kitchen, bar, ...) that menu items are sent to, in a grid.
     /// </summary>
-    public class RestuDepartmentsControl : UserControl
+    public partial class RestuDepartmentsControl : UserControl
     {
+        public RestuDepartmentsControl()
+        {
+            InitializeComponent();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuDepartmentsList(ref dataSource, filtersList?.Transform());
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
+        }
     }
 }

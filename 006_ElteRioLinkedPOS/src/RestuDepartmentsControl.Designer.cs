@@ -1,0 +1,59 @@
+namespace ElteRio.LinkedPOS
+{
+    partial class RestuDepartmentsControl
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gvList = new ElteRio.Windows.GridViewSimple();
+            this.SuspendLayout();
+            // 
+            // gvList
+            // 
+            this.gvList._Columns = new ElteRio.Windows.CGridColumn[] {
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "RestuDepartmentIdPK",
+                    DisplayName = "ID",
+                    DisplayOrder = 0,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Integer,
+                    Width = 80
+                },
+                new ElteRio.Windows.CGridColumn() {
+                    DataPropertyName = "RestuDepartmentName",
+                    DisplayName = "DEPARTMENT_NAME",
+                    DisplayOrder = 1,
+                    ContentType = ElteRio.Windows.enGridColumnContentType.Text,
+                    Width = 300
+                }
+            };
+            this.gvList._HeadingText = "RESTAURANT_DEPARTMENTS";
+            this.gvList._ShowNewButton = false;
+            this.gvList._ShowEditButton = false;
+            this.gvList._ShowRemoveButton = false;
+            this.gvList._ShowOkButton = false;
+            this.gvList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gvList.Name = "gvList";
+            this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
+            this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
+            // 
+            // RestuDepartmentsControl
+            // 
+            this.Controls.Add(this.gvList);
+            this.Name = "RestuDepartmentsControl";
+            this.Size = new System.Drawing.Size(800, 500);
+            this.ResumeLayout(false);
+        }
+
+        private ElteRio.Windows.GridViewSimple gvList;
+    }
+}
