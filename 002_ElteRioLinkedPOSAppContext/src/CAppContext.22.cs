@@ -345,6 +345,36 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
+        /// The lines of the order, in their order, each with its item and its modifiers.
+        /// </summary>
+        public enReturnCode GetRestuOrderItems(string _RestuOrderIdPK, ref List<VMRestuOrderItemSold> _SoldItems)
+        {
+            List<RestuOrderItems> items = null;
+            List<RestuOrderItemModifiers> modifiers = null;
+            enReturnCode rc;
+            if (((rc = m_DbContext.GetList(ref items, new { RestuOrderIdFK = _RestuOrderIdPK ?? "" })) != enReturnCode.Success) ||
+                ((rc = m_DbContext.GetList(ref modifiers, new { RestuOrderIdFK = _RestuOrderIdPK ?? "" })) != enReturnCode.Success))
+            {
+                return rc;
+            }
+            _SoldItems = new List<VMRestuOrderItemSold>();
+            foreach (RestuOrderItems item in items.OrderBy(i => i.SerialNumber))
+            {
+                VMRestuOrderItemSold itemSold = CValueIjector.InjectFrom(new VMRestuOrderItemSold(), item);
+                itemSold.Item = CAppCache.INSTANCE.GetAllSellableItemsAndProductsById(item.ItemIdFK);
+                itemSold.ItemModifiers = new List<VMRestuOrderItemModifierSold>();
+                foreach (RestuOrderItemModifiers modifier in modifiers.Where(m => m.RestuOrderItemIdFK == item.RestuOrderItemIdPK).OrderBy(m => m.SequenceNumber))
+                {
+                    VMRestuOrderItemModifierSold modifierSold = CValueIjector.InjectFrom(new VMRestuOrderItemModifierSold(), modifier);
+                    modifierSold.Item = CAppCache.INSTANCE.GetAllSellableItemsAndProductsById(modifier.ItemIdFK);
+                    itemSold.ItemModifiers.Add(modifierSold);
+                }
+                _SoldItems.Add(itemSold);
+            }
+            return rc;
+        }
+
+        /// <summary>
         /// The current office's orders that the filters match (the orders only, without lines).
         /// </summary>
         public void GetRestuOrdersList(ref List<VMRestuOrder> _Orders, List<CDFilter> _Filters)
@@ -401,7 +431,7 @@ namespace ElteRio.LinkedPOS.AppContext
             order.CreatedBy = _ProfileIdPK;
             order.CreatedByName = _FullName;
             order.ModifiedBy = _UserId;
-            order.ModifiedDate = CUtility.GetCurrentDateTime();
+            order.ModifiedDate = ToStoredTime(CUtility.GetCurrentDateTime());
             return m_DbContext.SaveUpdate(order);
         }
 
@@ -427,7 +457,7 @@ namespace ElteRio.LinkedPOS.AppContext
             order.TableOrRoomId = _TableOrRoomId;
             order.TableOrRoomName = tableName;
             order.ModifiedBy = _UserId;
-            order.ModifiedDate = CUtility.GetCurrentDateTime();
+            order.ModifiedDate = ToStoredTime(CUtility.GetCurrentDateTime());
             return m_DbContext.SaveUpdate(order);
         }
 
@@ -472,6 +502,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 }
                 invoiceNumber = string.Format("R{0}-{1:D6}", _RestuOrder.OfficeIdFK, officeOrders.Count + 1);
             }
+
+            // The database keeps times to the microsecond: the order keeps the times as stored, so
+            // that its ModifiedDate still matches the stored one on the next change.
+            _RestuOrder.CreatedDate = ToStoredTime(_RestuOrder.CreatedDate);
+            _RestuOrder.ModifiedDate = ToStoredTime(_RestuOrder.ModifiedDate);
 
             bool isPaid = (_RestuOrder.PaidSettled > decimal.Zero) && (_RestuOrder.PaidSettled >= _RestuOrder.GrandTotal);
             if (isPaid)
@@ -527,7 +562,16 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 _RestuOrder.InvoiceNumber = invoiceNumber;
             }
+            else if (isPaid)
+            {
+                _RestuOrder.RestuOrderStatusIdFK = (int)enRestuOrderStatus.Ordered;
+            }
             return rc;
+        }
+
+        private static DateTime ToStoredTime(DateTime _Time)
+        {
+            return new DateTime(_Time.Ticks - (_Time.Ticks % 10), _Time.Kind);
         }
 
         /// <summary>

@@ -121,6 +121,106 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
+        /// Takes the table (or room) of a floor that the next new order is for, and empties the
+        /// grid.
+        /// </summary>
+        public void SetTable(int _FloorId, string _FloorName, int _TableOrRoomId, string _TableOrRoomName)
+        {
+            ResetOrder();
+            m_FloorId = _FloorId;
+            m_FloorName = _FloorName ?? "";
+            m_TableOrRoomId = _TableOrRoomId;
+            m_TableOrRoomName = _TableOrRoomName ?? "";
+        }
+
+        /// <summary>
+        /// Shows a saved order with its lines and their modifiers, each priced again by the tax
+        /// and discount rules, so that more items may be added and the order paid.
+        /// </summary>
+        public void LoadRestuOrder(VMRestuOrder _RestuOrder, List<VMRestuOrderItemSold> _SoldItems)
+        {
+            SetTable(_RestuOrder.FloorId, _RestuOrder.FloorName, _RestuOrder.TableOrRoomId, _RestuOrder.TableOrRoomName);
+            RestuOrder = _RestuOrder;
+            RestuOrder.SoldItems = new List<VMRestuOrderItemSold>();
+            RestuOrder.PaymentInfoList = RestuOrder.PaymentInfoList ?? new List<VMPaymentInfo>();
+            foreach (VMRestuOrderItemSold itemSold in _SoldItems.Where(i => i.Item != null))
+            {
+                PriceLine(itemSold, itemSold.Item);
+                CClientContext.Current.LinkedPOS.ApplyRestuOrderItemDiscountRules(itemSold, RestuOrder);
+                if ((itemSold.Item.PriceInclusiveTaxes & (int)enPriceInclusiveTax.OutputTaxes) == (int)enPriceInclusiveTax.OutputTaxes)
+                {
+                    CClientContext.Current.LinkedPOS.ApplyRestuOrderItemPriceInclusiveTaxRules(itemSold, false, true);
+                }
+                else
+                {
+                    CClientContext.Current.LinkedPOS.ApplyRestuOrderItemTaxRules(itemSold);
+                }
+                RestuSaleOrderItemsGroup group = new RestuSaleOrderItemsGroup { Item = itemSold.Item };
+                group.MainItemRow = AddLineRow(group, itemSold.ItemName, enRestuMenuModifiers.None, itemSold.Item, itemSold.QuantitySold, itemSold.ItemTotal, MediumPrimaryCellFont, itemSold);
+                m_RestuOrderItems.Add(group);
+
+                foreach (VMRestuOrderItemModifierSold modifierSold in (itemSold.ItemModifiers ?? new List<VMRestuOrderItemModifierSold>()).Where(m => m.Item != null))
+                {
+                    enRestuMenuModifiers modifier = (enRestuMenuModifiers)modifierSold.ModifierType;
+                    decimal quantity = modifierSold.QuantitySold;
+                    PriceLine(modifierSold, modifierSold.Item);
+                    if (modifier == enRestuMenuModifiers.CancelItem)
+                    {
+                        modifierSold.PricePerUnit = modifierSold.PriceTaxableAmount = modifierSold.PriceNetPerUnit = decimal.Zero;
+                    }
+                    CClientContext.Current.LinkedPOS.ApplyRestuOrderItemModifierDiscountRules(modifierSold, RestuOrder);
+                    CClientContext.Current.LinkedPOS.ApplyRestuOrderItemModifierTaxRules(modifierSold);
+                    string name = (modifier == enRestuMenuModifiers.Discount) ? $"     {modifierSold.ItemName}" : $"     {modifier} {modifierSold.ItemName}";
+                    group.ModifierItemRows.Add(AddLineRow(group, name, modifier, modifierSold.Item, quantity, modifierSold.ItemTotal, MediumSecondaryCellFont, modifierSold));
+                }
+            }
+            if (dgvRestuOrder.Rows.Count > 0)
+            {
+                HighlightRestuSaleOrderItemsGroup(dgvRestuOrder.Rows[0]);
+            }
+            FireOnRestuOrderChanged();
+        }
+
+        /// <summary>
+        /// A line's prices from its item, and its totals cleared for the rules to fill.
+        /// </summary>
+        private static void PriceLine(VMSaleOrderItemSold _Line, VMItem _Item)
+        {
+            _Line.PricePerUnit = Math.Round(_Item.SellingPricePerUnit, CLocale.DigitsAfterDecimalInAmount);
+            _Line.EditedPricePerUnit = _Item.SellingPricePerUnit;
+            _Line.PriceDiscountAmount = decimal.Zero;
+            _Line.PriceTaxableAmount = _Line.PricePerUnit;
+            _Line.PriceTaxAmount = decimal.Zero;
+            _Line.PriceNetPerUnit = _Line.PricePerUnit;
+            _Line.ItemSubTotal = _Line.ItemTotalDiscount = _Line.ItemTaxableSubTotal = _Line.ItemTotalTax = _Line.ItemTotal = decimal.Zero;
+            _Line.AppliedDiscountRuleList = new List<VMDiscountDefinitionSold>();
+            _Line.AppliedTaxRuleList = new List<VMTaxDefinitionSold>();
+        }
+
+        /// <summary>
+        /// Adds a row of the group to the grid: the selection image, the name, the quantity and the
+        /// total, the line in the quantity cell's Tag.
+        /// </summary>
+        private DataGridViewRow AddLineRow(RestuSaleOrderItemsGroup _Group, string _Name, enRestuMenuModifiers _Modifier, VMItem _Item, decimal _Quantity, decimal _Total, Font _Font, VMSaleOrderItemSold _Line)
+        {
+            DataGridViewRow row = new DataGridViewRow();
+            row.Cells.Add(new DataGridViewImageCell { Value = Properties.Resources.blank_transparent_16x16, Tag = false });
+            row.Cells.Add(new DataGridViewTextBoxCell { Value = _Name, Tag = new Tuple<enRestuMenuModifiers, VMItem>(_Modifier, _Item) });
+            row.Cells.Add(new DataGridViewTextBoxCell { Value = (_Quantity > 0) ? CFormatHelper.FormatNumber(_Quantity, CLocale.DigitsAfterDecimalInQuantity) : "" });
+            row.Cells.Add(new DataGridViewTextBoxCell { Value = (_Modifier == enRestuMenuModifiers.CancelItem) ? "" : CFormatHelper.FormatNumber(_Total, CLocale.DigitsAfterDecimalInAmount) });
+            row.Cells[1].Style.Font = _Font;
+            row.Cells[2].Style.Font = _Font;
+            row.Cells[3].Style.Font = _Font;
+            row.Cells[2].Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            row.Cells[3].Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dgvRestuOrder.Rows.Add(row);
+            row.Height = ROW_HEIGHT;
+            row.Tag = _Group;
+            row.Cells[2].Tag = _Line;
+            return row;
+        }
+
+        /// <summary>
         /// Empties the grid and drops the order and the modifier mode.
         /// </summary>
         public void ResetOrder()

@@ -350,6 +350,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode SaveRestuFloorPlan(string _FloorPlanXml);
         enReturnCode GetRestuOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetRestuOrderReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetRestuOrderItems(string _RestuOrderIdPK, ref List<VMRestuOrderItemSold> _SoldItems);
 
         // Property: the property floor, the front desk, stays and property sales.
 
