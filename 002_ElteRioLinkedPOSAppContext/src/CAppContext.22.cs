@@ -524,6 +524,9 @@ namespace ElteRio.LinkedPOS.AppContext
             newOrder.CreatedByName = order?.CreatedByName ?? CurrentUser.FullName;
             dbEntities.Update(newOrder);
 
+            // The lines are queued apart: the ledger's cost of goods is taken from every line queued
+            // with it, so the lines deleted above must not be among them.
+            DbEntityList lineEntities = new DbEntityList();
             int serialNumber = 0;
             foreach (VMRestuOrderItemSold itemSold in _RestuOrder.SoldItems)
             {
@@ -533,7 +536,7 @@ namespace ElteRio.LinkedPOS.AppContext
                 item.ItemIdFK = itemSold.ItemIdFK ?? itemSold.Item?.ItemIdPK;
                 item.SerialNumber = ++serialNumber;
                 item.AverageItemTotalNetCost = ItemNetCost(item.ItemIdFK, itemSold.QuantitySold);
-                dbEntities.Insert(item);
+                lineEntities.Insert(item);
                 itemSold.RestuOrderItemIdPK = item.RestuOrderItemIdPK;
 
                 int sequenceNumber = 0;
@@ -546,16 +549,17 @@ namespace ElteRio.LinkedPOS.AppContext
                     modifier.ItemIdFK = modifierSold.ItemIdFK ?? modifierSold.Item?.ItemIdPK;
                     modifier.SequenceNumber = ++sequenceNumber;
                     modifier.AverageItemTotalNetCost = ItemNetCost(modifier.ItemIdFK, modifierSold.QuantitySold);
-                    dbEntities.Insert(modifier);
+                    lineEntities.Insert(modifier);
                     modifierSold.RestuOrderItemModifierIdPK = modifier.RestuOrderItemModifierIdPK;
                 }
             }
 
             if (isPaid)
             {
-                CAccountingManager.CreateRestuOrderLedgerEntries(_RestuOrder, dbEntities);
+                CAccountingManager.CreateRestuOrderLedgerEntries(_RestuOrder, lineEntities);
                 newOrder.CostOfGoodsSold = _RestuOrder.CostOfGoodsSold;
             }
+            dbEntities.AddRange(lineEntities);
 
             rc = m_DbContext.SaveUpdateTransaction(dbEntities);
             if (rc == enReturnCode.Success)
