@@ -14,9 +14,8 @@ namespace ElteRio.LinkedPOS.AppContext
 {
     /// <summary>
     /// The items and products of every type, by id, as the sales, restaurant and audit screens
-    /// read them; an item is sellable while it is active; the restaurant departments. The special
-    /// discount definitions stand with just what their callers use until the issue that builds
-    /// them.
+    /// read them; an item is sellable while it is active; the restaurant departments; the special
+    /// discount definitions.
     /// </summary>
     public sealed partial class CAppCache
     {

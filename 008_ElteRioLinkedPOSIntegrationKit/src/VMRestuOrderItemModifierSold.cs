@@ -1,3 +1,9 @@
+#region
+
+using System.Collections.Generic;
+
+#endregion
+
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
@@ -5,6 +11,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public class VMRestuOrderItemModifierSold : VMRestuOrderItemModifier
     {
+        /// <summary>
+        /// A new line has no tax or discount rules applied yet; the order screen clears and fills
+        /// these lists.
+        /// </summary>
+        public VMRestuOrderItemModifierSold()
+        {
+            AppliedTaxRuleList = new List<VMTaxDefinitionSold>();
+            AppliedDiscountRuleList = new List<VMDiscountDefinitionSold>();
+        }
+
         public int ModifierType { get; set; }
         public decimal ConfiguredPricePerUnit { get; set; }
         public int? HasCustomizedOrderTaxRules { get; set; }

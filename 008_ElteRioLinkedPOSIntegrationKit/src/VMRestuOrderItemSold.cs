@@ -11,6 +11,16 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public class VMRestuOrderItemSold : VMSaleOrderItemSold
     {
+        /// <summary>
+        /// A new line has no tax or discount rules applied yet; the order screen clears and fills
+        /// these lists.
+        /// </summary>
+        public VMRestuOrderItemSold()
+        {
+            AppliedTaxRuleList = new List<VMTaxDefinitionSold>();
+            AppliedDiscountRuleList = new List<VMDiscountDefinitionSold>();
+        }
+
         public List<VMRestuOrderItemModifierSold> ItemModifiers { get; set; }
         public decimal ConfiguredPricePerUnit { get; set; }
         public int? HasCustomizedOrderTaxRules { get; set; }

@@ -26,8 +26,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public decimal ItemTotal { get; set; }
         public int? HasCustomizedDiscountRules { get; set; }
         public bool IsWeighingScaleItem { get; set; }
-        public List<VMTaxDefinitionSold> AppliedTaxRuleList { get; set; } = new List<VMTaxDefinitionSold>();
-        public List<VMDiscountDefinitionSold> AppliedDiscountRuleList { get; set; } = new List<VMDiscountDefinitionSold>();
+        public List<VMTaxDefinitionSold> AppliedTaxRuleList { get; set; }
+        public List<VMDiscountDefinitionSold> AppliedDiscountRuleList { get; set; }
         public int? ItemSpecialSaleType { get; set; }
     }
 }
