@@ -26,6 +26,9 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         private const string RESTAURANT_FLOOR_PLAN_SETTING = "RESTAURANT_FLOOR_PLAN";
 
+        /// <summary>
+        /// The restaurant departments, by id.
+        /// </summary>
         public enReturnCode GetRestuDepartmentsList(ref DataTable _DataSource, List<CDFilter> _Filters)
         {
             List<RestuDepartments> departments = null;
