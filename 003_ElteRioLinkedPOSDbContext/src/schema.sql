@@ -679,6 +679,65 @@ CREATE TABLE IF NOT EXISTS ItemStockReturns (
     CreatedBy integer);
 
 -- Sales terminal: the sales terminal, its options, sale orders with their items, payments, ledger entries and receipts.
+-- A sale: its totals, its payment, who made it where and when; the invoice numbers come from
+-- their own sequence.
+CREATE SEQUENCE IF NOT EXISTS SaleOrderInvoiceNumbers;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS StartEndOfDayId varchar(255);
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS OrderSubTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS GrandDiscountAmount numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS GrandTaxAmount numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS GrandTotal numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS PaidSettled numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS PaymentModeIdFK integer;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CostOfGoodsSold numeric(18, 4) DEFAULT 0;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS OfficeIdFK integer;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS SalesDeskIdFK integer;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CreatedBy integer;
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CreatedByName varchar(100);
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS CreatedDate timestamp;
+
+-- The items sold (VMSaleOrderItemSold): quantity, prices, discounts and taxes per unit and in
+-- total, and the net cost of the stock they took.
+CREATE TABLE IF NOT EXISTS SaleOrderItems (
+    SaleOrderItemIdPK varchar(255) PRIMARY KEY,
+    SaleOrderIdFK varchar(255),
+    SerialNumber integer,
+    ItemIdFK varchar(255),
+    ItemCode varchar(100),
+    ItemName varchar(255),
+    QuantitySold numeric(18, 4) DEFAULT 0,
+    PricePerUnit numeric(18, 4) DEFAULT 0,
+    EditedPricePerUnit numeric(18, 4) DEFAULT 0,
+    PriceDiscountAmount numeric(18, 4) DEFAULT 0,
+    PriceTaxableAmount numeric(18, 4) DEFAULT 0,
+    PriceTaxAmount numeric(18, 4) DEFAULT 0,
+    PriceNetPerUnit numeric(18, 4) DEFAULT 0,
+    ItemSubTotal numeric(18, 4) DEFAULT 0,
+    ItemTotalDiscount numeric(18, 4) DEFAULT 0,
+    ItemTaxableSubTotal numeric(18, 4) DEFAULT 0,
+    ItemTotalTax numeric(18, 4) DEFAULT 0,
+    ItemTotal numeric(18, 4) DEFAULT 0,
+    AverageItemTotalNetCost numeric(18, 4) DEFAULT 0,
+    IsWeighingScaleItem boolean DEFAULT false,
+    WeighingScaleBarCode varchar(100),
+    ItemSpecialSaleType integer);
+
+-- The payments of a sale (VMPaymentInfo): what was due, settled and given back.
+CREATE TABLE IF NOT EXISTS SaleOrderPayments (
+    SaleOrderPaymentIdPK varchar(255) PRIMARY KEY,
+    SaleOrderIdFK varchar(255),
+    StartEndOfDayId varchar(255),
+    PaymentMode integer,
+    DueAmount numeric(18, 4) DEFAULT 0,
+    SettledAmount numeric(18, 4) DEFAULT 0,
+    BalAmount numeric(18, 4) DEFAULT 0);
+
+-- The terminal's texts.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'SALES_TERMINAL', 'Sales Terminal'), ('EN', 'SALES_TERMINAL_OPTIONS', 'Terminal Options'),
+    ('EN', 'SALE_PAYMENT', 'Sale Payment'), ('EN', 'ERR_ITEM_NOT_FOUND', 'No item has this barcode.'),
+    ('EN', 'ERR_PAID_LESS_THAN_DUE', 'The amount paid is less than the total.'),
+    ('EN', 'ERR_NO_ITEMS_SOLD', 'Add an item first.') ON CONFLICT DO NOTHING;
 
 -- Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
 

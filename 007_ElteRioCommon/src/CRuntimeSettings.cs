@@ -61,7 +61,15 @@ namespace ElteRio.Common
         public static bool ShowNonStockItems { get; set; }
         public static bool ShowProducts { get; set; }
         public static string StartEndOfDayId { get; set; }
-        public static int WeighingBarcodeDigitsAfterDecimalInPrice { get; set; }
-        public static int WeighingBarcodeDigitsAfterDecimalInQuantity { get; set; }
+        public static int WeighingBarcodeDigitsAfterDecimalInPrice { get; set; } = 2;
+        public static int WeighingBarcodeDigitsAfterDecimalInQuantity { get; set; } = 3;
+        /// <summary>
+        /// A weighing scale's barcode: the prefix it starts with, then the item's code of this
+        /// length, then the price or the weight (WeighingBarcodeContains,
+        /// enWeighingScaleBarcodeContains), then one check digit.
+        /// </summary>
+        public static string WeighingBarcodePrefix { get; set; } = "2";
+        public static int WeighingBarcodeItemCodeLength { get; set; } = 5;
+        public static int WeighingBarcodeContains { get; set; } = 1;
     }
 }

@@ -337,6 +337,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode ImportAccount(int _SubHeadIdPK, string _AccountNumber, string _AccountName);
 
         // Sales terminal: the sales terminal, its options, sale orders with their items, payments, ledger entries and receipts.
+        VMItem GetSellableItemByBarcode(string _Barcode, out CWeighingScaleBarcodeDetails _WeighingScaleBarcodeDetails);
+        enReturnCode SaveSaleOrder(VMSaleOrder _SaleOrder);
 
         // Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
 

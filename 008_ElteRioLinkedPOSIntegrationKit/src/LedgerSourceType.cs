@@ -6,5 +6,6 @@ namespace ElteRio.LinkedPOS.Common
     public static class LedgerSourceType
     {
         public const int FoodOrder = 1;
+        public const int SaleOrder = 2;
     }
 }

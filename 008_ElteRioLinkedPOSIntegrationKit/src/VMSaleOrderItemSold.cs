@@ -11,6 +11,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     /// </summary>
     public class VMSaleOrderItemSold
     {
+        public string SaleOrderItemIdPK { get; set; }
+        public int SerialNumber { get; set; }
         public VMItem Item { get; set; }
         public decimal QuantitySold { get; set; }
         public decimal PricePerUnit { get; set; }
@@ -26,6 +28,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public decimal ItemTotal { get; set; }
         public int? HasCustomizedDiscountRules { get; set; }
         public bool IsWeighingScaleItem { get; set; }
+        public string WeighingScaleBarCode { get; set; }
         public List<VMTaxDefinitionSold> AppliedTaxRuleList { get; set; }
         public List<VMDiscountDefinitionSold> AppliedDiscountRuleList { get; set; }
         public int? ItemSpecialSaleType { get; set; }
