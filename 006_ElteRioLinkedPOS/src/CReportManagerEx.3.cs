@@ -296,10 +296,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void PrintRetailSaleReceipt(VMSaleOrder saleOrder, string printerName = null, bool autoClose = true, Form parentWindow = null)
-        {
-        }
-
         public static void PrintRetailSaleDepartmentTickets(VMSaleOrder saleOrder, Form parentWindow = null)
         {
         }

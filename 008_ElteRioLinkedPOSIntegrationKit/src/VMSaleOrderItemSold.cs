@@ -29,6 +29,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         public int? HasCustomizedDiscountRules { get; set; }
         public bool IsWeighingScaleItem { get; set; }
         public string WeighingScaleBarCode { get; set; }
+        public decimal WeighingScaleBarCodePrice { get; set; }
         public List<VMTaxDefinitionSold> AppliedTaxRuleList { get; set; }
         public List<VMDiscountDefinitionSold> AppliedDiscountRuleList { get; set; }
         public int? ItemSpecialSaleType { get; set; }

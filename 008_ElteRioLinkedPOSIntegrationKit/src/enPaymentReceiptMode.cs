@@ -2,6 +2,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public enum enPaymentReceiptMode
     {
-        OWNER_INVESTMENT
+        OWNER_INVESTMENT,
+        SALE_PAYMENT
     }
 }
