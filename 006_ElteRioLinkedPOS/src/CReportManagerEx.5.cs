@@ -50,12 +50,13 @@ namespace ElteRio.LinkedPOS
                 SetReportHeaderOptions(report);
 
                 report.SetParameterValue("lblHeading", CLocale.GetTextByName("SALE_RECEIPT", "Sale Receipt"));
-                report.SetParameterValue("valOffice", CClientContext.Current.LinkedPOS.CurrentUser.CurrentOfficeName);
+                CClientContext.Current.LinkedPOS.GetOffice(saleOrder.OfficeIdFK, out VMOrgOffices office);
+                report.SetParameterValue("valOffice", office?.OfficeName);
                 report.SetParameterValue("valSalesDesk", CClientContext.Current.LinkedPOS.CurrentUser.CurrentSaleDeskName);
                 report.SetParameterValue("lblInvoiceNumber", CLocale.GetTextByName("hdrInvoiceNumber", "SO Number"));
                 report.SetParameterValue("valInvoiceNumber", saleOrder.InvoiceNumber);
                 report.SetParameterValue("lblDate", CLocale.GetTextByName("hdrDate", "Date"));
-                report.SetParameterValue("valDate", CFormatHelper.FormDateTime(saleOrder.CreatedDate, CLocale.DateFormat));
+                report.SetParameterValue("valDate", CFormatHelper.FormDateTime(saleOrder.CreatedDate, CLocale.DateTimeFormat));
                 report.SetParameterValue("lblCashier", CLocale.GetTextByName("CASHIER", "Cashier"));
                 report.SetParameterValue("valCashier", saleOrder.CreatedByName);
                 report.SetParameterValue("lblSubTotal", CLocale.GetTextByName("SUB_TOTAL", "Sub Total"));
