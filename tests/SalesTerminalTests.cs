@@ -228,6 +228,34 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
+        public void DiscountChosenForAnItemComesOffItsPriceBeforeTheTax()
+        {
+            Exception failure = null;
+            string[] lines = null;
+            string total = null;
+            string[] messages = RunHandler(new AppMainWindow(), "mainToolbar_BTN_TERMINAL_Click", form =>
+                Act<SalesTerminalWindow>(form, terminal =>
+                {
+                    Scan(terminal, "1001");
+                    UiDriver.Field<ButtonEx>(terminal, "btnDiscount").PerformClick();
+                    lines = Lines(terminal);
+                    total = UiDriver.Field<Label>(terminal, "lblTotal").Text;
+                    terminal.Close();
+                }, ex => failure = ex)
+                || Act<SaleOrderItemDiscountSelectionDialog>(form, dialog =>
+                {
+                    UiDriver.Field<RadioButton>(dialog, "rbDiscountPercent").Checked = true;
+                    UiDriver.Field<NumericFieldOSK>(dialog, "fldPercentDiscount")._Value = 20;
+                    UiDriver.Field<ButtonEx>(dialog, "tbnOK").PerformClick();
+                }, ex => failure = ex));
+            Assert.Null(failure);
+            Assert.Empty(messages);
+            // 20 % of 2.50 off, and the tax of 10 % on the 2.00 left.
+            Assert.Equal(new[] { "1001 Soap 1.00 2.50 0.50 0.20 2.20" }, lines);
+            Assert.Equal("Total: 2.20", total);
+        }
+
+        [Fact]
         public void TerminalOptionsAreSavedAndReadBack()
         {
             Exception failure = null;

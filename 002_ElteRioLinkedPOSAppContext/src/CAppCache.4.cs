@@ -139,8 +139,16 @@ namespace ElteRio.LinkedPOS.AppContext
             }
         }
 
-        public VMDiscountDefinitions ItemSpecialDiscountFixedDefination { get; set; }
+        /// <summary>
+        /// The discount a cashier gives one sold item beyond the rules
+        /// (SaleOrderItemDiscountSelectionDialog): a fixed amount off its line.
+        /// </summary>
+        public VMDiscountDefinitions ItemSpecialDiscountFixedDefination { get; set; } = new VMDiscountDefinitions { DiscountDefinitionIdPK = "ITEM_SPECIAL_DISCOUNT_FIXED", DiscountTypeIdFK = CConstants.LP_DISCOUNT_DEFINITION_TYPE_FIXED_AMOUNT, EndedAt = DateTime.MaxValue };
 
-        public VMDiscountDefinitions ItemSpecialDiscountPercentDefination { get; set; }
+        /// <summary>
+        /// The discount a cashier gives one sold item beyond the rules: a percent of its price (all
+        /// of it for a gift, a sample or a promotion).
+        /// </summary>
+        public VMDiscountDefinitions ItemSpecialDiscountPercentDefination { get; set; } = new VMDiscountDefinitions { DiscountDefinitionIdPK = "ITEM_SPECIAL_DISCOUNT_PERCENT", DiscountTypeIdFK = CConstants.LP_DISCOUNT_DEFINITION_TYPE_PERCENT_AMOUNT, EndedAt = DateTime.MaxValue };
     }
 }

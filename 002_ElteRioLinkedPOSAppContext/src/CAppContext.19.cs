@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using ElteRio.Common;
 using ElteRio.DbClient;
@@ -73,6 +74,31 @@ namespace ElteRio.LinkedPOS.AppContext
             }
             _WeighingScaleBarcodeDetails = details;
             return item;
+        }
+
+        /// <summary>
+        /// The item discount rules in force that a cashier may choose for a sold item
+        /// (SaleOrderItemDiscountSelectionDialog), by name, each with its amount or percent as
+        /// text; _Temp holds them as rows.
+        /// </summary>
+        public void GetItemDiscountDefinitionList(List<int> _Offices, ref List<VMDiscountDefinitions> _List, List<CDFilter> _Filters, ref DataTable _Temp, bool _p4)
+        {
+            List<DiscountDefinitions> discounts = null;
+            if (m_DbContext.Lookup(AndFilters(_Filters, FilterEqualTo("RuleSetIdFK", (int)enRuleSet.ItemDiscount)), ref discounts) != enReturnCode.Success)
+            {
+                return;
+            }
+            DateTime now = CDT.GetCurrentDateTime();
+            _List = discounts.Where(d => (d.EndedAt ?? DateTime.MaxValue) >= now).OrderBy(d => d.DiscountDefinitionName).Select(d =>
+            {
+                VMDiscountDefinitions definition = new VMDiscountDefinitions().InjectFrom(d);
+                definition.EndedAt = d.EndedAt ?? DateTime.MaxValue;
+                definition.DiscountAmountOrPercentText = (d.DiscountTypeIdFK == CConstants.LP_DISCOUNT_DEFINITION_TYPE_PERCENT_AMOUNT)
+                    ? string.Format("{0} %", d.DiscountAmountOrPercent.FormatNumber(CLocale.DigitsAfterDecimalInAmount))
+                    : d.DiscountAmountOrPercent.FormatNumber(CLocale.DigitsAfterDecimalInAmount);
+                return definition;
+            }).ToList();
+            _Temp = _List.ToDataTable(true);
         }
 
         /// <summary>

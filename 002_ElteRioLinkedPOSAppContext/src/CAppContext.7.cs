@@ -218,10 +218,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public void GetItemDiscountDefinitionList(List<int> _Offices, ref List<VMDiscountDefinitions> _List, List<ElteRio.Common.CDFilter> _Filters, ref DataTable _Temp, bool _p4)
-        {
-        }
-
         public DataTable GetItemPurchases(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, enItemSalesReportType _ItemSalesReportType)
         {
             return default;

@@ -12,6 +12,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
     public class VMDiscountDefinitions
     {
         public string DiscountDefinitionIdPK { get; set; }
+        public string DiscountDefinitionName { get; set; }
+        public string DiscountAmountOrPercentText { get; set; }
         public int DiscountTypeIdFK { get; set; }
         public int AppliesToIdFK { get; set; }
         public int ConditionIdFK { get; set; }
