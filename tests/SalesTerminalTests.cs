@@ -20,7 +20,7 @@ namespace LinkedPOS.Tests
     /// items and stock the tests put in: items sold by barcode (a weighing scale's too), paid,
     /// saved with their ledger entries and stock, and the receipt printed.
     /// </summary>
-    public class SalesTerminalTests
+    public class SalesTerminalTests : IDisposable
     {
         private static readonly string[] OPTIONS = { "MergeSameItemsInSaleOrder", "AllowOverSelling", "WeighingBarcodePrefix", "WeighingBarcodeItemCodeLength",
             "WeighingBarcodeContains", "WeighingBarcodeDigitsAfterDecimalInPrice", "WeighingBarcodeDigitsAfterDecimalInQuantity" };
@@ -33,7 +33,6 @@ namespace LinkedPOS.Tests
                 UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
                 INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
                     VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", OPTIONS) + @"');
                 DELETE FROM SaleOrders; DELETE FROM SaleOrderItems; DELETE FROM SaleOrderPayments; DELETE FROM LedgerGeneral;
                 DELETE FROM TaxDefinitions; DELETE FROM DiscountDefinitions; DELETE FROM ItemStock; DELETE FROM Items;
                 INSERT INTO Items (ItemIdPK, ItemType, ItemCode, ItemName, SellingPricePerUnit, PurchasePricePerUnitAfterDiscount, StatusIdFK) VALUES
@@ -44,13 +43,7 @@ namespace LinkedPOS.Tests
                     ('tax-10', 1, 'Sales tax', 2, 0, 10);");
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
-            CRuntimeSettings.MergeSameItemsInSaleOrder = false;
-            CRuntimeSettings.AllowOverSelling = false;
-            CRuntimeSettings.WeighingBarcodePrefix = "2";
-            CRuntimeSettings.WeighingBarcodeItemCodeLength = 5;
-            CRuntimeSettings.WeighingBarcodeContains = (int)enWeighingScaleBarcodeContains.Price;
-            CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInPrice = 2;
-            CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity = 3;
+            ResetOptions();
             CAppCache.INSTANCE.RefreshItemsAndProductsCache("EN");
             CAppCache.INSTANCE.RefreshItemSaleTaxDefinationsCache("EN");
             CAppCache.INSTANCE.RefreshCustomerItemDiscountDefinationsCache("EN");
@@ -58,6 +51,31 @@ namespace LinkedPOS.Tests
             CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
             CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
             CLocale.LocaleSource = texts;
+        }
+
+        /// <summary>
+        /// The tax rule and the options are taken out again, for the tests that follow.
+        /// </summary>
+        public void Dispose()
+        {
+            TestDatabase.Execute("DELETE FROM TaxDefinitions WHERE TaxDefinitionIdPK = 'tax-10'");
+            CAppCache.INSTANCE.RefreshItemSaleTaxDefinationsCache("EN");
+            ResetOptions();
+        }
+
+        /// <summary>
+        /// The terminal's options as a new database has them.
+        /// </summary>
+        private static void ResetOptions()
+        {
+            TestDatabase.Execute("DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", OPTIONS) + "')");
+            CRuntimeSettings.MergeSameItemsInSaleOrder = false;
+            CRuntimeSettings.AllowOverSelling = false;
+            CRuntimeSettings.WeighingBarcodePrefix = "2";
+            CRuntimeSettings.WeighingBarcodeItemCodeLength = 5;
+            CRuntimeSettings.WeighingBarcodeContains = (int)enWeighingScaleBarcodeContains.Price;
+            CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInPrice = 2;
+            CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity = 3;
         }
 
         private static DataTable Query(string _Sql)
