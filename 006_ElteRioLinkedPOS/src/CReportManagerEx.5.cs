@@ -21,10 +21,16 @@ namespace ElteRio.LinkedPOS
         /// Prints the sale's receipt (Reports\RetailSaleReceipt.frx) on the printer named, or the
         /// default one: the office, desk and cashier, the invoice number and time, each item sold,
         /// the totals and what was paid and given back. There is no preview, so autoClose and
-        /// parentWindow change nothing.
+        /// parentWindow change nothing. No sale (an order number that was not found) prints
+        /// nothing.
         /// </summary>
         public static void PrintRetailSaleReceipt(VMSaleOrder saleOrder, string printerName = null, bool autoClose = true, Form parentWindow = null)
         {
+            if (saleOrder == null)
+            {
+                return;
+            }
+
             int digits = CLocale.DigitsAfterDecimalInAmount;
             DataTable items = new DataTable("SaleOrderItems");
             items.Columns.Add("SerialNumber", typeof(int));
