@@ -79,7 +79,6 @@ namespace ElteRio.LinkedPOS
             this.chkMergeSameItemsInSaleOrder.Margin = new System.Windows.Forms.Padding(13, 3, 3, 3);
             this.chkMergeSameItemsInSaleOrder.Name = "chkMergeSameItemsInSaleOrder";
             this.chkMergeSameItemsInSaleOrder.TabIndex = 1;
-            this.chkMergeSameItemsInSaleOrder.Tag = "MergeSameItemsInSaleOrder";
             this.chkMergeSameItemsInSaleOrder.Text = "MERGE_SAME_ITEMS_IN_SALE_ORDER";
             this.chkMergeSameItemsInSaleOrder.UseVisualStyleBackColor = true;
             // 
@@ -90,7 +89,6 @@ namespace ElteRio.LinkedPOS
             this.chkAllowOverSelling.Margin = new System.Windows.Forms.Padding(13, 3, 3, 3);
             this.chkAllowOverSelling.Name = "chkAllowOverSelling";
             this.chkAllowOverSelling.TabIndex = 2;
-            this.chkAllowOverSelling.Tag = "AllowOverSelling";
             this.chkAllowOverSelling.Text = "ALLOW_OVER_SELLING";
             this.chkAllowOverSelling.UseVisualStyleBackColor = true;
             // 
@@ -101,7 +99,6 @@ namespace ElteRio.LinkedPOS
             this.fldWeighingBarcodePrefix.Margin = new System.Windows.Forms.Padding(13, 3, 13, 3);
             this.fldWeighingBarcodePrefix.Name = "fldWeighingBarcodePrefix";
             this.fldWeighingBarcodePrefix.TabIndex = 3;
-            this.fldWeighingBarcodePrefix.Tag = "WeighingBarcodePrefix";
             // 
             // fldWeighingBarcodeItemCodeLength
             // 
@@ -113,7 +110,6 @@ namespace ElteRio.LinkedPOS
             this.fldWeighingBarcodeItemCodeLength.Margin = new System.Windows.Forms.Padding(13, 3, 13, 3);
             this.fldWeighingBarcodeItemCodeLength.Name = "fldWeighingBarcodeItemCodeLength";
             this.fldWeighingBarcodeItemCodeLength.TabIndex = 4;
-            this.fldWeighingBarcodeItemCodeLength.Tag = "WeighingBarcodeItemCodeLength";
             // 
             // tblBarcodeContains
             // 
@@ -159,7 +155,6 @@ namespace ElteRio.LinkedPOS
             this.fldWeighingBarcodeDigitsAfterDecimalInPrice.Margin = new System.Windows.Forms.Padding(13, 3, 13, 3);
             this.fldWeighingBarcodeDigitsAfterDecimalInPrice.Name = "fldWeighingBarcodeDigitsAfterDecimalInPrice";
             this.fldWeighingBarcodeDigitsAfterDecimalInPrice.TabIndex = 6;
-            this.fldWeighingBarcodeDigitsAfterDecimalInPrice.Tag = "WeighingBarcodeDigitsAfterDecimalInPrice";
             // 
             // fldWeighingBarcodeDigitsAfterDecimalInQuantity
             // 
@@ -171,7 +166,6 @@ namespace ElteRio.LinkedPOS
             this.fldWeighingBarcodeDigitsAfterDecimalInQuantity.Margin = new System.Windows.Forms.Padding(13, 3, 13, 3);
             this.fldWeighingBarcodeDigitsAfterDecimalInQuantity.Name = "fldWeighingBarcodeDigitsAfterDecimalInQuantity";
             this.fldWeighingBarcodeDigitsAfterDecimalInQuantity.TabIndex = 7;
-            this.fldWeighingBarcodeDigitsAfterDecimalInQuantity.Tag = "WeighingBarcodeDigitsAfterDecimalInQuantity";
             // 
             // tblButtons
             // 

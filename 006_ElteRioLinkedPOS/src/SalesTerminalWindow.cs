@@ -2,8 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
