@@ -218,10 +218,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public void GetItemDiscountDefinitionList(List<int> _Offices, ref List<VMDiscountDefinitions> _List, List<ElteRio.Common.CDFilter> _Filters, ref DataTable _Temp, bool _p4)
-        {
-        }
-
         public void GetItemSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesAndReturnsReportData)
         {
             _DtItemsSalesAndReturnsReportData = default;

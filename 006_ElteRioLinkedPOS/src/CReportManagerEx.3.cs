@@ -230,10 +230,6 @@ namespace ElteRio.LinkedPOS
             ItemsSalesAndReturnsReport(fromDate, toDate, e.ReportData, CClientGlobal.MainWindowInstance);
         }
 
-        public static void PrintRetailSaleReceipt(VMSaleOrder saleOrder, string printerName = null, bool autoClose = true, Form parentWindow = null)
-        {
-        }
-
         public static void PrintRetailSaleDepartmentTickets(VMSaleOrder saleOrder, Form parentWindow = null)
         {
         }

@@ -7,5 +7,6 @@ namespace ElteRio.LinkedPOS.Common
     {
         public const int FoodOrder = 1;
         public const int PropertyReservation = 1301;
+        public const int SaleOrder = 2;
     }
 }
