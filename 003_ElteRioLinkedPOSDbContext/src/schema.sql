@@ -1006,6 +1006,16 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'REPORT_TYPE', 'Report Type'),
     ('EN', 'OFFICE', 'Office') ON CONFLICT DO NOTHING;
 
+-- Sales reports: retail sales, lay-by and restaurant sales reports.
+
+-- Party reports: property, customers', suppliers' and fixed assets' reports.
+
+-- Accounting reports: expenses, discounts, sales taxes, financial statements, cash flows, transactions, activity and report layouts.
+
+-- Branch screens: the head office's lists of the branches' stock, purchases and sales.
+
+-- Branch reports: the head office's reports of the branches.
+
 -- Seed rows.
 
 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (1, 'HO', 'Head Office') ON CONFLICT DO NOTHING;

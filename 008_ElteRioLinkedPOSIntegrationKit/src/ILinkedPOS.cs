@@ -379,5 +379,15 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetStaysDueToCheckOut(int _OfficeId, System.DateTime _Today, out DataTable _Stays);
 
         // Reports: the report window and printing, item and purchase reports.
+
+        // Sales reports: retail sales, lay-by and restaurant sales reports.
+
+        // Party reports: property, customers', suppliers' and fixed assets' reports.
+
+        // Accounting reports: expenses, discounts, sales taxes, financial statements, cash flows, transactions, activity and report layouts.
+
+        // Branch screens: the head office's lists of the branches' stock, purchases and sales.
+
+        // Branch reports: the head office's reports of the branches.
     }
 }
