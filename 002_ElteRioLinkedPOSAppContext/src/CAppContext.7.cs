@@ -41,16 +41,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public void DiscountReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDiscountDataList)
-        {
-            _DtDiscountDataList = default;
-        }
-
-        public void ExpensesReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtExpensesData)
-        {
-            _DtExpensesData = default;
-        }
-
         public DataSet FetchCustomerBalancesWithORder(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, string _CustomerId)
         {
             return default;
@@ -202,22 +192,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
         }
 
-        public void GetDiscountData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDiscountData)
-        {
-            _DtDiscountData = default;
-        }
-
-        public void GetExpensesData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtExpensesData)
-        {
-            _DtExpensesData = default;
-        }
-
-        public enReturnCode GetFinancialStatements(int _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, out ulong[] _FinancialStatement)
-        {
-            _FinancialStatement = default;
-            return enReturnCode.Fail;
-        }
-
         public void GetItemSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesAndReturnsReportData)
         {
             _DtItemsSalesAndReturnsReportData = default;
@@ -344,17 +318,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetTaxData(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, out DataTable _DtTaxData)
-        {
-            _DtTaxData = default;
-        }
-
-        public enReturnCode GetTaxData(ElteRio.Windows.CFilter[] _p0, int _p1, object _LocationIdFK, string[] _p3, out DataTable _DtTaxData)
-        {
-            _DtTaxData = default;
-            return enReturnCode.Fail;
-        }
-
         public DataTable ItemsSalesAndReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsSalesAndReturnsReportData)
         {
             _DtItemsSalesAndReturnsReportData = default;
@@ -381,24 +344,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode PropertyPlantAndEquipmentReport(List<int> _p0, bool _ShowPPEAll, bool _ShowPPEInHand, bool _ShowPPESold, bool _p4, bool _p5, out DataTable _DtPPEReportData)
         {
             _DtPPEReportData = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode ReportAccountingStatement_WithLedgerTransaction_Dynamic(System.DateTime _FromDate, System.DateTime _ToDate, int _NUserId, int _NSalesDeskId, out DataTable _M_AccountingTransactionsDataTable)
-        {
-            _M_AccountingTransactionsDataTable = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode ReportGetActivityReport(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtActivityReportData)
-        {
-            _DtActivityReportData = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode ReportGetCashflowStatement(System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, out VMFinancialStatement _FinancialStatement)
-        {
-            _FinancialStatement = default;
             return enReturnCode.Fail;
         }
 

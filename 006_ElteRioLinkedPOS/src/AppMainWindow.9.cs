@@ -157,7 +157,7 @@ namespace ElteRio.LinkedPOS
 					DiscountReportUtil discountReportUtil = new DiscountReportUtil();
 					discountReportUtil.GetChildItembarcode = CClientContext.Current.LinkedPOS.GetChildItemBarcode(dtData2);
 					discountReportUtil.PrepareDataTableToDisplay(dtData2);
-					dtDiscountDataList = dtDiscountDataList ?? new DataTable();
+					dtDiscountDataList = dtData2 ?? new DataTable();
 				});
 				string param = "";
 				ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;

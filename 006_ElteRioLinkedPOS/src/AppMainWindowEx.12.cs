@@ -248,7 +248,7 @@ namespace ElteRio.LinkedPOS
 				currentPeriodEndingAt = CTypeHelper.ToEndOfDay(endDate).Value;
 			}
 			enReturnCode retCode = enReturnCode.Success;
-			ulong[] financialStatement = null;
+			VMFinancialStatement financialStatement = null;
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
 			{
 				// The current period is queried from the configured starting date, not from the
@@ -315,7 +315,7 @@ namespace ElteRio.LinkedPOS
 				currentPeriodEndingAt = CTypeHelper.ToEndOfDay(selectedBalanceDate).Value;
 			}
 			enReturnCode retCode = enReturnCode.Success;
-			ulong[] financialStatement = null;
+			VMFinancialStatement financialStatement = null;
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
 			{
 				financialStatement = CClientContext.Current.LinkedPOS.DBC.AccountBalance(CClientContext.Current.CurrentOffice, new DateTime?(currentPeriodStartingFrom), new DateTime?(currentPeriodEndingAt), new DateTime?(previousPeriodStartingFrom), new DateTime?(previousPeriodEndingAt), out retCode);
@@ -380,7 +380,7 @@ namespace ElteRio.LinkedPOS
 				previousPeriodEndingAt = CTypeHelper.ToEndOfDay(_.StartDate.AddDays(-1.0)).Value;
 			}
 			enReturnCode retCode = enReturnCode.Success;
-			ulong[] financialStatement = null;
+			VMFinancialStatement financialStatement = null;
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
 			{
 				financialStatement = CClientContext.Current.LinkedPOS.DBC.DetailCashflowStatement(CClientContext.Current.CurrentOffice, new DateTime?(currentPeriodStartingFrom), new DateTime?(currentPeriodEndingAt), new DateTime?(previousPeriodStartingFrom), new DateTime?(previousPeriodEndingAt), out retCode);
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS
 				currentPeriodEndingAt = CTypeHelper.ToEndOfDay(selectedDate).Value;
 			}
 			enReturnCode retCode = enReturnCode.Success;
-			ulong[] financialStatement = null;
+			VMFinancialStatement financialStatement = null;
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate
 			{
 				financialStatement = CClientContext.Current.LinkedPOS.DBC.DetailCashflowStatement(CClientContext.Current.CurrentOffice, new DateTime?(currentPeriodStartingFrom), new DateTime?(currentPeriodEndingAt), new DateTime?(previousPeriodStartingFrom), new DateTime?(previousPeriodEndingAt), out retCode);

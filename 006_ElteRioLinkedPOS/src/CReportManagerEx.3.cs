@@ -21,14 +21,6 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class CReportManagerEx
     {
-        public static void ActivityReport(string _p0, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _DtActivityReportData)
-        {
-        }
-
-        public static void BalanceSheetReport(System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static object BranchInventoryReport(object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
         {
             return default;
@@ -83,14 +75,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, VMFinancialStatement _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void CustomerDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, object _DtCustomerMasterStatement, object _DtCustomerDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
@@ -111,15 +95,7 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void IncomeStatementReport(System.DateTime _StartDate, System.DateTime _EndDate, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void PrintAccountTransactionsReport(string _p0, DataTable _M_AccountingTransactionsDataTable)
         {
         }
 

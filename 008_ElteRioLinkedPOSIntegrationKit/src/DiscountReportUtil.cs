@@ -14,13 +14,28 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Readies the discounts report's rows for the report window.
     /// </summary>
     public class DiscountReportUtil
     {
         public object GetChildItembarcode { get; set; }
+
+        /// <summary>
+        /// Numbers the rows in their order (SerNo 1, 2, ...), when the table has that column.
+        /// </summary>
         public void PrepareDataTableToDisplay(object _DtData2)
         {
+            DataTable table = _DtData2 as DataTable;
+            if ((table == null) || !table.Columns.Contains("SerNo"))
+            {
+                return;
+            }
+            table.Columns["SerNo"].ReadOnly = false;
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                table.Rows[i]["SerNo"] = i + 1;
+            }
+            table.AcceptChanges();
         }
     }
 }

@@ -119,7 +119,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetDepositItemsList(List<int> _Offices, ref DataTable _DataSource, List<ElteRio.Common.CDFilter> _Filters, bool _IncludeImages);
         void GetDiscountData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDiscountData);
         void GetExpensesData(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtExpensesData);
-        enReturnCode GetFinancialStatements(int _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, out ulong[] _FinancialStatement);
+        enReturnCode GetFinancialStatements(int _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, out VMFinancialStatement _FinancialStatement);
         enReturnCode GetForeignCurrencies(ref SortedList<int, VMAccountingFX> _MultiCurrencies);
         void GetForeignCurrencyStock(List<ElteRio.Common.CDFilter> _Filters, ref DataTable _DataSource);
         enReturnCode GetItem(string _ItemIdPK, ref VMItem _VmItem, bool _IncludeImage);

@@ -14,14 +14,19 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The reports that the program reads through the business API.
     /// </summary>
     public static class POSExt
     {
+        /// <summary>
+        /// The sales tax paid on purchases: the ledger lines of the sales tax receivable account
+        /// made in the range.
+        /// </summary>
         public static DataTable GetSalesTaxOnPurchasesReport(ILinkedPOS _LinkedPOS, System.DateTime _StartDate, System.DateTime _EndDate, out enReturnCode _Rc)
         {
-            _Rc = default;
-            return default;
+            DataTable data = null;
+            _Rc = _LinkedPOS.DBC.SaleTaxOnPurchasesListReport(null, _StartDate, _EndDate, ref data);
+            return data;
         }
     }
 }
