@@ -91,11 +91,13 @@ namespace ElteRio.LinkedPOS.AppContext
 
         /// <summary>
         /// The cash flows of the current user's office over the period, against those from the
-        /// financial statements' starting date to the period's start.
+        /// financial statements' starting date to the period's start (none when the period starts
+        /// there).
         /// </summary>
         public enReturnCode ReportGetCashflowStatement(DateTime _CurrentPeriodStartingFrom, DateTime _CurrentPeriodEndingAt, out VMFinancialStatement _FinancialStatement)
         {
-            _FinancialStatement = m_DbContext.DetailCashflowStatement(CurrentUser.CurrentOffice, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, CClientGlobal.FinancialStatementsStartingDate, _CurrentPeriodStartingFrom.AddTicks(-1), out enReturnCode rc);
+            DateTime previousPeriodEndingAt = (_CurrentPeriodStartingFrom > CClientGlobal.FinancialStatementsStartingDate) ? _CurrentPeriodStartingFrom.AddTicks(-1) : CClientGlobal.FinancialStatementsStartingDate;
+            _FinancialStatement = m_DbContext.DetailCashflowStatement(CurrentUser.CurrentOffice, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, CClientGlobal.FinancialStatementsStartingDate, previousPeriodEndingAt, out enReturnCode rc);
             return rc;
         }
 
