@@ -71,6 +71,14 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
+        /// The tax paid on purchases in the range (the query takes every office).
+        /// </summary>
+        public void SaleTaxOnPurchaseListReport(List<int> _Offices, DateTime _FromDate, DateTime _ToDate, out DataTable _DtTaxData)
+        {
+            GetTaxData(TAX_ON_PURCHASES, _FromDate, _ToDate, null, out _DtTaxData);
+        }
+
+        /// <summary>
         /// The ledger lines of the tax accounts given that the filters keep.
         /// </summary>
         public enReturnCode GetTaxData(CFilter[] _Filters, int _Kind, object _LocationIdFK, string[] _Accounts, out DataTable _DtTaxData)

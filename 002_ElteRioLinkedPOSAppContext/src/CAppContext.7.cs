@@ -444,11 +444,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtSaleReturnsList = default;
         }
 
-        public void SaleTaxOnPurchaseListReport(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTaxData)
-        {
-            _DtTaxData = default;
-        }
-
         public void SalesAndSaleOrdersReturnedListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
         {
             _DtSaleAndSaleOrdersReturnedList = default;
