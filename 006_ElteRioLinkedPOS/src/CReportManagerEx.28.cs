@@ -13,8 +13,8 @@ namespace ElteRio.LinkedPOS
 {
     /// <summary>
     /// The accounting reports: the income statement, the balance sheet and the cash flow
-    /// statements (their lines, with the totals as parameters), the ledger's transactions and the
-    /// activity report.
+    /// statements (their lines, with the totals as parameters), the expenses, discounts and tax
+    /// on purchases as plain lists, the ledger's transactions and the activity report.
     /// </summary>
     public partial class CReportManagerEx
     {
@@ -103,6 +103,21 @@ namespace ElteRio.LinkedPOS
             parameters["valCurrentClosingCash"] = Amount(_FinancialStatement.CurrentClosingCash);
             parameters["valPreviousClosingCash"] = Amount(_FinancialStatement.PreviousClosingCash);
             PrintListReport("CashflowStatement", "Lines", _Heading, _FinancialStatement.Lines, _MainWindowInstance, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, parameters);
+        }
+
+        public static void PrintExpenseReport(DateTime _FromDate, DateTime _ToDate, DataTable _ReportData, Form _MainWindowInstance)
+        {
+            PrintListReport("DefaultRptTemplate", "ReportData", CLocale.GetTextByName("EXPENSES", "Expenses"), _ReportData, _MainWindowInstance, _FromDate, _ToDate);
+        }
+
+        public static void PrintDiscountReport(DateTime _FromDate, DateTime _ToDate, DataTable _ReportData, Form _MainWindowInstance)
+        {
+            PrintListReport("DefaultRptTemplate", "ReportData", CLocale.GetTextByName("DISCOUNTS", "Discounts"), _ReportData, _MainWindowInstance, _FromDate, _ToDate);
+        }
+
+        public static void PrintSalesTaxOnPurchasesReport(DateTime _FromDate, DateTime _ToDate, DataTable _ReportData, Form _MainWindowInstance)
+        {
+            PrintListReport("DefaultRptTemplate", "ReportData", CLocale.GetTextByName("SALE_TAX_ON_PURCHASES", "Sale Tax On Purchases"), _ReportData, _MainWindowInstance, _FromDate, _ToDate);
         }
 
         public static void PrintAccountTransactionsReport(string _Heading, DataTable _M_AccountingTransactionsDataTable)

@@ -99,14 +99,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void PrintDiscountReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void PrintExpenseReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static object PrintLaybyOrdersListReceipt { get; set; }
         /// <summary>
         /// Prints the report; the report engine has no preview here.
@@ -123,10 +115,6 @@ namespace ElteRio.LinkedPOS
         public static object PrintRestuItemSalesReport { get; set; }
         public static object PrintRestuOrdersListReceipt { get; set; }
         public static object PrintRetailItemSalesReport { get; set; }
-        public static void PrintSalesTaxOnPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
