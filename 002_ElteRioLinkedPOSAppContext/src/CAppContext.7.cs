@@ -19,26 +19,9 @@ namespace ElteRio.LinkedPOS.AppContext
     /// </summary>
     public partial class CAppContext
     {
-        public void CustomerDetailedStatementReport(List<int> _p0, string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerMasterStatement, out DataTable _DtCustomerDetailStatement)
-        {
-            _DtCustomerMasterStatement = default;
-            _DtCustomerDetailStatement = default;
-        }
-
         public void CustomerSaleOrdersReport(List<int> _p0, string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
         {
             _DtCustomerSalesSummary = default;
-        }
-
-        public void CustomerStatementReport(List<int> _p0, string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerStatement)
-        {
-            _DtCustomerStatement = default;
-        }
-
-        public enReturnCode CustomersCreditReport(List<int> _p0, out DataTable _DtCustomerCreditReportData)
-        {
-            _DtCustomerCreditReportData = default;
-            return enReturnCode.Fail;
         }
 
         public void DiscountReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDiscountDataList)
@@ -179,25 +162,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public enReturnCode GetCustomerCreditReportData(out DataTable _DtCustomerCreditReportData)
-        {
-            _DtCustomerCreditReportData = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode GetCustomerDetailedStatementForReport(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerMasterStatement, out DataTable _DtCustomerDetailStatement)
-        {
-            _DtCustomerMasterStatement = default;
-            _DtCustomerDetailStatement = default;
-            return enReturnCode.Fail;
-        }
-
-        public enReturnCode GetCustomerStatementForReport(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerStatement)
-        {
-            _DtCustomerStatement = default;
-            return enReturnCode.Fail;
-        }
-
         public void GetDeliveryRidersList(ref List<VMUserProfile> _DeliveryRiders, List<ElteRio.Common.CDFilter> _Filters)
         {
         }
@@ -243,12 +207,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtLayItemsStock = default;
         }
 
-        public enReturnCode GetPPEReportData(bool _ShowPPEAll, bool _ShowPPEInHand, bool _ShowPPESold, bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, out DataTable _DtPPEReportData)
-        {
-            _DtPPEReportData = default;
-            return enReturnCode.Fail;
-        }
-
         public void GetPurchaseOrderList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderList)
         {
             _DtPurchaseOrderList = default;
@@ -274,12 +232,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _SaleOrder = default;
         }
 
-        public enReturnCode GetSaleOrderListForReport(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
-        {
-            _DtRestuSaleOrderList = default;
-            return enReturnCode.Fail;
-        }
-
         public void GetSaleOrderOnLaybyItemsStock(out DataTable _DtLayItemsStock, object _p1)
         {
             _DtLayItemsStock = default;
@@ -298,45 +250,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void GetSaleOrdersOnLaybyList(List<ElteRio.Windows.CFilter> _FiltersList, out DataTable _DtSaleOrdersOnLaybyList)
         {
             _DtSaleOrdersOnLaybyList = default;
-        }
-
-        public DataTable GetSupplierDetailStatementReport(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate)
-        {
-            return default;
-        }
-
-        public enReturnCode GetSupplierDetailedStatementForReport(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierMasterStatement, out DataTable _DtSupplierDetailStatement)
-        {
-            _DtSupplierMasterStatement = default;
-            _DtSupplierDetailStatement = default;
-            return enReturnCode.Fail;
-        }
-
-        public DataTable GetSupplierMasterStatementReport(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate)
-        {
-            return default;
-        }
-
-        public enReturnCode GetSupplierStatementForReport(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierStatement)
-        {
-            _DtSupplierStatement = default;
-            return enReturnCode.Fail;
-        }
-
-        public DataTable GetSupplierStatementReport(string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate)
-        {
-            return default;
-        }
-
-        public DataTable GetSuppliersCreditReport()
-        {
-            return default;
-        }
-
-        public enReturnCode GetSuppliersCreditReportData(out DataTable _DtSuppliersCreditReportData)
-        {
-            _DtSuppliersCreditReportData = default;
-            return enReturnCode.Fail;
         }
 
         public object GetSysDateTime()
@@ -370,18 +283,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtItemsSalesReportData = default;
             return default;
-        }
-
-        public void PropertyOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, out DataTable _DtPayments)
-        {
-            _DtRestuSaleOrderList = default;
-            _DtPayments = default;
-        }
-
-        public enReturnCode PropertyPlantAndEquipmentReport(List<int> _p0, bool _ShowPPEAll, bool _ShowPPEInHand, bool _ShowPPESold, bool _p4, bool _p5, out DataTable _DtPPEReportData)
-        {
-            _DtPPEReportData = default;
-            return enReturnCode.Fail;
         }
 
         public enReturnCode ReportAccountingStatement_WithLedgerTransaction_Dynamic(System.DateTime _FromDate, System.DateTime _ToDate, int _NUserId, int _NSalesDeskId, out DataTable _M_AccountingTransactionsDataTable)
@@ -507,24 +408,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void SalesAndSaleOrdersReturnedListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
         {
             _DtSaleAndSaleOrdersReturnedList = default;
-        }
-
-        public void SupplierDetailedStatementReport(List<int> _p0, string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierMasterStatement, out DataTable _DtSupplierDetailStatement)
-        {
-            _DtSupplierMasterStatement = default;
-            _DtSupplierDetailStatement = default;
-        }
-
-        public DataTable SupplierStatementReport(List<int> _p0, string _SupplierId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSupplierStatement)
-        {
-            _DtSupplierStatement = default;
-            return default;
-        }
-
-        public enReturnCode SuppliersCreditReport(List<int> _p0, out DataTable _DtSuppliersCreditReportData)
-        {
-            _DtSuppliersCreditReportData = default;
-            return enReturnCode.Fail;
         }
 
         public void TipsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTipsData)

@@ -1009,6 +1009,15 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
 -- Sales reports: retail sales, lay-by and restaurant sales reports.
 
 -- Party reports: property, customers', suppliers' and fixed assets' reports.
+-- The texts of the party reports and of their dialog.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'OPENING_BALANCE', 'Opening Balance'),
+    ('EN', 'CUSTOMER', 'Customer'),
+    ('EN', 'IN_HAND', 'In Hand'),
+    ('EN', 'SOLD', 'Sold'),
+    ('EN', 'SHOW_PURCHASE_PRICE', 'Show Purchase Price'),
+    ('EN', 'SHOW_SALE_PRICE', 'Show Sale Price'),
+    ('EN', 'ERR_SELECT_IN_HAND_OR_SOLD', 'Select those in hand, those sold or both.') ON CONFLICT DO NOTHING;
 
 -- Accounting reports: expenses, discounts, sales taxes, financial statements, cash flows, transactions, activity and report layouts.
 

@@ -91,10 +91,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CustomerDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, object _DtCustomerMasterStatement, object _DtCustomerDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void CustomerRestuSaleOrderSummaryReport(string _CustName, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
         {
         }
@@ -104,10 +100,6 @@ namespace ElteRio.LinkedPOS
         }
 
         public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void CustomerStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerName, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -140,10 +132,6 @@ namespace ElteRio.LinkedPOS
             _Report.Print();
         }
 
-        public static void PrintPropertyPlantAndEquipmentReport(bool _ShowPPEPurchasePrice, bool _ShowPPESalePrice, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static object PrintRestuItemSalesReport { get; set; }
         public static object PrintRestuOrdersListReceipt { get; set; }
         public static object PrintRetailItemSalesReport { get; set; }
@@ -152,10 +140,6 @@ namespace ElteRio.LinkedPOS
         }
 
         public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void PropertyOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, DataTable _DtPayments, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
@@ -197,14 +181,6 @@ namespace ElteRio.LinkedPOS
         public static void SaleReturnsListReport(Types.RetailSaleReturnsListReportParams _Args, Form _Owner)
         {
             SaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
-        }
-
-        public static void SupplierDetailedStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, DataTable _DtSupplierMasterStatement, DataTable _DtSupplierDetailStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void SupplierStatement(System.DateTime _FromDate, System.DateTime _ToDate, string _SupplierName, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
         }
 
         public DataTable dtBranchSalesItemCategoryWiseData { get; set; }
