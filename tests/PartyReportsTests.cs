@@ -214,7 +214,7 @@ namespace LinkedPOS.Tests
             });
             Assert.Equal("Sale Orders List", run.Title);
             Assert.Equal(new[] { "PR-0001" }, run.Column("InvoiceNumber"));
-            Assert.Equal(new[] { "Room 901|Gina Lopez|220" }, run.Rows.Select(r => r["PropertyUnitName"] + "|" + r["GuestName"] + "|" + Convert.ToDecimal(r["AmountPaid"]).ToString("0")));
+            Assert.Equal(new[] { "Room 901|Gina Lopez|220|Checked in" }, run.Rows.Select(r => r["PropertyUnitName"] + "|" + r["GuestName"] + "|" + Convert.ToDecimal(r["AmountPaid"]).ToString("0") + "|" + r["PropertyReservationStatusName"]));
             string printout = run.Printout("DefaultRptTemplate");
             Assert.Contains("lblHeading = Sale Orders List", printout);
             Assert.Contains("Gina Lopez", printout);

@@ -222,9 +222,24 @@ namespace ElteRio.LinkedPOS.AppContext
 
         #region Property
 
+        /// <summary>
+        /// The stays of the offices between the dates, a row for each of their payments, each
+        /// with the name of its status.
+        /// </summary>
+        private enReturnCode PropertySales(List<int> _Offices, int _SaleDeskId, int _UserId, DateTime _FromDate, DateTime _ToDate, out DataTable _Data)
+        {
+            enReturnCode rc = m_DbContext.GetPropertySalesReport(_Offices, _SaleDeskId, _UserId, _FromDate, _ToDate, out _Data);
+            if (rc == enReturnCode.Success)
+            {
+                AddNames(_Data, "PropertyReservationStatusIdFK", "PropertyReservationStatusName",
+                    status => ((status is int id) && (id == PROPERTY_RESERVATION_CHECKED_IN)) ? CLocale.GetTextByName("CHECKED_IN", "Checked in") : "");
+            }
+            return rc;
+        }
+
         public enReturnCode GetSaleOrderListForReport(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
         {
-            return m_DbContext.GetPropertySalesReport(CurrentUser.Offices, -1, -1, _FromDate, _ToDate, out _DtRestuSaleOrderList);
+            return PropertySales(CurrentUser.Offices, -1, -1, _FromDate, _ToDate, out _DtRestuSaleOrderList);
         }
 
         /// <summary>
@@ -234,7 +249,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public void PropertyOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, out DataTable _DtPayments)
         {
-            m_DbContext.GetPropertySalesReport(_p0, _SaleDeskId, _UserId, _FromDate, _ToDate, out _DtRestuSaleOrderList);
+            PropertySales(_p0, _SaleDeskId, _UserId, _FromDate, _ToDate, out _DtRestuSaleOrderList);
             m_DbContext.GetPropertyPaymentsReport(_p0, _SaleDeskId, _UserId, _FromDate, _ToDate, out _DtPayments);
         }
 
