@@ -177,12 +177,24 @@ namespace LinkedPOS.Tests
         /// </summary>
         private static void ChooseCarla(Form _Dialog)
         {
-            CustomerStatementReportDialog dialog = (CustomerStatementReportDialog)_Dialog;
-            dialog.CustomerId = "pty-c1";
-            dialog.CustomerName = "Carla Mendes";
-            dialog.FromDate = TODAY.AddDays(-30);
-            dialog.ToDate = CTypeHelper.ToEndOfDay(TODAY).Value;
-            dialog.DialogResult = DialogResult.OK;
+            Assert.IsType<CustomerStatementReportDialog>(_Dialog);
+            Answer(_Dialog, new Dictionary<string, object>
+            {
+                { "CustomerId", "pty-c1" }, { "CustomerName", "Carla Mendes" }, { "FromDate", TODAY.AddDays(-30) }, { "ToDate", CTypeHelper.ToEndOfDay(TODAY).Value },
+            });
+        }
+
+        /// <summary>
+        /// Answers a dialog of another part (the sales reports') through the properties its
+        /// callers read, and closes it with OK.
+        /// </summary>
+        private static void Answer(Form _Dialog, Dictionary<string, object> _Answers)
+        {
+            foreach (KeyValuePair<string, object> answer in _Answers)
+            {
+                _Dialog.GetType().GetProperty(answer.Key).SetValue(_Dialog, answer.Value);
+            }
+            _Dialog.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -202,15 +214,13 @@ namespace LinkedPOS.Tests
         [Fact]
         public void PropertySaleOrdersShowTheStaysOfTheDaysWithTheirPayments()
         {
-            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_PropertySaleOrderReports_SaleOrderListReport_Click", form =>
+            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_PropertySaleOrderReports_SaleOrderListReport_Click", dialog =>
             {
-                SaleOrdersReportDialog dialog = (SaleOrdersReportDialog)form;
-                dialog.OrderType = -1;
-                dialog.SalesDeskId = -1;
-                dialog.UserId = -1;
-                dialog.FromDate = TODAY.AddDays(-30);
-                dialog.ToDate = CTypeHelper.ToEndOfDay(TODAY).Value;
-                dialog.DialogResult = DialogResult.OK;
+                Assert.IsType<SaleOrdersReportDialog>(dialog);
+                Answer(dialog, new Dictionary<string, object>
+                {
+                    { "OrderType", (short)-1 }, { "SalesDeskId", -1 }, { "UserId", -1 }, { "FromDate", TODAY.AddDays(-30) }, { "ToDate", CTypeHelper.ToEndOfDay(TODAY).Value },
+                });
             });
             Assert.Equal("Sale Orders List", run.Title);
             Assert.Equal(new[] { "PR-0001" }, run.Column("InvoiceNumber"));
