@@ -36,25 +36,26 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The current office's purchase orders, the auto-orders or the others, oldest first, each
-        /// with its supplier's name.
+        /// The purchase orders of the offices (all when none are given), the auto-orders or the
+        /// others, oldest first, each with its supplier's and its office's name.
         /// </summary>
-        private enReturnCode GetOfficePurchaseOrdersList(bool _AutoOrders, ref DataTable _DataSource, List<CDFilter> _Filters)
+        private enReturnCode GetOfficePurchaseOrdersList(List<int> _Offices, bool _AutoOrders, ref DataTable _DataSource, List<CDFilter> _Filters)
         {
             List<PurchaseOrders> orders = null;
             List<Accounts> suppliers = null;
-            enReturnCode rc = m_DbContext.Lookup(AndFilters(_Filters, FilterEqualTo("OfficeIdFK", CurrentUser.CurrentOffice)), ref orders);
+            enReturnCode rc = m_DbContext.Lookup(_Filters, ref orders);
             if ((rc == enReturnCode.Success) && ((rc = m_DbContext.GetList(ref suppliers, new { SubHeadIdFK = POSConstants.SUBHEAD_ACCOUNTS_PAYABLE })) == enReturnCode.Success))
             {
-                _DataSource = orders.Where(o => o.IsAutoOrder == _AutoOrders).OrderBy(o => o.OrderDate).ToList().ToDataTable();
+                _DataSource = orders.Where(o => (o.IsAutoOrder == _AutoOrders) && ((_Offices == null) || _Offices.Contains(o.OfficeIdFK))).OrderBy(o => o.OrderDate).ToList().ToDataTable();
                 AddNames(_DataSource, "SupplierAccountIdFK", "SupplierName", id => suppliers.FirstOrDefault(s => s.AccountIdPK == id as string)?.AccountName);
+                rc = AddOfficeNames(_DataSource);
             }
             return rc;
         }
 
-        public enReturnCode GetPurchaseOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        public enReturnCode GetPurchaseOrdersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters)
         {
-            return GetOfficePurchaseOrdersList(false, ref _DataSource, _Filters);
+            return GetOfficePurchaseOrdersList(_Offices, false, ref _DataSource, _Filters);
         }
 
         /// <summary>
@@ -62,7 +63,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public enReturnCode GetPurchaseAutoOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters)
         {
-            return GetOfficePurchaseOrdersList(true, ref _DataSource, _Filters);
+            return GetOfficePurchaseOrdersList(new List<int> { CurrentUser.CurrentOffice }, true, ref _DataSource, _Filters);
         }
 
         /// <summary>

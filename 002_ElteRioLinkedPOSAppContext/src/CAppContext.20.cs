@@ -14,9 +14,9 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.LinkedPOS.AppContext
 {
     /// <summary>
-    /// Sales lists: the current office's sales, sale returns, sales on lay-by and quotations
-    /// with the discounts of the quoted items, and the orders placed online by the office with
-    /// its suppliers and by customers with it.
+    /// Sales lists: the offices' sales and sale returns, the current office's sales on lay-by
+    /// and quotations with the discounts of the quoted items, and the orders placed online by
+    /// the office with its suppliers and by customers with it.
     /// </summary>
     public partial class CAppContext
     {
@@ -29,30 +29,32 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The current office's sale orders, oldest first, each with its customer's name.
+        /// The sale orders of the offices (all when none are given), oldest first, each with its
+        /// customer's and its office's name.
         /// </summary>
-        public enReturnCode GetSaleOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        public enReturnCode GetSaleOrdersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters)
         {
-            return m_DbContext.GetSaleOrdersList(CurrentUser.CurrentOffice, _Filters, ref _DataSource);
+            return m_DbContext.GetSaleOrdersList(_Offices, _Filters, ref _DataSource);
         }
 
         /// <summary>
-        /// The current office's sale returns, oldest first, each with the invoice number of the
-        /// sale it returns from and the customer's name.
+        /// The sale returns of the offices (all when none are given), oldest first, each with the
+        /// invoice number of the sale it returns from, the customer's name and the office's name.
         /// </summary>
-        public enReturnCode GetSaleReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        public enReturnCode GetSaleReturnsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters)
         {
             List<SaleOrderReturns> returns = null;
             DataTable orders = null;
             List<Accounts> customers = null;
-            enReturnCode rc = m_DbContext.Lookup(AndFilters(_Filters, FilterEqualTo("OfficeIdFK", CurrentUser.CurrentOffice)), ref returns);
+            enReturnCode rc = m_DbContext.Lookup(_Filters, ref returns);
             if ((rc == enReturnCode.Success) &&
-                ((rc = m_DbContext.GetSaleOrdersList(CurrentUser.CurrentOffice, null, ref orders)) == enReturnCode.Success) &&
+                ((rc = m_DbContext.GetSaleOrdersList(_Offices, null, ref orders)) == enReturnCode.Success) &&
                 ((rc = GetSubHeadAccounts(POSConstants.SUBHEAD_ACCOUNTS_RECEIVABLE, ref customers)) == enReturnCode.Success))
             {
-                _DataSource = returns.OrderBy(r => r.ReturnDate).ToList().ToDataTable();
+                _DataSource = returns.Where(r => (_Offices == null) || _Offices.Contains(r.OfficeIdFK)).OrderBy(r => r.ReturnDate).ToList().ToDataTable();
                 AddNames(_DataSource, "SaleOrderIdFK", "InvoiceNumber", id => orders.Rows.Cast<DataRow>().FirstOrDefault(o => Equals(o["SaleOrderIdPK"], id))?["InvoiceNumber"] as string);
                 AddNames(_DataSource, "AccountIdFK", "CustomerName", id => customers.FirstOrDefault(c => c.AccountIdPK == id as string)?.AccountName);
+                rc = AddOfficeNames(_DataSource);
             }
             return rc;
         }

@@ -390,33 +390,36 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The current office's restaurant orders, oldest first, each with the name of its state.
+        /// The restaurant orders of the offices (all when none are given), oldest first, each
+        /// with the name of its state and of its office.
         /// </summary>
-        public enReturnCode GetRestuOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        public enReturnCode GetRestuOrdersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters)
         {
             List<RestuOrders> orders = null;
-            enReturnCode rc = m_DbContext.Lookup(AndFilters(_Filters, FilterEqualTo("OfficeIdFK", CurrentUser.CurrentOffice)), ref orders);
+            enReturnCode rc = m_DbContext.Lookup(_Filters, ref orders);
             if (rc == enReturnCode.Success)
             {
-                _DataSource = orders.OrderBy(o => o.CreatedDate).ToList().ToDataTable();
+                _DataSource = orders.Where(o => (_Offices == null) || _Offices.Contains(o.OfficeIdFK)).OrderBy(o => o.CreatedDate).ToList().ToDataTable();
                 AddNames(_DataSource, "RestuOrderStatusIdFK", "RestuOrderStatusName", status => ((int)status == (int)enRestuOrderStatus.Paid) ? CLocale.GetTextByName("PAID", "Paid") : CLocale.GetTextByName("OPEN", "Open"));
+                rc = AddOfficeNames(_DataSource);
             }
             return rc;
         }
 
         /// <summary>
-        /// The current office's restaurant order returns, oldest first, each with the invoice number
-        /// of the order it returns from.
+        /// The restaurant order returns of the offices (all when none are given), oldest first,
+        /// each with the invoice number of the order it returns from and the office's name.
         /// </summary>
-        public enReturnCode GetRestuOrderReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters)
+        public enReturnCode GetRestuOrderReturnsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters)
         {
             List<RestuOrderReturns> returns = null;
             List<RestuOrders> orders = null;
-            enReturnCode rc = m_DbContext.Lookup(AndFilters(_Filters, FilterEqualTo("OfficeIdFK", CurrentUser.CurrentOffice)), ref returns);
-            if ((rc == enReturnCode.Success) && ((rc = m_DbContext.GetList(ref orders, new { OfficeIdFK = CurrentUser.CurrentOffice })) == enReturnCode.Success))
+            enReturnCode rc = m_DbContext.Lookup(_Filters, ref returns);
+            if ((rc == enReturnCode.Success) && ((rc = m_DbContext.GetList(ref orders)) == enReturnCode.Success))
             {
-                _DataSource = returns.OrderBy(r => r.ReturnDate).ToList().ToDataTable();
+                _DataSource = returns.Where(r => (_Offices == null) || _Offices.Contains(r.OfficeIdFK)).OrderBy(r => r.ReturnDate).ToList().ToDataTable();
                 AddNames(_DataSource, "RestuOrderIdFK", "InvoiceNumber", id => orders.FirstOrDefault(o => o.RestuOrderIdPK == id as string)?.InvoiceNumber);
+                rc = AddOfficeNames(_DataSource);
             }
             return rc;
         }

@@ -13,31 +13,33 @@ using Npgsql;
 namespace ElteRio.LinkedPOS.DbContext
 {
     /// <summary>
-    /// The sale orders of an office as the sales list shows them.
+    /// The sale orders of the offices as the sales lists show them.
     /// </summary>
     public partial class CDbContext
     {
         private const string SALE_ORDERS = @"SELECT s.SaleOrderIdPK, s.InvoiceNumber, s.AccountIdFK, a.AccountName AS CustomerName, s.GrandTotal,
-                s.CreatedDate, s.CreatedBy, s.CreatedByName, s.OfficeIdFK, s.SalesDeskIdFK
+                s.CreatedDate, s.CreatedBy, s.CreatedByName, s.OfficeIdFK, o.OfficeName, s.SalesDeskIdFK
             FROM SaleOrders s
-            LEFT JOIN Accounts a ON a.AccountIdPK = s.AccountIdFK";
+            LEFT JOIN Accounts a ON a.AccountIdPK = s.AccountIdFK
+            LEFT JOIN OrgOffices o ON o.OfficeIdPK = s.OfficeIdFK";
 
         /// <summary>
-        /// The office's sale orders that pass the filters, oldest first, each with its
-        /// customer's name.
+        /// The sale orders of the offices (all of them for null) that pass the filters, oldest
+        /// first, each with its customer's and its office's name.
         /// </summary>
-        public enReturnCode GetSaleOrdersList(int _OfficeId, List<CDFilter> _Filters, ref DataTable _DataSource)
+        public enReturnCode GetSaleOrdersList(List<int> _Offices, List<CDFilter> _Filters, ref DataTable _DataSource)
         {
             try
             {
                 using (CDbClient dbc = new CDbClient(PrimaryDbSettings))
                 {
-                    string where = " WHERE OfficeIdFK = @OfficeIdFK";
+                    string where = " WHERE (@Offices IS NULL OR OfficeIdFK = ANY(@Offices))";
                     if ((_Filters != null) && (_Filters.Count > 0))
                     {
                         where += " AND " + dbc.BuildWhereClause(CDbContextUtility.ToDbFilter(_Filters));
                     }
-                    _DataSource = dbc.Query("SELECT * FROM (" + SALE_ORDERS + ") v" + where + " ORDER BY CreatedDate", new List<NpgsqlParameter> { new NpgsqlParameter("@OfficeIdFK", _OfficeId) });
+                    NpgsqlParameter offices = new NpgsqlParameter("@Offices", NpgsqlTypes.NpgsqlDbType.Array | NpgsqlTypes.NpgsqlDbType.Integer) { Value = (object)_Offices?.ToArray() ?? DBNull.Value };
+                    _DataSource = dbc.Query("SELECT * FROM (" + SALE_ORDERS + ") v" + where + " ORDER BY CreatedDate", new List<NpgsqlParameter> { offices });
                 }
                 return enReturnCode.Success;
             }

@@ -1,9 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
@@ -15,12 +13,32 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The items sold in each of the branches, in a grid: the quantity and the total of each.
     /// </summary>
-    public class ItemsSalesListControl : UserControl
+    public partial class ItemsSalesListControl : UserControl
     {
+        public ItemsSalesListControl()
+        {
+            InitializeComponent();
+        }
+
         public void RefreshListControl()
         {
+            gvList.RefreshCurrentPage();
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetItemsSalesList(ref dataSource, filtersList?.Transform());
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
         }
     }
 }

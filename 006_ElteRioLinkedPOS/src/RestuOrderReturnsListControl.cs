@@ -22,6 +22,14 @@ namespace ElteRio.LinkedPOS
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The offices the list shows: the current office.
+        /// </summary>
+        protected virtual List<int> Offices
+        {
+            get { return new List<int> { CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice }; }
+        }
+
         public void RefreshListControl()
         {
             gvList.RefreshCurrentPage();
@@ -34,7 +42,7 @@ namespace ElteRio.LinkedPOS
 
         private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
         {
-            enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuOrderReturnsList(ref dataSource, filtersList?.Transform());
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetRestuOrderReturnsList(Offices, ref dataSource, filtersList?.Transform());
             if (rc != enReturnCode.Success)
             {
                 Msg.Err(CLocale.GetErrMsg(rc), this);

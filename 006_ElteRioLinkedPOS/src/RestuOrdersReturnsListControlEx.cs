@@ -1,13 +1,7 @@
 #region
 
-using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
+using System.Linq;
 using ElteRio.Windows;
 
 #endregion
@@ -15,12 +9,21 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The restaurant order returns of every office, in a grid, each with its office.
     /// </summary>
-    public class RestuOrdersReturnsListControlEx : UserControl
+    public class RestuOrdersReturnsListControlEx : RestuOrderReturnsListControl
     {
-        public void RefreshListControl()
+        public RestuOrdersReturnsListControlEx()
         {
+            gvList._Columns = new[]
+            {
+                new CGridColumn() { DataPropertyName = "OfficeName", DisplayName = "OFFICE", DisplayOrder = -1, ContentType = enGridColumnContentType.Text, Width = 150 }
+            }.Concat(gvList._Columns).ToArray();
+        }
+
+        protected override List<int> Offices
+        {
+            get { return null; }
         }
     }
 }

@@ -75,6 +75,6 @@ namespace ElteRio.LinkedPOS
             this.ResumeLayout(false);
         }
 
-        private ElteRio.Windows.GridViewSimple gvList;
+        protected ElteRio.Windows.GridViewSimple gvList;
     }
 }

@@ -328,7 +328,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode GetItemsStockList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Purchasing: purchase orders and returns, stock transfers and returns, auto-orders, imports and exports.
-        enReturnCode GetPurchaseOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetPurchaseOrdersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetPurchaseAutoOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetPurchaseReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetItemStockTransfersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
@@ -341,8 +341,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode SaveSaleOrder(VMSaleOrder _SaleOrder);
 
         // Sales lists: sales, sale returns, lay-by, quotations and their options, online orders.
-        enReturnCode GetSaleOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
-        enReturnCode GetSaleReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetSaleOrdersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetSaleReturnsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetLaybySalesList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetQuotationsList(ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetQuotationItemsList(string _QuotationIdPK, ref DataTable _DataSource);
@@ -359,8 +359,8 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         enReturnCode SaveRestuMenu(string _MenuName, List<VMRestuMenuCategory> _MenuCategories);
         enReturnCode GetRestuFloorPlan(ref string _FloorPlanXml);
         enReturnCode SaveRestuFloorPlan(string _FloorPlanXml);
-        enReturnCode GetRestuOrdersList(ref DataTable _DataSource, List<CDFilter> _Filters);
-        enReturnCode GetRestuOrderReturnsList(ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetRestuOrdersList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
+        enReturnCode GetRestuOrderReturnsList(List<int> _Offices, ref DataTable _DataSource, List<CDFilter> _Filters);
         enReturnCode GetRestuOrderItems(string _RestuOrderIdPK, ref List<VMRestuOrderItemSold> _SoldItems);
 
         // Property: the property floor, the front desk, stays and property sales.
@@ -387,6 +387,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         // Accounting reports: expenses, discounts, sales taxes, financial statements, cash flows, transactions, activity and report layouts.
 
         // Branch screens: the head office's lists of the branches' stock, purchases and sales.
+        enReturnCode GetItemsSalesList(ref DataTable _DataSource, List<CDFilter> _Filters);
 
         // Branch reports: the head office's reports of the branches.
     }
