@@ -16,9 +16,9 @@ using OfficeOpenXml;
 namespace ElteRio.LinkedPOS.AppContext
 {
     /// <summary>
-    /// Purchasing: the purchase orders, auto-orders and purchase returns of an office, the stock
-    /// transfers between offices and their posting, the stock returned to the head office, and
-    /// the import of customers, suppliers and items and the export of items.
+    /// Purchasing: the purchase orders of the offices, the auto-orders and purchase returns of an
+    /// office, the stock transfers between offices and their posting, the stock returned to the
+    /// head office, and the import of customers, suppliers and items and the export of items.
     /// </summary>
     public partial class CAppContext
     {
