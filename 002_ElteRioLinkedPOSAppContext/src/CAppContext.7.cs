@@ -51,22 +51,7 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtExpensesData = default;
         }
 
-        public DataSet FetchCustomerBalancesWithORder(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, string _CustomerId)
-        {
-            return default;
-        }
-
-        public DataSet FetchReportsSaleItems(System.DateTime _FromDate, System.DateTime _ToDate, int _p2, object _p3, object _p4, string _p5)
-        {
-            return default;
-        }
-
         public VMSaleOrder FetchSaleOrderByOrderIDPK(string _SaleOrderNo)
-        {
-            return default;
-        }
-
-        public DataTable FetchSaleOrdersList(System.DateTime _FromDate, System.DateTime _ToDate, int _OrderType, int _p3, object _p4, object _p5, object _p6, object _p7)
         {
             return default;
         }
@@ -223,11 +208,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtItemsSalesAndReturnsReportData = default;
         }
 
-        public void GetItemSalesReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData, bool _BIsSummary)
-        {
-            _DtItemsSalesReportData = default;
-        }
-
         public DataTable GetItemsSalesAndSaleReturnsData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate)
         {
             return default;
@@ -288,11 +268,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void GetSaleOrderOnLaybyList(int _CurrentOffice, int _CurrentSaleDesk, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtSaleOrdersOnLaybyList)
         {
             _DtSaleOrdersOnLaybyList = default;
-        }
-
-        public void GetSaleOrdersByDate(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, int _OrderType, int _SaleDeskId, int _UserId, enSaleOrderStatus _Any)
-        {
-            _DtRestuSaleOrderList = default;
         }
 
         public void GetSaleOrdersOnLaybyList(List<ElteRio.Windows.CFilter> _FiltersList, out DataTable _DtSaleOrdersOnLaybyList)
@@ -407,21 +382,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtCustomerRestuSalesSummary = default;
         }
 
-        public void RestuDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
-        {
-            _DtDeliveryOrdersList = default;
-        }
-
-        public void RestuGetCustomerStatementReportData(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
-        {
-            _DtCustomerSalesSummary = default;
-        }
-
-        public void RestuGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
-        {
-            _DtItemsSalesReportData = default;
-        }
-
         public void RestuItemsSalesAndReturnsReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuItemsSalesAndReturnsReportData)
         {
             _DtRestuItemsSalesAndReturnsReportData = default;
@@ -433,20 +393,10 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void RestuItemsSalesReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsRestuSalesReportData)
-        {
-            _DtItemsRestuSalesReportData = default;
-        }
-
         public DataTable RestuItemsSalesReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsRestuSalesReportData)
         {
             _DtItemsRestuSalesReportData = default;
             return default;
-        }
-
-        public void RestuSaleOrderCustomerSummaryListReportData(string _CustId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerRestuSalesSummary)
-        {
-            _DtCustomerRestuSalesSummary = default;
         }
 
         public void RestuSaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
@@ -454,39 +404,9 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtRestuSaleOrderList = default;
         }
 
-        public void RetailCustomerSaleReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleReturnsList)
-        {
-            _DtSaleReturnsList = default;
-        }
-
-        public void RetailCustomerSales(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
-        {
-            _DtCustomerSalesSummary = default;
-        }
-
-        public void RetailDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
-        {
-            _DtDeliveryOrdersList = default;
-        }
-
-        public void RetailGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
-        {
-            _DtItemsSalesReportData = default;
-        }
-
         public void RetailGetSaleOrder(string _SaleOrderNo, out RetailSaleOrder _SaleOrder)
         {
             _SaleOrder = default;
-        }
-
-        public void RetailSaleAndSaleReturnsReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
-        {
-            _DtSaleAndSaleOrdersReturnedList = default;
-        }
-
-        public void RetailSaleOrdersList(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
-        {
-            _DtSaleOrdersList = default;
         }
 
         public void SaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
@@ -525,11 +445,6 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtSuppliersCreditReportData = default;
             return enReturnCode.Fail;
-        }
-
-        public void TipsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTipsData)
-        {
-            _DtTipsData = default;
         }
 
         public enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile)

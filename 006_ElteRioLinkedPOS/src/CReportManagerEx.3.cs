@@ -95,14 +95,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CustomerRestuSaleOrderSummaryReport(string _CustName, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
-        {
-        }
-
-        public static void CustomerSaleOrdersListReport(Types.RetailCustomerSaleOrdersListReportParams _Args, Form _Owner)
-        {
-        }
-
         public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
@@ -151,10 +143,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void PropertyOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, DataTable _DtPayments, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
@@ -170,10 +158,6 @@ namespace ElteRio.LinkedPOS
         public static void SaleAndSaleReturnsReport(Types.RetailSaleAndSaleReturnsReportParams _Args, Form _Owner)
         {
             SaleAndSaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
-        }
-
-        public static void SaleOrdersListReport(Types.RetailSaleOrdersListReportParams _Args, Form _Owner)
-        {
         }
 
         public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)

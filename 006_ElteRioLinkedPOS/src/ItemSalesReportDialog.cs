@@ -3,11 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,12 +16,63 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Asks how the items sold are listed (per item, or per sale and item) and the days of the
+    /// sales. An end before the start is refused.
     /// </summary>
-    public class ItemSalesReportDialog : ThemedForm
+    public partial class ItemSalesReportDialog : ThemedForm
     {
-        public System.DateTime FromDate { get; set; }
-        public enItemSalesReportType ItemSalesReportType { get; set; }
-        public System.DateTime ToDate { get; set; }
+        public ItemSalesReportDialog()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
+        public System.DateTime FromDate { get; private set; }
+        public enItemSalesReportType ItemSalesReportType { get; private set; } = enItemSalesReportType.Basic;
+        public System.DateTime ToDate { get; private set; }
+
+        private void ItemSalesReportDialog_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            Text = lblHeading.Text = CLocale.GetTextByName("ITEMS_SALES", "Items Sales");
+            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("PER_ITEM", "Per item"), Value = (int)enItemSalesReportType.Basic });
+            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("PER_SALE", "Per sale"), Value = (int)enItemSalesReportType.Detail });
+            cboReportType._SelectedIndex = 0;
+            fldFromDate._Value = CTypeHelper.ToStartOfDay(DateTime.Today);
+            fldToDate._Value = CTypeHelper.ToEndOfDay(DateTime.Today);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            DateTime fromDate = CTypeHelper.ToStartOfDay(fldFromDate._Value ?? DateTime.Today).Value;
+            DateTime toDate = CTypeHelper.ToEndOfDay(fldToDate._Value ?? DateTime.Today).Value;
+            if (toDate < fromDate)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_END_DATE_BEFORE_START_DATE", "The end date is before the start date."), this);
+                return;
+            }
+            ItemSalesReportType = (enItemSalesReportType)cboReportType._SelectedValue;
+            FromDate = fromDate;
+            ToDate = toDate;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -1,0 +1,147 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ElteRio.Common;
+using ElteRio.DbClient;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+
+#endregion
+
+namespace ElteRio.LinkedPOS.AppContext
+{
+    /// <summary>
+    /// Sales reports: the data of the retail sales, sale returns, items sold and delivery orders,
+    /// and of the restaurant's orders, items sold, delivery orders and tips, over the current
+    /// user's offices (or the offices given).
+    /// </summary>
+    public partial class CAppContext
+    {
+        #region Retail sales
+
+        /// <summary>
+        /// The sales and sale returns of the user's offices between the dates: both (_OrderType
+        /// -1), the sales (1) or the returns (0).
+        /// </summary>
+        public DataTable FetchSaleOrdersList(System.DateTime _FromDate, System.DateTime _ToDate, int _OrderType, int _p3, object _p4, object _p5, object _p6, object _p7)
+        {
+            m_DbContext.GetSaleOrdersReport(CurrentUser.Offices, _OrderType, -1, -1, null, _FromDate, _ToDate, out DataTable data);
+            return data;
+        }
+
+        public void RetailSaleOrdersList(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
+        {
+            m_DbContext.GetSaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleOrdersList);
+        }
+
+        public void RetailSaleAndSaleReturnsReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
+        {
+            m_DbContext.GetSaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleAndSaleOrdersReturnedList);
+        }
+
+        public void RetailCustomerSaleReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleReturnsList)
+        {
+            m_DbContext.GetSaleReturnsReport(_p0, _FromDate, _ToDate, out _DtSaleReturnsList);
+        }
+
+        /// <summary>
+        /// The sales and returns of one customer in the user's offices between the dates.
+        /// </summary>
+        public void RetailCustomerSales(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
+        {
+            m_DbContext.GetSaleOrdersReport(CurrentUser.Offices, -1, -1, -1, _CustomerId, _FromDate, _ToDate, out _DtCustomerSalesSummary);
+        }
+
+        public DataSet FetchCustomerBalancesWithORder(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, string _CustomerId)
+        {
+            RetailCustomerSales(_CustomerId, _FromDate, _ToDate, out DataTable data);
+            return InDataSet(data);
+        }
+
+        /// <summary>
+        /// The items sold in the user's offices between the dates, per item.
+        /// </summary>
+        public DataSet FetchReportsSaleItems(System.DateTime _FromDate, System.DateTime _ToDate, int _p2, object _p3, object _p4, string _p5)
+        {
+            m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, false, _FromDate, _ToDate, out DataTable data);
+            return InDataSet(data);
+        }
+
+        /// <summary>
+        /// The items sold in the user's offices between the dates: per item (summary) or per sale.
+        /// </summary>
+        public void GetItemSalesReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData, bool _BIsSummary)
+        {
+            m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, !_BIsSummary, _FromDate, _ToDate, out _DtItemsSalesReportData);
+        }
+
+        public void RetailGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
+        {
+            m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, _ItemSalesReportType == enItemSalesReportType.Detail, _FromDate, _ToDate, out _DtItemsSalesReportData);
+        }
+
+        public void RetailDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
+        {
+            _DtDeliveryOrdersList = null;
+            m_DbContext.RetailDeliveryOrdersListReport(OfficesRequest(_p0), _SaleDeskId, _CreatedByUserId, _DeliveredByUserId, _FromDate, _ToDate, ref _DtDeliveryOrdersList);
+        }
+
+        /// <summary>
+        /// A request for the offices given (none: every office).
+        /// </summary>
+        private CRequestContext OfficesRequest(List<int> _Offices)
+        {
+            CRequestContext request = new CRequestContext { LanguageISO2 = m_RequestContext.LanguageISO2 };
+            request.Offices.AddRange(_Offices ?? new List<int>());
+            return request;
+        }
+
+        #endregion
+
+        #region Restaurant sales
+
+        /// <summary>
+        /// The restaurant's orders of the user's offices between the dates; of one desk or waiter
+        /// when one is given.
+        /// </summary>
+        public void GetSaleOrdersByDate(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, int _OrderType, int _SaleDeskId, int _UserId, enSaleOrderStatus _Any)
+        {
+            m_DbContext.GetRestuOrdersReport(CurrentUser.Offices, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtRestuSaleOrderList);
+        }
+
+        public void RestuSaleOrderCustomerSummaryListReportData(string _CustId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerRestuSalesSummary)
+        {
+            m_DbContext.GetRestuOrdersReport(CurrentUser.Offices, -1, -1, _CustId, _FromDate, _ToDate, out _DtCustomerRestuSalesSummary);
+        }
+
+        public void RestuGetCustomerStatementReportData(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
+        {
+            RestuSaleOrderCustomerSummaryListReportData(_CustomerId, _FromDate, _ToDate, out _DtCustomerSalesSummary);
+        }
+
+        public void RestuItemsSalesReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsRestuSalesReportData)
+        {
+            m_DbContext.GetItemsSalesReport(_p0, true, _ItemSalesReportType == enItemSalesReportType.Detail, _FromDate, _ToDate, out _DtItemsRestuSalesReportData);
+        }
+
+        public void RestuGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
+        {
+            RestuItemsSalesReportData(CurrentUser.Offices, _ItemSalesReportType, _FromDate, _ToDate, out _DtItemsSalesReportData);
+        }
+
+        public void RestuDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
+        {
+            _DtDeliveryOrdersList = null;
+            m_DbContext.RestuDeliveryOrdersListReport(OfficesRequest(_p0), _SaleDeskId, _CreatedByUserId, _DeliveredByUserId, _FromDate, _ToDate, ref _DtDeliveryOrdersList);
+        }
+
+        public void TipsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTipsData)
+        {
+            m_DbContext.GetTipsReport(_p0, _FromDate, _ToDate, out _DtTipsData);
+        }
+
+        #endregion
+    }
+}
