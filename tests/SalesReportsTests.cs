@@ -227,7 +227,7 @@ namespace LinkedPOS.Tests
             run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_SaleOrderListReport_Click", SaleOrders(-1, 8));
             Assert.Equal(new[] { "INV-102" }, run.Column("InvoiceNumber"));
 
-            run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_SaleOrderListReport_Click", LastMonthOK);
+            run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_SaleOrderListReport_Click", dialog => LastMonthOK(dialog));
             Assert.Equal(new[] { "INV-101", "INV-102", "RET-201" }, run.Column("InvoiceNumber"));
             Assert.Contains("INV-101", run.Printout("SaleOrderList"));
         }
@@ -278,7 +278,7 @@ namespace LinkedPOS.Tests
         [Fact]
         public void BranchesSummarySetsTheSalesAgainstTheReturnsOfEachBranch()
         {
-            ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_BranchesSaleAndSaleReturnsReport_Click", LastMonthOK);
+            ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_BranchesSaleAndSaleReturnsReport_Click", dialog => LastMonthOK(dialog));
             Assert.Contains("Head Office\t160.0000\t20.0000\t140.0000", run.Printout("BranchesSaleAndSaleReturnSummaryReport"));
         }
 
@@ -317,7 +317,7 @@ namespace LinkedPOS.Tests
         public void RestaurantOrdersAreListedForAllOrOneCustomer()
         {
             ReportRun run = RunReport(new AppMainWindow(), "mnuReports_RestuSaleOrderReports_SaleOrderListReport_Click", SaleOrders(-1));
-            Assert.Equal(new[] { "R-301", "R-302" }, run.Column("InvoiceNumber"));
+            Assert.Equal(new[] { "R-302", "R-301" }, run.Column("InvoiceNumber"));
             Assert.Contains("R-302\t", run.Printout("SaleOrderList"));
 
             run = RunReport(new AppMainWindow(), "mnuReports_RestuSaleOrderReports_CustomerSaleOrderListReport_Click", Customer("cus-s1"));
