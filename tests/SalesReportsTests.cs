@@ -49,6 +49,14 @@ namespace LinkedPOS.Tests
                     ('soi-9', 'so-3', 1, 'it-1', 'SR-001', 'Rice Bag', 3, 70, 0, 0, 70);
                 INSERT INTO SaleOrderReturns (SaleOrderReturnIdPK, ReturnNumber, SaleOrderIdFK, AccountIdFK, ReturnDate, ReturnTotal, OfficeIdFK, SalesDeskIdFK, CreatedBy) VALUES
                     ('sr-1', 'RET-201', 'so-2', 'cus-s2', '{1:yyyy-MM-dd} 15:00', 20, 1, 1, 1);
+                DELETE FROM SaleOrderPayments;
+                INSERT INTO SaleOrderPayments (SaleOrderPaymentIdPK, SaleOrderIdFK, PaymentMode, DueAmount, SettledAmount, BalAmount) VALUES ('sp-1', 'so-1', 1, 100, 100, 5);
+                DELETE FROM SaleOrderOnLayby;
+                INSERT INTO SaleOrderOnLayby (SaleOrderOnLaybyIdPK, InvoiceNumber, AccountIdFK, GrandTotal, AmountPaid, CreatedDate, CreatedBy, LaybyExpiryDate, LaybyStatusIdPK, OfficeIdFK, SalesDeskIdFK) VALUES
+                    ('lb-1', 'LB-601', 'cus-s1', 80, 30, '{3:yyyy-MM-dd} 10:00', 1, '{1:yyyy-MM-dd}', 0, 1, 1),
+                    ('lb-2', 'LB-602', 'cus-s2', 50, 10, '{0:yyyy-MM-dd} 10:00', 1, '{4:yyyy-MM-dd}', 0, 1, 1),
+                    ('lb-3', 'LB-603', 'cus-s1', 40, 40, '{5:yyyy-MM-dd} 10:00', 8, '{0:yyyy-MM-dd}', 1, 1, 1),
+                    ('lb-9', 'LB-609', 'cus-s1', 40, 0, '{5:yyyy-MM-dd} 10:00', 1, '{0:yyyy-MM-dd}', 0, 2, 1);
                 DELETE FROM RestuOrders; DELETE FROM RestuOrderItems;
                 INSERT INTO RestuOrders (RestuOrderIdPK, InvoiceNumber, AccountIdFK, CreatedDate, CreatedBy, CreatedByName, TableOrRoomName, GrandTotal, Tip, PaidSettled, PaymentModeIdFK, OfficeIdFK, SalesDeskIdFK) VALUES
                     ('ro-1', 'R-301', 'cus-s1', '{1:yyyy-MM-dd} 12:00', 1, 'Administrator', 'T1', 45, 5, 45, 1, 1, 1),
@@ -64,7 +72,7 @@ namespace LinkedPOS.Tests
                 INSERT INTO OrderDeliveryAddress (OrderDeliveryAddressIdPK, City, Address) VALUES (1, 'Hilltop', '4 Elm Road');
                 INSERT INTO OrderDeliveryDetails (OrderDeliveryDetailIdPK, DeliveryOrderNumber, OrderIdFK, OrderDeliveryAddressIdFK, CreatedBy, DeliveredBy, DeliveredByFullName) VALUES
                     (1, 'DO-501', 'ro-1', 1, 1, 8, 'Counter Clerk');",
-                TODAY.AddDays(-2), TODAY.AddDays(-1), TODAY.AddDays(-40)));
+                TODAY.AddDays(-2), TODAY.AddDays(-1), TODAY.AddDays(-40), TODAY.AddDays(-5), TODAY.AddDays(10), TODAY.AddDays(-20)));
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
         }
@@ -346,6 +354,69 @@ namespace LinkedPOS.Tests
             string printout = run.Printout("DefaultRptTemplate");
             Assert.Contains("lblHeading = Tips", printout);
             Assert.Contains("R-301\t", printout);
+        }
+
+        [Fact]
+        public void OneSaleOrderIsReprintedWithItsItemsAndPayment()
+        {
+            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_SingleSaleOrderReport_Click", dialog =>
+            {
+                PressOK(dialog);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                UiDriver.Field<TextBoxField>(dialog, "fldSaleOrderNumber")._Value = "INV-101";
+                PressOK(dialog);
+            });
+            Assert.Equal(new[] { "Enter the number of the sale order." }, run.Messages);
+            string printout = run.Printout("RetailSaleReceipt");
+            Assert.Contains("valInvoiceNumber = INV-101", printout);
+            Assert.Contains("valChange = 5", printout);
+            Assert.Contains("SR-001\tRice Bag", printout);
+            Assert.Contains("SR-002\tSalt Pack", printout);
+        }
+
+        [Fact]
+        public void OneRestaurantOrderIsReprintedWithItsItems()
+        {
+            ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_SingleSaleOrderReport_Click", dialog =>
+            {
+                UiDriver.Field<TextBoxField>(dialog, "fldRestuOrderNumber")._Value = "R-301";
+                PressOK(dialog);
+            });
+            string printout = run.Printout("RestuOrderReceipt");
+            Assert.Contains("valTable = T1", printout);
+            Assert.Contains("valTotal = 45", printout);
+            Assert.Contains("BRG\tBurger\t2", printout);
+            Assert.Contains("SOD\tSoda\t3", printout);
+        }
+
+        [Fact]
+        public void LaybyListShowsTheSalesOnLaybyOfTheStatusAndUser()
+        {
+            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_LaybyReports_LaybyListReport_Click", dialog =>
+            {
+                UiDriver.Field<ComboBoxInt32ValueField>(dialog, "cboLaybyStatus")._SelectedValue = 0;
+                LastMonthOK(dialog);
+            });
+            Assert.Equal(new[] { "LB-601", "LB-602" }, run.Column("InvoiceNumber"));
+            Assert.Equal(new[] { "Cora Buyer", "Dan Walker" }, run.Column("CustomerName"));
+            Assert.Contains("LB-602", run.Printout("SaleOrderOnLaybyList"));
+
+            run = RunReport(new AppMainWindow(), "mnuReports_LaybyReports_LaybyListReport_Click", dialog =>
+            {
+                UiDriver.Field<ComboBoxInt32ValueField>(dialog, "cboUser")._SelectedValue = 8;
+                LastMonthOK(dialog);
+            });
+            Assert.Equal(new[] { "LB-603" }, run.Column("InvoiceNumber"));
+        }
+
+        [Fact]
+        public void LaybyOverdueAreTheOutstandingOnesPastTheirExpiry()
+        {
+            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_LaybyReports_SaleOrderOnLaybyOverdueListReport_Click");
+            Assert.Equal(new[] { "LB-601" }, run.Column("InvoiceNumber"));
+            string printout = run.Printout("SaleOrderOnLaybyOverdueList");
+            Assert.Contains("LB-601", printout);
+            Assert.DoesNotContain("LB-602", printout);
         }
 
         [Fact]

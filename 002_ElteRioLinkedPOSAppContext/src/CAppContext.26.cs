@@ -3,8 +3,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ElteRio.Common;
 using ElteRio.DbClient;
+using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 
@@ -89,6 +91,53 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
+        /// The sale of the invoice number with the items it sold and its payments, or null when
+        /// there is none.
+        /// </summary>
+        public void RetailGetSaleOrder(string _SaleOrderNo, out RetailSaleOrder _SaleOrder)
+        {
+            _SaleOrder = null;
+            SaleOrders order = null;
+            if ((m_DbContext.GetFirstOrDefault(ref order, new { InvoiceNumber = _SaleOrderNo ?? "" }) != enReturnCode.Success) || (order == null))
+            {
+                return;
+            }
+            List<SaleOrderItems> items = null;
+            List<SaleOrderPayments> payments = null;
+            if ((m_DbContext.GetList(ref items, new { SaleOrderIdFK = order.SaleOrderIdPK }) != enReturnCode.Success) ||
+                (m_DbContext.GetList(ref payments, new { SaleOrderIdFK = order.SaleOrderIdPK }) != enReturnCode.Success))
+            {
+                return;
+            }
+            _SaleOrder = new RetailSaleOrder().InjectFrom(order);
+            foreach (SaleOrderItems item in items.OrderBy(i => i.SerialNumber))
+            {
+                VMSaleOrderItemSold itemSold = new VMSaleOrderItemSold().InjectFrom(item);
+                itemSold.Item = new VMItem { ItemIdPK = item.ItemIdFK, ItemCode = item.ItemCode, ItemName = item.ItemName };
+                _SaleOrder.SoldItems.Add(itemSold);
+            }
+            foreach (SaleOrderPayments payment in payments)
+            {
+                _SaleOrder.PaymentInfoList.Add(new VMPaymentInfo().InjectFrom(payment));
+            }
+        }
+
+        public VMSaleOrder FetchSaleOrderByOrderIDPK(string _SaleOrderNo)
+        {
+            RetailGetSaleOrder(_SaleOrderNo, out RetailSaleOrder saleOrder);
+            return saleOrder;
+        }
+
+        /// <summary>
+        /// The current office's sales on lay-by that the filters match, oldest first.
+        /// </summary>
+        public void GetSaleOrdersOnLaybyList(List<ElteRio.Windows.CFilter> _FiltersList, out DataTable _DtSaleOrdersOnLaybyList)
+        {
+            _DtSaleOrdersOnLaybyList = null;
+            GetLaybySalesList(ref _DtSaleOrdersOnLaybyList, _FiltersList.Transform());
+        }
+
+        /// <summary>
         /// A request for the offices given (none: every office).
         /// </summary>
         private CRequestContext OfficesRequest(List<int> _Offices)
@@ -135,6 +184,26 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             _DtDeliveryOrdersList = null;
             m_DbContext.RestuDeliveryOrdersListReport(OfficesRequest(_p0), _SaleDeskId, _CreatedByUserId, _DeliveredByUserId, _FromDate, _ToDate, ref _DtDeliveryOrdersList);
+        }
+
+        /// <summary>
+        /// The restaurant's order of the invoice number with its lines, or null when there is
+        /// none.
+        /// </summary>
+        public void GetRestuOrder(object _p0, string _RestuOrderNumber, out VMRestuOrder _VmRestuOrder)
+        {
+            _VmRestuOrder = null;
+            RestuOrders order = null;
+            if ((m_DbContext.GetFirstOrDefault(ref order, new { InvoiceNumber = _RestuOrderNumber ?? "" }) != enReturnCode.Success) || (order == null))
+            {
+                return;
+            }
+            List<VMRestuOrderItemSold> soldItems = null;
+            if (GetRestuOrderItems(order.RestuOrderIdPK, ref soldItems) == enReturnCode.Success)
+            {
+                _VmRestuOrder = ToRestuOrder(order);
+                _VmRestuOrder.SoldItems = soldItems;
+            }
         }
 
         public void TipsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTipsData)

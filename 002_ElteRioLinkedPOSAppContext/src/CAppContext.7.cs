@@ -51,11 +51,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtExpensesData = default;
         }
 
-        public VMSaleOrder FetchSaleOrderByOrderIDPK(string _SaleOrderNo)
-        {
-            return default;
-        }
-
         public DataTable GetBranchInventorySummaryData(List<int> _p0, int _OfficeIdPK, object _p2, out DataTable _DtBranchInventoryData)
         {
             _DtBranchInventoryData = default;
@@ -239,11 +234,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetRestuOrder(object _p0, string _RestuOrderNumber, out VMRestuOrder _VmRestuOrder)
-        {
-            _VmRestuOrder = default;
-        }
-
         public DataTable GetRetailSalesOrdersByOfficeId(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
         {
             return default;
@@ -266,11 +256,6 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         public void GetSaleOrderOnLaybyList(int _CurrentOffice, int _CurrentSaleDesk, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtSaleOrdersOnLaybyList)
-        {
-            _DtSaleOrdersOnLaybyList = default;
-        }
-
-        public void GetSaleOrdersOnLaybyList(List<ElteRio.Windows.CFilter> _FiltersList, out DataTable _DtSaleOrdersOnLaybyList)
         {
             _DtSaleOrdersOnLaybyList = default;
         }
@@ -402,11 +387,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void RestuSaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
         {
             _DtRestuSaleOrderList = default;
-        }
-
-        public void RetailGetSaleOrder(string _SaleOrderNo, out RetailSaleOrder _SaleOrder)
-        {
-            _SaleOrder = default;
         }
 
         public void SaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)

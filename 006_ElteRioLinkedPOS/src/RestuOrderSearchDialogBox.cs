@@ -3,11 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +16,52 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Asks for the number of a restaurant order (its invoice number); an empty number is refused.
     /// </summary>
-    public class RestuOrderSearchDialogBox : ThemedForm
+    public partial class RestuOrderSearchDialogBox : ThemedForm
     {
-        public string RestuOrderNumber { get; set; }
+        public RestuOrderSearchDialogBox()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
+        public string RestuOrderNumber { get; private set; }
+
+        private void RestuOrderSearchDialogBox_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            Text = lblHeading.Text = CLocale.GetTextByName("RESTAURANT_ORDER", "Restaurant Order");
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string number = (fldRestuOrderNumber._Value ?? "").Trim();
+            if (number.Length == 0)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_ORDER_NUMBER_EMPTY", "Enter the number of the order."), this);
+                return;
+            }
+            RestuOrderNumber = number;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

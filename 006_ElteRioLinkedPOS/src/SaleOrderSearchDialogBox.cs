@@ -3,11 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -15,10 +16,52 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Asks for the number of a sale order (its invoice number); an empty number is refused.
     /// </summary>
-    public class SaleOrderSearchDialogBox : ThemedForm
+    public partial class SaleOrderSearchDialogBox : ThemedForm
     {
-        public string SaleOrderNumber { get; set; }
+        public SaleOrderSearchDialogBox()
+        {
+            InitializeComponent();
+            WL.Apply(this);
+        }
+
+        public string SaleOrderNumber { get; private set; }
+
+        private void SaleOrderSearchDialogBox_Load(object sender, EventArgs e)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            Text = lblHeading.Text = CLocale.GetTextByName("SALE_ORDER", "Sale Order");
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string number = (fldSaleOrderNumber._Value ?? "").Trim();
+            if (number.Length == 0)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_SALE_ORDER_NUMBER_EMPTY", "Enter the number of the sale order."), this);
+                return;
+            }
+            SaleOrderNumber = number;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
