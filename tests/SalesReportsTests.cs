@@ -66,6 +66,9 @@ namespace LinkedPOS.Tests
                     ('roi-2', 'ro-1', 2, 'm-2', 'SOD', 'Soda', 3, 15, 15),
                     ('roi-3', 'ro-2', 1, 'm-1', 'BRG', 'Burger', 1, 15, 15),
                     ('roi-4', 'ro-2', 2, 'm-2', 'SOD', 'Soda', 3, 15, 15);
+                DELETE FROM RestuOrderReturns;
+                INSERT INTO RestuOrderReturns (RestuOrderReturnIdPK, ReturnNumber, RestuOrderIdFK, ReturnDate, ReturnTotal, OfficeIdFK, SalesDeskIdFK, CreatedBy) VALUES
+                    ('rr-1', 'RR-351', 'ro-1', '{1:yyyy-MM-dd} 18:00', 5, 1, 1, 1);
                 DELETE FROM SaleOrderOnDelivery; DELETE FROM OrderDeliveryDetails; DELETE FROM OrderDeliveryAddress;
                 INSERT INTO SaleOrderOnDelivery (SaleOrderForDeliveryIdPK, DeliveryOrderNumber, AccountIdFK, City, Total, CreatedDate, CreatedBy, DeliveredBy, DeliveredByFullName, OfficeIdFK, SalesDeskIdFK) VALUES
                     ('so-1', 'DO-401', 'cus-s1', 'Lakeside', 100, '{0:yyyy-MM-dd} 10:05', 1, 8, 'Counter Clerk', 1, 1);
@@ -303,6 +306,21 @@ namespace LinkedPOS.Tests
             run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_ItemsSalesReport_Click", ItemSales(enItemSalesReportType.Basic, false));
             Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
             Assert.Contains("INV-102\t", run.Printout("ItemsSalesReport"));
+        }
+
+        [Fact]
+        public void ItemsSalesAndReturnsListTheLinesSoldAndTheReturnsTakenOff()
+        {
+            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport_Click", ItemSales(enItemSalesReportType.Basic));
+            Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002", "RET-201|" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
+            Assert.Equal(-20m, Convert.ToDecimal(run.Rows.Last()["Total"]));
+            string printout = run.Printout("ItemsSalesAndReturnsReport");
+            Assert.Contains("INV-102\t", printout);
+            Assert.Contains("RET-201\t", printout);
+
+            run = RunReport(new AppMainWindow(), "mnuReports_RestuSaleOrderReports_ItemsSalesAndReturnsReport_Click", ItemSales(enItemSalesReportType.Basic));
+            Assert.Equal(new[] { "R-302|BRG", "R-302|SOD", "R-301|BRG", "R-301|SOD", "RR-351|" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
+            Assert.Contains("RR-351\t", run.Printout("ItemsSalesAndReturnsReport"));
         }
 
         [Fact]

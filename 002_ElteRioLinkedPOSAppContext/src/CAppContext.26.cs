@@ -84,6 +84,14 @@ namespace ElteRio.LinkedPOS.AppContext
             m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, _ItemSalesReportType == enItemSalesReportType.Detail, _FromDate, _ToDate, out _DtItemsSalesReportData);
         }
 
+        /// <summary>
+        /// The lines sold in the user's offices between the dates and the returns made.
+        /// </summary>
+        public void GetItemSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesAndReturnsReportData)
+        {
+            m_DbContext.GetItemsSalesAndReturnsReport(CurrentUser.Offices, false, _FromDate, _ToDate, out _DtItemsSalesAndReturnsReportData);
+        }
+
         public void RetailDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
         {
             _DtDeliveryOrdersList = null;
@@ -173,6 +181,11 @@ namespace ElteRio.LinkedPOS.AppContext
         public void RestuItemsSalesReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsRestuSalesReportData)
         {
             m_DbContext.GetItemsSalesReport(_p0, true, _ItemSalesReportType == enItemSalesReportType.Detail, _FromDate, _ToDate, out _DtItemsRestuSalesReportData);
+        }
+
+        public void RestuItemsSalesAndReturnsReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuItemsSalesAndReturnsReportData)
+        {
+            m_DbContext.GetItemsSalesAndReturnsReport(_p0, true, _FromDate, _ToDate, out _DtRestuItemsSalesAndReturnsReportData);
         }
 
         public void RestuGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)

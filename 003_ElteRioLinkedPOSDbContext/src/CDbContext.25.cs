@@ -63,6 +63,20 @@ namespace ElteRio.LinkedPOS.DbContext
             GROUP BY {0} i.ItemCode, i.ItemName
             ORDER BY {0} i.ItemCode";
 
+        // The lines the sales sold (order type 1), and the returns (-1): a return is recorded by
+        // its total only, so its row names no item and takes its total off.
+        private const string ITEMS_SALES_AND_RETURNS = @"SELECT * FROM (
+                SELECT 1 AS OrderType, s.{2} AS SaleOrderIdPK, i.{3} AS SaleOrderItemIdPK, i.ItemIdFK, s.InvoiceNumber, s.CreatedDate,
+                    i.ItemCode, i.ItemName, i.QuantitySold AS Quantity, i.ItemTotal AS Total
+                FROM {0} i
+                JOIN {1} s ON s.{2} = i.{4}
+                WHERE s.CreatedDate BETWEEN @FromDate AND @ToDate {6}
+                UNION ALL
+                SELECT -1, r.{4}, NULL, NULL, r.ReturnNumber, r.ReturnDate, NULL, NULL, 0, -r.ReturnTotal
+                FROM {5} r
+                WHERE r.ReturnDate BETWEEN @FromDate AND @ToDate {7}) v
+            ORDER BY CreatedDate, InvoiceNumber, ItemCode";
+
         private const string RESTU_ORDERS = @"SELECT 1 AS SerNo, r.InvoiceNumber, r.CreatedDate, a.AccountName AS CustomerName, r.TableOrRoomName,
                 r.CreatedByName, r.PaymentModeIdFK, {0} AS PaymentModeName, r.GrandTotal, r.Tip, r.PaidSettled,
                 r.GrandTotal - r.PaidSettled AS UnpaidUnsettled, d.SalesDeskName, o.OfficeName
@@ -159,6 +173,21 @@ namespace ElteRio.LinkedPOS.DbContext
                 _Restaurant ? "RestuOrderIdPK" : "SaleOrderIdPK", _Restaurant ? "RestuOrderIdFK" : "SaleOrderIdFK",
                 OfficesClause("s.OfficeIdFK", _Offices, parameters));
             return ReportQuery("ItemsSalesList", sql, parameters, out _Data);
+        }
+
+        /// <summary>
+        /// The lines sold in the offices between the dates and the returns made, oldest first;
+        /// retail sales, or with _Restaurant the restaurant's orders.
+        /// </summary>
+        public enReturnCode GetItemsSalesAndReturnsReport(List<int> _Offices, bool _Restaurant, DateTime _FromDate, DateTime _ToDate, out DataTable _Data)
+        {
+            List<NpgsqlParameter> parameters = DateParameters(_FromDate, _ToDate);
+            string sql = string.Format(ITEMS_SALES_AND_RETURNS,
+                _Restaurant ? "RestuOrderItems" : "SaleOrderItems", _Restaurant ? "RestuOrders" : "SaleOrders",
+                _Restaurant ? "RestuOrderIdPK" : "SaleOrderIdPK", _Restaurant ? "RestuOrderItemIdPK" : "SaleOrderItemIdPK",
+                _Restaurant ? "RestuOrderIdFK" : "SaleOrderIdFK", _Restaurant ? "RestuOrderReturns" : "SaleOrderReturns",
+                OfficesClause("s.OfficeIdFK", _Offices, parameters), (_Offices == null) ? "" : " AND r.OfficeIdFK = ANY(@Offices)");
+            return ReportQuery("ItemsSalesAndReturnsReport", sql, parameters, out _Data);
         }
 
         /// <summary>

@@ -147,10 +147,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void RestuItemsSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
-        {
-        }
-
         public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }

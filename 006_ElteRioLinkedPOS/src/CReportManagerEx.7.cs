@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ElteRio.Common;
+using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.WhiteLabel.Reports;
 
 #endregion
@@ -32,6 +33,11 @@ namespace ElteRio.LinkedPOS
         {
             PrintListReport("CustomerSaleOrdersList", "CustomerSaleOrdersList", CLocale.GetTextByName("CUSTOMER_SALE_ORDERS_LIST", "Customer Sale Orders List"), _ReportData, CClientGlobal.MainWindowInstance, _FromDate, _ToDate,
                 new Dictionary<string, object> { { "lblCustomer", CLocale.GetTextByName("CUSTOMER", "Customer") }, { "valCustomer", _CustName } });
+        }
+
+        public static void RestuItemsSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
+        {
+            PrintListReport("ItemsSalesAndReturnsReport", "ItemsSalesAndReturnsReport", CLocale.GetTextByName("RESTAURANT_ITEMS_SALES_AND_RETURNS", "Restaurant Items Sales And Sale Returns"), _ReportData, CClientGlobal.MainWindowInstance, _FromDate, _ToDate);
         }
 
         public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
