@@ -90,8 +90,19 @@ namespace LinkedPOS.Tests
             public string[] Messages;
             public string[] Printouts;
 
+            public string[] Before;
+
+            /// <summary>
+            /// The printout of the report; one printed on a thread of its own is waited for.
+            /// </summary>
             public string Printout(string _Report)
             {
+                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
+                for (int wait = 0; (wait < 50) && !Printouts.Any(p => Path.GetFileName(p).StartsWith(_Report + "-")); wait++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Printouts = Directory.GetFiles(folder).Except(Before).ToArray();
+                }
                 return File.ReadAllText(Printouts.Single(p => Path.GetFileName(p).StartsWith(_Report + "-")));
             }
 
@@ -111,7 +122,7 @@ namespace LinkedPOS.Tests
             ReportRun run = new ReportRun();
             string printouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
             Directory.CreateDirectory(printouts);
-            string[] before = Directory.GetFiles(printouts);
+            string[] before = run.Before = Directory.GetFiles(printouts);
             Exception failure = null;
             run.Messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
             {
@@ -197,6 +208,22 @@ namespace LinkedPOS.Tests
                 UiDriver.Field<ComboBoxInt32ValueField>(dialog, "cboOrderType")._SelectedValue = _OrderType;
                 UiDriver.Field<ComboBoxInt32ValueField>(dialog, "cboUser")._SelectedValue = _UserId;
                 LastMonthOK(dialog);
+            };
+        }
+
+        /// <summary>
+        /// The dialog's choices, and OK on the receipt printer's options that the print asks for.
+        /// </summary>
+        private static Action<Form> ThenPrintOptions(Action<Form> _OnDialog)
+        {
+            return dialog =>
+            {
+                if (dialog is EditRWAOptionsDialog)
+                {
+                    PressOK(dialog);
+                    return;
+                }
+                _OnDialog(dialog);
             };
         }
 
@@ -435,6 +462,30 @@ namespace LinkedPOS.Tests
             string printout = run.Printout("SaleOrderOnLaybyOverdueList");
             Assert.Contains("LB-601", printout);
             Assert.DoesNotContain("LB-602", printout);
+        }
+
+        [Fact]
+        public void ReportsOfTheSecondMainWindowPrintOnTheReceiptPrinter()
+        {
+            ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport_Click", ThenPrintOptions(ItemSales(enItemSalesReportType.Detail)));
+            Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
+            Assert.Contains("INV-102\tSR-002\tSalt Pack\t7", run.Printout("ItemsSalesReport"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_LaybyReports_SaleOrderOnLaybyListReport_Click", ThenPrintOptions(dialog => LastMonthOK(dialog)));
+            Assert.Equal(new[] { "INV-101", "INV-102" }, run.Column("InvoiceNumber"));
+            Assert.Contains("INV-102\t", run.Printout("SaleOrderOnLaybyList"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_SaleOrderListReport_Click", ThenPrintOptions(dialog => LastMonthOK(dialog)));
+            Assert.Equal(new[] { "R-302", "R-301" }, run.Column("InvoiceNumber"));
+            Assert.Contains("R-301\t", run.Printout("RestuSaleOrdersList"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_CustomerSaleOrderListReport_Click", ThenPrintOptions(Customer("cus-s1")));
+            Assert.Equal(new[] { "R-301" }, run.Column("InvoiceNumber"));
+            Assert.Contains("valCustomer = Cora Buyer", run.Printout("RestuSaleOrdersList"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_ItemsSalesReport_Click", ThenPrintOptions(ItemSales(enItemSalesReportType.Basic)));
+            Assert.Equal(new[] { "Burger", "Soda" }, run.Column("ItemName"));
+            Assert.Contains("BRG\tBurger\t3", run.Printout("RestuItemsSaleReport"));
         }
 
         [Fact]

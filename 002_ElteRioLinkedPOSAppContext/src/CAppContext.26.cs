@@ -33,6 +33,14 @@ namespace ElteRio.LinkedPOS.AppContext
             return data;
         }
 
+        /// <summary>
+        /// The sales of the office (-1: of the user's offices) between the dates.
+        /// </summary>
+        public void GetBranchSalesList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtBranchSalesList)
+        {
+            m_DbContext.GetSaleOrdersReport((_p0 > 0) ? new List<int> { _p0 } : CurrentUser.Offices, 1, -1, -1, null, _FromDate, _ToDate, out _DtBranchSalesList);
+        }
+
         public void RetailSaleOrdersList(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
         {
             m_DbContext.GetSaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleOrdersList);

@@ -149,11 +149,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetBranchSalesList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtBranchSalesList)
-        {
-            _DtBranchSalesList = default;
-        }
-
         public object GetChildItemBarcode(DataTable _DtDiscountData)
         {
             return default;

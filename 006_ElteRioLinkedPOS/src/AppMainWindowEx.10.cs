@@ -249,7 +249,7 @@ namespace ElteRio.LinkedPOS
 
             DataTable dtPurchaseOrderList = null;
             WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
-                delegate() { CClientContext.Current.LinkedPOS.GetPurchaseOrderList(-1, fromDate, toDate, out dtPurchaseOrderList); });
+                delegate() { CClientContext.Current.LinkedPOS.GetSaleOrdersByDate(fromDate, toDate, out dtPurchaseOrderList, orderType, -1, -1, enSaleOrderStatus.Any); });
 
             string strReportTitle;
             strReportTitle = "";

@@ -123,7 +123,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static object PrintLaybyOrdersListReceipt { get; set; }
         /// <summary>
         /// Prints the report; the report engine has no preview here.
         /// </summary>
@@ -136,9 +135,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static object PrintRestuItemSalesReport { get; set; }
-        public static object PrintRestuOrdersListReceipt { get; set; }
-        public static object PrintRetailItemSalesReport { get; set; }
         public static void PrintSalesTaxOnPurchasesReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }

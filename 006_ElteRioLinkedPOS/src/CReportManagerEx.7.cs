@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.IntegrationKit;
@@ -18,6 +19,37 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class CReportManagerEx
     {
+        /// <summary>
+        /// The receipt printer's prints of the report windows (CLabelPrinter calls them with the
+        /// rows shown, their columns, the printer's options and the report's header).
+        /// </summary>
+        public static object PrintRetailItemSalesReport { get; } = new Action<DataTable, RPTColumnSettings[], PrintReceiptRetailWindArchOptions, VMRetailItemSalesReportInfo>(
+            (_Data, _Columns, _Option, _Info) => PrintListReport("ItemsSalesReport", "ItemsSalesReport", CLocale.GetTextByName("ITEMS_SALES", "Items Sales"), _Data, null, _Info.FromDate, _Info.ToDate));
+
+        public static object PrintRestuItemSalesReport { get; } = new Action<List<DataRow>, List<RPTColumnSettings>, PrintReceiptRestuWindArchOptions, VMRestuItemSalesReportInfo>(
+            (_Rows, _Columns, _Option, _Info) => PrintListReport("RestuItemsSaleReport", "ItemsSalesList", CLocale.GetTextByName("RESTAURANT_ITEMS_SALES", "Restaurant Items Sales"), RowsTable(_Rows), null, _Info.FromDate, _Info.ToDate));
+
+        public static object PrintRestuOrdersListReceipt { get; } = new Action<List<DataRow>, List<RPTColumnSettings>, PrintReceiptRestuWindArchOptions, object>(
+            (_Rows, _Columns, _Option, _Info) =>
+            {
+                CustomerOrderListReportInfo customer = _Info as CustomerOrderListReportInfo;
+                VMCustomerOrderReportInfo orders = _Info as VMCustomerOrderReportInfo;
+                PrintListReport("RestuSaleOrdersList", "SaleOrdersList", CLocale.GetTextByName((customer != null) ? "CUSTOMER_SALE_ORDERS_LIST" : "SALE_ORDERS_LIST", (customer != null) ? "Customer Sale Orders List" : "Sale Orders List"),
+                    RowsTable(_Rows), null, customer?.FromDate ?? orders?.FromDate, customer?.ToDate ?? orders?.ToDate,
+                    new Dictionary<string, object> { { "valCustomer", customer?.CustomerName } });
+            });
+
+        public static object PrintLaybyOrdersListReceipt { get; } = new Action<List<DataRow>, List<RPTColumnSettings>, PrintReceiptRetailWindArchOptions, VMCustomerOrderReportInfo>(
+            (_Rows, _Columns, _Option, _Info) => PrintListReport("SaleOrderOnLaybyList", "SaleOrderOnLaybyList", CLocale.GetTextByName("LAYBY_LIST", "Layby List"), RowsTable(_Rows), null, _Info.FromDate, _Info.ToDate));
+
+        /// <summary>
+        /// The table the rows belong to (the rows shown), or an empty one.
+        /// </summary>
+        private static DataTable RowsTable(List<DataRow> _Rows)
+        {
+            return _Rows?.FirstOrDefault()?.Table ?? new DataTable();
+        }
+
         public static void SaleOrdersListReport(Types.RetailSaleOrdersListReportParams _Args, Form _Owner)
         {
             PrintListReport("SaleOrderList", "SaleOrderList", CLocale.GetTextByName("SALE_ORDERS_LIST", "Sale Orders List"), _Args.ReportData, _Owner, _Args.FromDate, _Args.ToDate);
