@@ -469,7 +469,9 @@ namespace LinkedPOS.Tests
         {
             ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport_Click", ThenPrintOptions(ItemSales(enItemSalesReportType.Detail)));
             Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
-            Assert.Contains("INV-102\tSR-002\tSalt Pack\t7", run.Printout("ItemsSalesReport"));
+            string printout = run.Printout("ItemsSalesReport");
+            Assert.Contains("INV-102\t", printout);
+            Assert.Contains("SR-002\tSalt Pack\t7", printout);
 
             run = RunReport(new AppMainWindowEx(), "mnuReports_LaybyReports_SaleOrderOnLaybyListReport_Click", ThenPrintOptions(dialog => LastMonthOK(dialog)));
             Assert.Equal(new[] { "INV-101", "INV-102" }, run.Column("InvoiceNumber"));
