@@ -35,6 +35,10 @@ namespace LinkedPOS.Tests
                 DELETE FROM Accounts WHERE SubHeadIdFK = 7;
                 INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
                     ('cus-s1', 7, '1.3.1', 'C-100', 'Cora Buyer'), ('cus-s2', 7, '1.3.2', 'C-200', 'Dan Walker');
+                DELETE FROM ItemDepartments WHERE DepartmentIdPK = 71;
+                INSERT INTO ItemDepartments (DepartmentIdPK, DepartmentCode, DepartmentName) VALUES (71, 'GRO', 'Grocery');
+                DELETE FROM Items WHERE ItemIdPK LIKE 'sr-it-%';
+                INSERT INTO Items (ItemIdPK, ItemCode, ItemName, ItemType, DepartmentIdFK) VALUES ('sr-it-1', 'SR-001', 'Rice Bag', 1, 71), ('sr-it-2', 'SR-002', 'Salt Pack', 1, 0);
                 DELETE FROM SaleOrders; DELETE FROM SaleOrderItems; DELETE FROM SaleOrderReturns;
                 INSERT INTO SaleOrders (SaleOrderIdPK, InvoiceNumber, AccountIdFK, CreatedDate, GrandTaxAmount, GrandTotal, PaidSettled, PaymentModeIdFK, OfficeIdFK, SalesDeskIdFK, CreatedBy) VALUES
                     ('so-1', 'INV-101', 'cus-s1', '{0:yyyy-MM-dd} 10:00', 0, 100, 100, 1, 1, 1, 1),
@@ -42,11 +46,11 @@ namespace LinkedPOS.Tests
                     ('so-3', 'INV-103', 'cus-s1', '{2:yyyy-MM-dd} 10:00', 0, 70, 70, 1, 1, 1, 1),
                     ('so-9', 'INV-901', 'cus-s1', '{1:yyyy-MM-dd} 10:00', 0, 500, 500, 1, 2, 1, 1);
                 INSERT INTO SaleOrderItems (SaleOrderItemIdPK, SaleOrderIdFK, SerialNumber, ItemIdFK, ItemCode, ItemName, QuantitySold, ItemSubTotal, ItemTotalDiscount, ItemTotalTax, ItemTotal) VALUES
-                    ('soi-1', 'so-1', 1, 'it-1', 'SR-001', 'Rice Bag', 2, 50, 0, 0, 50),
-                    ('soi-2', 'so-1', 2, 'it-2', 'SR-002', 'Salt Pack', 10, 55, 5, 0, 50),
-                    ('soi-3', 'so-2', 1, 'it-1', 'SR-001', 'Rice Bag', 1, 25, 0, 0, 25),
-                    ('soi-4', 'so-2', 2, 'it-2', 'SR-002', 'Salt Pack', 7, 35, 0, 0, 35),
-                    ('soi-9', 'so-3', 1, 'it-1', 'SR-001', 'Rice Bag', 3, 70, 0, 0, 70);
+                    ('soi-1', 'so-1', 1, 'sr-it-1', 'SR-001', 'Rice Bag', 2, 50, 0, 0, 50),
+                    ('soi-2', 'so-1', 2, 'sr-it-2', 'SR-002', 'Salt Pack', 10, 55, 5, 0, 50),
+                    ('soi-3', 'so-2', 1, 'sr-it-1', 'SR-001', 'Rice Bag', 1, 25, 0, 0, 25),
+                    ('soi-4', 'so-2', 2, 'sr-it-2', 'SR-002', 'Salt Pack', 7, 35, 0, 0, 35),
+                    ('soi-9', 'so-3', 1, 'sr-it-1', 'SR-001', 'Rice Bag', 3, 70, 0, 0, 70);
                 INSERT INTO SaleOrderReturns (SaleOrderReturnIdPK, ReturnNumber, SaleOrderIdFK, AccountIdFK, ReturnDate, ReturnTotal, OfficeIdFK, SalesDeskIdFK, CreatedBy) VALUES
                     ('sr-1', 'RET-201', 'so-2', 'cus-s2', '{1:yyyy-MM-dd} 15:00', 20, 1, 1, 1);
                 DELETE FROM SaleOrderPayments;
@@ -417,6 +421,11 @@ namespace LinkedPOS.Tests
             Assert.Contains("valChange = 5", printout);
             Assert.Contains("SR-001\tRice Bag", printout);
             Assert.Contains("SR-002\tSalt Pack", printout);
+            // The ticket of the department of the rice; the salt is of none.
+            printout = run.Printout("RetailSaleDepartmentTicket");
+            Assert.Contains("valDepartment = Grocery", printout);
+            Assert.Contains("SR-001\tRice Bag\t2", printout);
+            Assert.DoesNotContain("Salt Pack", printout);
         }
 
         [Fact]

@@ -107,8 +107,8 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The sale of the invoice number with the items it sold and its payments, or null when
-        /// there is none.
+        /// The sale of the invoice number with the items it sold (each with its item, as it was
+        /// named on the sale) and its payments, or null when there is none.
         /// </summary>
         public void RetailGetSaleOrder(string _SaleOrderNo, out RetailSaleOrder _SaleOrder)
         {
@@ -129,7 +129,12 @@ namespace ElteRio.LinkedPOS.AppContext
             foreach (SaleOrderItems item in items.OrderBy(i => i.SerialNumber))
             {
                 VMSaleOrderItemSold itemSold = new VMSaleOrderItemSold().InjectFrom(item);
-                itemSold.Item = new VMItem { ItemIdPK = item.ItemIdFK, ItemCode = item.ItemCode, ItemName = item.ItemName };
+                DbContext.Items itemSoldOf = null;
+                m_DbContext.GetFirstOrDefault(ref itemSoldOf, new { ItemIdPK = item.ItemIdFK ?? "" });
+                itemSold.Item = (itemSoldOf == null) ? new VMItem() : new VMItem().InjectFrom(itemSoldOf);
+                itemSold.Item.ItemIdPK = item.ItemIdFK;
+                itemSold.Item.ItemCode = item.ItemCode;
+                itemSold.Item.ItemName = item.ItemName;
                 _SaleOrder.SoldItems.Add(itemSold);
             }
             foreach (SaleOrderPayments payment in payments)

@@ -206,10 +206,6 @@ namespace ElteRio.LinkedPOS
             ItemsSalesAndReturnsReport(fromDate, toDate, e.ReportData, CClientGlobal.MainWindowInstance);
         }
 
-        public static void PrintRetailSaleDepartmentTickets(VMSaleOrder saleOrder, Form parentWindow = null)
-        {
-        }
-
         /// <summary>
         /// One day's (or one branch's) sales totals of the branch sales reports.
         /// </summary>

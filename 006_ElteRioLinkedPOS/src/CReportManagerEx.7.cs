@@ -50,6 +50,43 @@ namespace ElteRio.LinkedPOS
             return _Rows?.FirstOrDefault()?.Table ?? new DataTable();
         }
 
+        /// <summary>
+        /// Prints a ticket (Reports\RetailSaleDepartmentTicket.frx) for each department of the
+        /// items the sale sold, with the lines of its items; items of no department get none. No
+        /// sale prints nothing.
+        /// </summary>
+        public static void PrintRetailSaleDepartmentTickets(VMSaleOrder saleOrder, Form parentWindow = null)
+        {
+            if (saleOrder == null)
+            {
+                return;
+            }
+
+            DataTable departments = null;
+            CClientContext.Current.LinkedPOS.GetItemDepartmentsList(ref departments, null);
+            foreach (IGrouping<int, VMSaleOrderItemSold> department in saleOrder.SoldItems.Where(i => (i.Item?.DepartmentIdFK ?? 0) > 0).GroupBy(i => i.Item.DepartmentIdFK))
+            {
+                DataTable items = new DataTable("SaleOrderItems");
+                items.Columns.Add("SerialNumber", typeof(int));
+                items.Columns.Add("ItemCode", typeof(string));
+                items.Columns.Add("ItemName", typeof(string));
+                items.Columns.Add("QuantitySold", typeof(decimal));
+                foreach (VMSaleOrderItemSold line in department)
+                {
+                    items.Rows.Add(line.SerialNumber, line.Item.ItemCode, line.Item.ItemName, line.QuantitySold);
+                }
+                DataRow departmentRow = departments?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["DepartmentIdPK"]) == department.Key);
+
+                PrintListReport("RetailSaleDepartmentTicket", "SaleOrderItems", CLocale.GetTextByName("DEPARTMENT_TICKET", "Department Ticket"), items, parentWindow, null, null,
+                    new Dictionary<string, object>
+                    {
+                        { "valDepartment", (departmentRow == null) ? null : Convert.ToString(departmentRow["DepartmentName"]) },
+                        { "valInvoiceNumber", saleOrder.InvoiceNumber },
+                        { "valDate", CFormatHelper.FormDateTime(saleOrder.CreatedDate, CLocale.DateTimeFormat) },
+                    });
+            }
+        }
+
         public static void SaleOrdersListReport(Types.RetailSaleOrdersListReportParams _Args, Form _Owner)
         {
             PrintListReport("SaleOrderList", "SaleOrderList", CLocale.GetTextByName("SALE_ORDERS_LIST", "Sale Orders List"), _Args.ReportData, _Owner, _Args.FromDate, _Args.ToDate);
