@@ -61,6 +61,11 @@ namespace LinkedPOS.Tests
                     ('lb-2', 'LB-602', 'cus-s2', 50, 10, '{0:yyyy-MM-dd} 10:00', 1, '{4:yyyy-MM-dd}', 0, 1, 1),
                     ('lb-3', 'LB-603', 'cus-s1', 40, 40, '{5:yyyy-MM-dd} 10:00', 8, '{0:yyyy-MM-dd}', 1, 1, 1),
                     ('lb-9', 'LB-609', 'cus-s1', 40, 0, '{5:yyyy-MM-dd} 10:00', 1, '{0:yyyy-MM-dd}', 0, 2, 1);
+                DELETE FROM SaleOrderOnLaybyItems;
+                INSERT INTO SaleOrderOnLaybyItems (SaleOrderOnLaybyItemIdPK, SaleOrderOnLaybyIdFK, ItemIdFK, QuantitySold) VALUES
+                    ('lbi-1', 'lb-1', 'sr-it-1', 2), ('lbi-2', 'lb-2', 'sr-it-1', 1), ('lbi-3', 'lb-3', 'sr-it-2', 4), ('lbi-9', 'lb-9', 'sr-it-2', 9);
+                DELETE FROM ItemStock WHERE ItemIdFK LIKE 'sr-it-%';
+                INSERT INTO ItemStock (ItemStockIdPK, ItemIdFK, OfficeIdFK, StockAvailable) VALUES ('sr-st-1', 'sr-it-1', 1, 10), ('sr-st-2', 'sr-it-1', 2, 50);
                 DELETE FROM RestuOrders; DELETE FROM RestuOrderItems;
                 INSERT INTO RestuOrders (RestuOrderIdPK, InvoiceNumber, AccountIdFK, CreatedDate, CreatedBy, CreatedByName, TableOrRoomName, GrandTotal, Tip, PaidSettled, PaymentModeIdFK, OfficeIdFK, SalesDeskIdFK) VALUES
                     ('ro-1', 'R-301', 'cus-s1', '{1:yyyy-MM-dd} 12:00', 1, 'Administrator', 'T1', 45, 5, 45, 1, 1, 1),
@@ -497,6 +502,15 @@ namespace LinkedPOS.Tests
             run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_ItemsSalesReport_Click", ThenPrintOptions(ItemSales(enItemSalesReportType.Basic)));
             Assert.Equal(new[] { "Burger", "Soda" }, run.Column("ItemName"));
             Assert.Contains("BRG\tBurger\t3", run.Printout("RestuItemsSaleReport"));
+        }
+
+        [Fact]
+        public void LaybyItemsStockSetsTheItemsHeldAgainstTheirStock()
+        {
+            ReportRun run = RunReport(new AppMainWindow(), "mnuReports_LaybyReports_SaleOrderOnLaybyItemsStockReport_Click");
+            Assert.Equal(new[] { "SR-001" }, run.Column("ItemCode"));
+            Assert.Equal(new[] { 10m, 3m, 7m }, new[] { "InStockQuantity", "OutstandingLaybyQuantity", "FreeQuantity" }.Select(c => Convert.ToDecimal(run.Rows[0][c])));
+            Assert.Contains("SR-001\tRice Bag\t10", run.Printout("SaleOrderOnLaybyItemsStockList"));
         }
 
         [Fact]

@@ -159,6 +159,27 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
+        /// Per item held on the user's offices' outstanding sales on lay-by: the quantity in
+        /// stock, the quantity held and what is left free.
+        /// </summary>
+        public void GetSaleOrderOnLaybyItemsStock(out DataTable _DtLayItemsStock, object _p1)
+        {
+            m_DbContext.GetLaybyItemsStockReport(CurrentUser.Offices, out _DtLayItemsStock);
+        }
+
+        /// <summary>
+        /// The report of the lay-by items' stock reckons the quantity in stock and the quantity
+        /// held on lay-by when it runs; no quantity is kept to bring up to date first.
+        /// </summary>
+        public void UpdateInStockQuantity()
+        {
+        }
+
+        public void UpdateOutstandingLaybyQuantity()
+        {
+        }
+
+        /// <summary>
         /// A request for the offices given (none: every office).
         /// </summary>
         private CRequestContext OfficesRequest(List<int> _Offices)

@@ -240,11 +240,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return enReturnCode.Fail;
         }
 
-        public void GetSaleOrderOnLaybyItemsStock(out DataTable _DtLayItemsStock, object _p1)
-        {
-            _DtLayItemsStock = default;
-        }
-
         public void GetSaleOrderOnLaybyList(int _CurrentOffice, int _CurrentSaleDesk, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtSaleOrdersOnLaybyList)
         {
             _DtSaleOrdersOnLaybyList = default;
@@ -415,14 +410,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile)
         {
             return enReturnCode.Fail;
-        }
-
-        public void UpdateInStockQuantity()
-        {
-        }
-
-        public void UpdateOutstandingLaybyQuantity()
-        {
         }
     }
 }

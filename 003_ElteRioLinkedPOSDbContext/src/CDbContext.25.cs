@@ -77,6 +77,18 @@ namespace ElteRio.LinkedPOS.DbContext
                 WHERE r.ReturnDate BETWEEN @FromDate AND @ToDate {7}) v
             ORDER BY CreatedDate, InvoiceNumber, ItemCode";
 
+        // The items held on the outstanding sales on lay-by, against the stock of them there is.
+        private const string LAYBY_ITEMS_STOCK = @"SELECT i.ItemIdPK, i.ItemCode, i.ItemName, COALESCE(st.InStockQuantity, 0) AS InStockQuantity,
+                l.OutstandingLaybyQuantity, COALESCE(st.InStockQuantity, 0) - l.OutstandingLaybyQuantity AS FreeQuantity
+            FROM (SELECT li.ItemIdFK, SUM(li.QuantitySold) AS OutstandingLaybyQuantity
+                FROM SaleOrderOnLaybyItems li
+                JOIN SaleOrderOnLayby l ON l.SaleOrderOnLaybyIdPK = li.SaleOrderOnLaybyIdFK
+                WHERE l.LaybyStatusIdPK = 0 {0}
+                GROUP BY li.ItemIdFK) l
+            JOIN Items i ON i.ItemIdPK = l.ItemIdFK
+            LEFT JOIN (SELECT s.ItemIdFK, SUM(s.StockAvailable) AS InStockQuantity FROM ItemStock s WHERE 1 = 1 {1} GROUP BY s.ItemIdFK) st ON st.ItemIdFK = i.ItemIdPK
+            ORDER BY i.ItemCode";
+
         private const string RESTU_ORDERS = @"SELECT 1 AS SerNo, r.InvoiceNumber, r.CreatedDate, a.AccountName AS CustomerName, r.TableOrRoomName,
                 r.CreatedByName, r.PaymentModeIdFK, {0} AS PaymentModeName, r.GrandTotal, r.Tip, r.PaidSettled,
                 r.GrandTotal - r.PaidSettled AS UnpaidUnsettled, d.SalesDeskName, o.OfficeName
@@ -188,6 +200,17 @@ namespace ElteRio.LinkedPOS.DbContext
                 _Restaurant ? "RestuOrderIdFK" : "SaleOrderIdFK", _Restaurant ? "RestuOrderReturns" : "SaleOrderReturns",
                 OfficesClause("s.OfficeIdFK", _Offices, parameters), (_Offices == null) ? "" : " AND r.OfficeIdFK = ANY(@Offices)");
             return ReportQuery("ItemsSalesAndReturnsReport", sql, parameters, out _Data);
+        }
+
+        /// <summary>
+        /// Per item held on the outstanding sales on lay-by of the offices: the quantity in
+        /// stock, the quantity held, and what is left free.
+        /// </summary>
+        public enReturnCode GetLaybyItemsStockReport(List<int> _Offices, out DataTable _Data)
+        {
+            List<NpgsqlParameter> parameters = new List<NpgsqlParameter>();
+            string sql = string.Format(LAYBY_ITEMS_STOCK, OfficesClause("l.OfficeIdFK", _Offices, parameters), (_Offices == null) ? "" : " AND s.OfficeIdFK = ANY(@Offices)");
+            return ReportQuery("SaleOrderOnLaybyItemsStockList", sql, parameters, out _Data);
         }
 
         /// <summary>

@@ -1007,6 +1007,20 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'OFFICE', 'Office') ON CONFLICT DO NOTHING;
 
 -- Sales reports: retail sales, lay-by and restaurant sales reports.
+-- The items of a sale on lay-by, which it holds until it is paid.
+CREATE TABLE IF NOT EXISTS SaleOrderOnLaybyItems (
+    SaleOrderOnLaybyItemIdPK varchar(255) PRIMARY KEY,
+    SaleOrderOnLaybyIdFK varchar(255),
+    ItemIdFK varchar(255),
+    QuantitySold numeric(18, 4) DEFAULT 0);
+-- The names of the sales report dialogs' fields.
+INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
+    ('EN', 'SALES_DESK', 'Sales Desk'),
+    ('EN', 'USER', 'User'),
+    ('EN', 'CUSTOMER', 'Customer'),
+    ('EN', 'LAYBY_STATUS', 'Lay-by Status'),
+    ('EN', 'SALE_ORDER_NUMBER', 'Sale Order Number'),
+    ('EN', 'ORDER_NUMBER', 'Order Number') ON CONFLICT DO NOTHING;
 
 -- Party reports: property, customers', suppliers' and fixed assets' reports.
 
