@@ -1020,7 +1020,8 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'CUSTOMER', 'Customer'),
     ('EN', 'LAYBY_STATUS', 'Lay-by Status'),
     ('EN', 'SALE_ORDER_NUMBER', 'Sale Order Number'),
-    ('EN', 'ORDER_NUMBER', 'Order Number') ON CONFLICT DO NOTHING;
+    ('EN', 'ORDER_NUMBER', 'Order Number'),
+    ('EN', 'SalesAndReturnsSeparately', 'Sales and returns separately') ON CONFLICT DO NOTHING;
 
 -- Party reports: property, customers', suppliers' and fixed assets' reports.
 
