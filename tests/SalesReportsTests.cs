@@ -292,6 +292,10 @@ namespace LinkedPOS.Tests
 
             run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_SaleAndSaleReturnsReport_Click", SaleOrders(0));
             Assert.Equal(new[] { "RET-201" }, run.Column("InvoiceNumber"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_SaleAndSaleReturnsReport_Click", dialog => LastMonthOK(dialog));
+            Assert.Equal(new[] { "INV-101", "INV-102", "RET-201" }, run.Column("InvoiceNumber"));
+            Assert.Contains("RET-201\t", run.Printout("SalesAndSaleReturnsList"));
         }
 
         [Fact]
@@ -301,6 +305,11 @@ namespace LinkedPOS.Tests
                 dialog => LastMonthOK(dialog, "fldStartDate", "fldEndDate"));
             Assert.Equal(new[] { "RET-201" }, run.Column("ReturnNumber"));
             Assert.Equal("INV-102", run.Column("InvoiceNumber").Single());
+            Assert.Contains("RET-201\t", run.Printout("SaleOrdersReturnedList"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_SaleReturnsReport_Click",
+                dialog => LastMonthOK(dialog, "fldStartDate", "fldEndDate"));
+            Assert.Equal(new[] { "RET-201" }, run.Column("InvoiceNumber"));
             Assert.Contains("RET-201\t", run.Printout("SaleOrdersReturnedList"));
         }
 
@@ -342,6 +351,10 @@ namespace LinkedPOS.Tests
             run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_ItemsSalesReport_Click", ItemSales(enItemSalesReportType.Basic, false));
             Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
             Assert.Contains("INV-102\t", run.Printout("ItemsSalesReport"));
+
+            run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_ItemsSalesReport_Click", ItemSales(enItemSalesReportType.Basic));
+            Assert.Equal(new[] { "SR-001", "SR-002" }, run.Column("ItemCode"));
+            Assert.Contains("SR-001\tRice Bag\t3", run.Printout("ItemSalesSummary"));
         }
 
         [Fact]
