@@ -24,12 +24,13 @@ namespace ElteRio.LinkedPOS.AppContext
         #region Retail sales
 
         /// <summary>
-        /// The sales and sale returns of the user's offices between the dates: both (_OrderType
-        /// -1), the sales (1) or the returns (0).
+        /// The sales and sale returns of the user's offices between the dates, or with _p3 1 the
+        /// returns only. The order type that the orders report dialog gives (the users' orders or
+        /// the auto-orders) is one of purchases: a sale is neither.
         /// </summary>
         public DataTable FetchSaleOrdersList(System.DateTime _FromDate, System.DateTime _ToDate, int _OrderType, int _p3, object _p4, object _p5, object _p6, object _p7)
         {
-            m_DbContext.GetSaleOrdersReport(CurrentUser.Offices, _OrderType, -1, -1, null, _FromDate, _ToDate, out DataTable data);
+            m_DbContext.GetSaleOrdersReport(CurrentUser.Offices, (_p3 == 1) ? 0 : -1, -1, -1, null, _FromDate, _ToDate, out DataTable data);
             return data;
         }
 
@@ -80,11 +81,12 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The items sold in the user's offices between the dates: per item (summary) or per sale.
+        /// The items sold in the user's offices between the dates: per item (a summary of the
+        /// report type Basic), or per sale (in detail, or of the type Detail).
         /// </summary>
         public void GetItemSalesReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData, bool _BIsSummary)
         {
-            m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, !_BIsSummary, _FromDate, _ToDate, out _DtItemsSalesReportData);
+            m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, !_BIsSummary || (_ItemSalesReportType == enItemSalesReportType.Detail), _FromDate, _ToDate, out _DtItemsSalesReportData);
         }
 
         public void RetailGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
@@ -195,7 +197,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
         /// <summary>
         /// The restaurant's orders of the user's offices between the dates; of one desk or waiter
-        /// when one is given.
+        /// when one is given. The orders are listed whatever their type and state (the returns
+        /// of the restaurant have a list of their own).
         /// </summary>
         public void GetSaleOrdersByDate(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, int _OrderType, int _SaleDeskId, int _UserId, enSaleOrderStatus _Any)
         {
