@@ -285,6 +285,7 @@ namespace LinkedPOS.Tests
             ReportRun run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_SaleAndSaleReturnsReport_Click", SaleOrders(-1));
             Assert.Equal(new[] { "INV-101", "INV-102", "RET-201" }, run.Column("InvoiceNumber"));
             Assert.Equal(new[] { "1", "1", "-1" }, run.Column("OrderType"));
+            Assert.Equal(new[] { "Cash", "Partial", "None" }, run.Column("PaymentModeName"));
             string printout = run.Printout("SalesAndSaleReturnsList");
             Assert.Contains("valPaymentModeCash = Cash", printout);
             Assert.Contains("valPaymentModePartialTotalUnpaid = 20", printout);

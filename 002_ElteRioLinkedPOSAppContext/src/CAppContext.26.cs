@@ -24,13 +24,69 @@ namespace ElteRio.LinkedPOS.AppContext
         #region Retail sales
 
         /// <summary>
+        /// The name of a sale's payment mode, by the modes the sales reports total by.
+        /// </summary>
+        private static string SalePaymentModeName(int _PaymentModeIdFK)
+        {
+            switch (_PaymentModeIdFK)
+            {
+                case 1:
+                    return CLocale.GetTextByName("CASH", "Cash");
+                case 2:
+                    return CLocale.GetTextByName("DEBITCARD", "Debit Card");
+                case 3:
+                    return CLocale.GetTextByName("CREDITCARD", "Credit Card");
+                case 4:
+                    return CLocale.GetTextByName("CHEQUE", "Cheque");
+                case 7:
+                    return CLocale.GetTextByName("PARTIAL", "Partial");
+                case 8:
+                    return CLocale.GetTextByName("MULTIPLE", "Multiple");
+                case 9:
+                    return CLocale.GetTextByName("MOBILEMONEY", "Mobile Money");
+                case 14:
+                    return CLocale.GetTextByName("EFT", "EFT");
+                default:
+                    return CLocale.GetTextByName("NONE", "None");
+            }
+        }
+
+        /// <summary>
+        /// The orders, each with the name of its payment mode.
+        /// </summary>
+        private static void NamePaymentModes(DataTable _Orders)
+        {
+            if (_Orders == null)
+            {
+                return;
+            }
+            _Orders.Columns.Add("PaymentModeName", typeof(string));
+            foreach (DataRow order in _Orders.Rows)
+            {
+                order["PaymentModeName"] = SalePaymentModeName(Convert.ToInt32(order["PaymentModeIdFK"]));
+            }
+        }
+
+        private void SaleOrdersReport(List<int> _Offices, int _OrderType, int _SaleDeskId, int _UserId, string _CustomerId, DateTime _FromDate, DateTime _ToDate, out DataTable _Data)
+        {
+            m_DbContext.GetSaleOrdersReport(_Offices, _OrderType, _SaleDeskId, _UserId, _CustomerId, _FromDate, _ToDate, out _Data);
+            NamePaymentModes(_Data);
+        }
+
+        private void RestuOrdersReport(List<int> _Offices, int _SaleDeskId, int _UserId, string _CustomerId, DateTime _FromDate, DateTime _ToDate, out DataTable _Data)
+        {
+            m_DbContext.GetRestuOrdersReport(_Offices, _SaleDeskId, _UserId, _CustomerId, _FromDate, _ToDate, out _Data);
+            NamePaymentModes(_Data);
+        }
+
+        /// <summary>
         /// The sales and sale returns of the user's offices between the dates, or with _p3 1 the
         /// returns only. The order type that the orders report dialog gives (the users' orders or
         /// the auto-orders) is one of purchases: a sale is neither.
         /// </summary>
         public DataTable FetchSaleOrdersList(System.DateTime _FromDate, System.DateTime _ToDate, int _OrderType, int _p3, object _p4, object _p5, object _p6, object _p7)
         {
-            m_DbContext.GetSaleOrdersReport(CurrentUser.Offices, (_p3 == 1) ? 0 : -1, -1, -1, null, _FromDate, _ToDate, out DataTable data);
+            SaleOrdersReport(CurrentUser.Offices, (_p3 == 1) ? 0 : -1, -1, -1, null, _FromDate, _ToDate, out DataTable data);
             return data;
         }
 
@@ -39,17 +95,17 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public void GetBranchSalesList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtBranchSalesList)
         {
-            m_DbContext.GetSaleOrdersReport((_p0 > 0) ? new List<int> { _p0 } : CurrentUser.Offices, 1, -1, -1, null, _FromDate, _ToDate, out _DtBranchSalesList);
+            SaleOrdersReport((_p0 > 0) ? new List<int> { _p0 } : CurrentUser.Offices, 1, -1, -1, null, _FromDate, _ToDate, out _DtBranchSalesList);
         }
 
         public void RetailSaleOrdersList(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
         {
-            m_DbContext.GetSaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleOrdersList);
+            SaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleOrdersList);
         }
 
         public void RetailSaleAndSaleReturnsReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
         {
-            m_DbContext.GetSaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleAndSaleOrdersReturnedList);
+            SaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleAndSaleOrdersReturnedList);
         }
 
         public void RetailCustomerSaleReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleReturnsList)
@@ -62,7 +118,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public void RetailCustomerSales(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
         {
-            m_DbContext.GetSaleOrdersReport(CurrentUser.Offices, -1, -1, -1, _CustomerId, _FromDate, _ToDate, out _DtCustomerSalesSummary);
+            SaleOrdersReport(CurrentUser.Offices, -1, -1, -1, _CustomerId, _FromDate, _ToDate, out _DtCustomerSalesSummary);
         }
 
         public DataSet FetchCustomerBalancesWithORder(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, string _CustomerId)
@@ -202,12 +258,12 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public void GetSaleOrdersByDate(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, int _OrderType, int _SaleDeskId, int _UserId, enSaleOrderStatus _Any)
         {
-            m_DbContext.GetRestuOrdersReport(CurrentUser.Offices, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtRestuSaleOrderList);
+            RestuOrdersReport(CurrentUser.Offices, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtRestuSaleOrderList);
         }
 
         public void RestuSaleOrderCustomerSummaryListReportData(string _CustId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerRestuSalesSummary)
         {
-            m_DbContext.GetRestuOrdersReport(CurrentUser.Offices, -1, -1, _CustId, _FromDate, _ToDate, out _DtCustomerRestuSalesSummary);
+            RestuOrdersReport(CurrentUser.Offices, -1, -1, _CustId, _FromDate, _ToDate, out _DtCustomerRestuSalesSummary);
         }
 
         public void RestuGetCustomerStatementReportData(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)

@@ -18,24 +18,20 @@ namespace ElteRio.LinkedPOS.DbContext
     /// </summary>
     public partial class CDbContext
     {
-        // The names of the payment modes that the sales reports total by.
-        private const string PAYMENT_MODE_NAME = @"CASE {0} WHEN 1 THEN 'Cash' WHEN 2 THEN 'Debit Card' WHEN 3 THEN 'Credit Card'
-                WHEN 4 THEN 'Cheque' WHEN 7 THEN 'Partial' WHEN 8 THEN 'Multiple' WHEN 9 THEN 'Mobile Money' WHEN 14 THEN 'EFT' ELSE 'None' END";
-
         // A sale is of order type 1, a return of -1; a return's customer, desk and user are
         // those of the return, its number that of the return.
         private const string SALES = @"SELECT 1 AS SerNo, 1 AS OrderType, s.InvoiceNumber, s.CreatedDate, a.AccountName AS CustomerName,
-                s.PaymentModeIdFK, {0} AS PaymentModeName, s.GrandTaxAmount, s.GrandTotal, s.PaidSettled,
+                s.PaymentModeIdFK, s.GrandTaxAmount, s.GrandTotal, s.PaidSettled,
                 s.GrandTotal - s.PaidSettled AS UnpaidUnsettled, u.FullName AS CreatedByName, d.SalesDeskName, o.OfficeName
             FROM SaleOrders s
             LEFT JOIN Accounts a ON a.AccountIdPK = s.AccountIdFK
             LEFT JOIN UserProfile u ON u.ProfileIdPK = s.CreatedBy
             LEFT JOIN OrgOfficeSalesDesks d ON d.SalesDeskIdPK = s.SalesDeskIdFK
             LEFT JOIN OrgOffices o ON o.OfficeIdPK = s.OfficeIdFK
-            WHERE s.CreatedDate BETWEEN @FromDate AND @ToDate {1}";
+            WHERE s.CreatedDate BETWEEN @FromDate AND @ToDate {0}";
 
         private const string SALE_RETURNS = @"SELECT 1 AS SerNo, -1 AS OrderType, r.ReturnNumber AS InvoiceNumber, r.ReturnDate AS CreatedDate, a.AccountName AS CustomerName,
-                0 AS PaymentModeIdFK, 'None' AS PaymentModeName, 0 AS GrandTaxAmount, r.ReturnTotal AS GrandTotal, r.ReturnTotal AS PaidSettled,
+                0 AS PaymentModeIdFK, 0 AS GrandTaxAmount, r.ReturnTotal AS GrandTotal, r.ReturnTotal AS PaidSettled,
                 0 AS UnpaidUnsettled, u.FullName AS CreatedByName, d.SalesDeskName, o.OfficeName
             FROM SaleOrderReturns r
             LEFT JOIN Accounts a ON a.AccountIdPK = r.AccountIdFK
@@ -90,13 +86,13 @@ namespace ElteRio.LinkedPOS.DbContext
             ORDER BY i.ItemCode";
 
         private const string RESTU_ORDERS = @"SELECT 1 AS SerNo, r.InvoiceNumber, r.CreatedDate, a.AccountName AS CustomerName, r.TableOrRoomName,
-                r.CreatedByName, r.PaymentModeIdFK, {0} AS PaymentModeName, r.GrandTotal, r.Tip, r.PaidSettled,
+                r.CreatedByName, r.PaymentModeIdFK, r.GrandTotal, r.Tip, r.PaidSettled,
                 r.GrandTotal - r.PaidSettled AS UnpaidUnsettled, d.SalesDeskName, o.OfficeName
             FROM RestuOrders r
             LEFT JOIN Accounts a ON a.AccountIdPK = r.AccountIdFK
             LEFT JOIN OrgOfficeSalesDesks d ON d.SalesDeskIdPK = r.SalesDeskIdFK
             LEFT JOIN OrgOffices o ON o.OfficeIdPK = r.OfficeIdFK
-            WHERE r.CreatedDate BETWEEN @FromDate AND @ToDate {1}
+            WHERE r.CreatedDate BETWEEN @FromDate AND @ToDate {0}
             ORDER BY r.CreatedDate";
 
         private const string RESTU_TIPS = @"SELECT r.InvoiceNumber, r.CreatedDate, r.CreatedByName, r.TableOrRoomName, r.GrandTotal, r.Tip
@@ -143,7 +139,7 @@ namespace ElteRio.LinkedPOS.DbContext
             List<string> parts = new List<string>();
             if (_OrderType != 0)
             {
-                parts.Add(string.Format(SALES, string.Format(PAYMENT_MODE_NAME, "s.PaymentModeIdFK"),
+                parts.Add(string.Format(SALES,
                     OfficesClause("s.OfficeIdFK", _Offices, parameters) + IdClause("s.SalesDeskIdFK", "@SaleDeskId", _SaleDeskId, parameters)
                     + IdClause("s.CreatedBy", "@UserId", _UserId, parameters) + CustomerClause("s.AccountIdFK", _CustomerId, parameters)));
             }
@@ -222,7 +218,7 @@ namespace ElteRio.LinkedPOS.DbContext
             List<NpgsqlParameter> parameters = DateParameters(_FromDate, _ToDate);
             string filters = OfficesClause("r.OfficeIdFK", _Offices, parameters) + IdClause("r.SalesDeskIdFK", "@SaleDeskId", _SaleDeskId, parameters)
                 + IdClause("r.CreatedBy", "@UserId", _UserId, parameters) + CustomerClause("r.AccountIdFK", _CustomerId, parameters);
-            return ReportQuery("SaleOrdersList", string.Format(RESTU_ORDERS, string.Format(PAYMENT_MODE_NAME, "r.PaymentModeIdFK"), filters), parameters, out _Data);
+            return ReportQuery("SaleOrdersList", string.Format(RESTU_ORDERS, filters), parameters, out _Data);
         }
 
         /// <summary>
