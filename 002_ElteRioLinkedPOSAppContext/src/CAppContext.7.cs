@@ -24,26 +24,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtCustomerSalesSummary = default;
         }
 
-        public DataSet FetchCustomerBalancesWithORder(System.DateTime _FromDate, System.DateTime _ToDate, string _p2, string _CustomerId)
-        {
-            return default;
-        }
-
-        public DataSet FetchReportsSaleItems(System.DateTime _FromDate, System.DateTime _ToDate, int _p2, object _p3, object _p4, string _p5)
-        {
-            return default;
-        }
-
-        public VMSaleOrder FetchSaleOrderByOrderIDPK(string _SaleOrderNo)
-        {
-            return default;
-        }
-
-        public DataTable FetchSaleOrdersList(System.DateTime _FromDate, System.DateTime _ToDate, int _OrderType, int _p3, object _p4, object _p5, object _p6, object _p7)
-        {
-            return default;
-        }
-
         public DataTable GetBranchInventorySummaryData(List<int> _p0, int _OfficeIdPK, object _p2, out DataTable _DtBranchInventoryData)
         {
             _DtBranchInventoryData = default;
@@ -142,11 +122,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetBranchSalesList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtBranchSalesList)
-        {
-            _DtBranchSalesList = default;
-        }
-
         public object GetChildItemBarcode(DataTable _DtDiscountData)
         {
             return default;
@@ -154,16 +129,6 @@ namespace ElteRio.LinkedPOS.AppContext
 
         public void GetDeliveryRidersList(ref List<VMUserProfile> _DeliveryRiders, List<ElteRio.Common.CDFilter> _Filters)
         {
-        }
-
-        public void GetItemSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesAndReturnsReportData)
-        {
-            _DtItemsSalesAndReturnsReportData = default;
-        }
-
-        public void GetItemSalesReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData, bool _BIsSummary)
-        {
-            _DtItemsSalesReportData = default;
         }
 
         public DataTable GetItemsSalesAndSaleReturnsData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate)
@@ -191,11 +156,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void GetRestuOrder(object _p0, string _RestuOrderNumber, out VMRestuOrder _VmRestuOrder)
-        {
-            _VmRestuOrder = default;
-        }
-
         public DataTable GetRetailSalesOrdersByOfficeId(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
         {
             return default;
@@ -206,22 +166,7 @@ namespace ElteRio.LinkedPOS.AppContext
             _SaleOrder = default;
         }
 
-        public void GetSaleOrderOnLaybyItemsStock(out DataTable _DtLayItemsStock, object _p1)
-        {
-            _DtLayItemsStock = default;
-        }
-
         public void GetSaleOrderOnLaybyList(int _CurrentOffice, int _CurrentSaleDesk, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtSaleOrdersOnLaybyList)
-        {
-            _DtSaleOrdersOnLaybyList = default;
-        }
-
-        public void GetSaleOrdersByDate(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, int _OrderType, int _SaleDeskId, int _UserId, enSaleOrderStatus _Any)
-        {
-            _DtRestuSaleOrderList = default;
-        }
-
-        public void GetSaleOrdersOnLaybyList(List<ElteRio.Windows.CFilter> _FiltersList, out DataTable _DtSaleOrdersOnLaybyList)
         {
             _DtSaleOrdersOnLaybyList = default;
         }
@@ -253,35 +198,10 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtCustomerRestuSalesSummary = default;
         }
 
-        public void RestuDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
-        {
-            _DtDeliveryOrdersList = default;
-        }
-
-        public void RestuGetCustomerStatementReportData(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
-        {
-            _DtCustomerSalesSummary = default;
-        }
-
-        public void RestuGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
-        {
-            _DtItemsSalesReportData = default;
-        }
-
-        public void RestuItemsSalesAndReturnsReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuItemsSalesAndReturnsReportData)
-        {
-            _DtRestuItemsSalesAndReturnsReportData = default;
-        }
-
         public DataTable RestuItemsSalesAndReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtRestuItemsSalesAndReturnsReportData)
         {
             _DtRestuItemsSalesAndReturnsReportData = default;
             return default;
-        }
-
-        public void RestuItemsSalesReportData(List<int> _p0, enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsRestuSalesReportData)
-        {
-            _DtItemsRestuSalesReportData = default;
         }
 
         public DataTable RestuItemsSalesReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsRestuSalesReportData)
@@ -290,49 +210,9 @@ namespace ElteRio.LinkedPOS.AppContext
             return default;
         }
 
-        public void RestuSaleOrderCustomerSummaryListReportData(string _CustId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerRestuSalesSummary)
-        {
-            _DtCustomerRestuSalesSummary = default;
-        }
-
         public void RestuSaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
         {
             _DtRestuSaleOrderList = default;
-        }
-
-        public void RetailCustomerSaleReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleReturnsList)
-        {
-            _DtSaleReturnsList = default;
-        }
-
-        public void RetailCustomerSales(string _CustomerId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtCustomerSalesSummary)
-        {
-            _DtCustomerSalesSummary = default;
-        }
-
-        public void RetailDeliveryOrdersListReportData(List<int> _p0, int _SaleDeskId, int _CreatedByUserId, int _DeliveredByUserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtDeliveryOrdersList)
-        {
-            _DtDeliveryOrdersList = default;
-        }
-
-        public void RetailGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
-        {
-            _DtItemsSalesReportData = default;
-        }
-
-        public void RetailGetSaleOrder(string _SaleOrderNo, out RetailSaleOrder _SaleOrder)
-        {
-            _SaleOrder = default;
-        }
-
-        public void RetailSaleAndSaleReturnsReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
-        {
-            _DtSaleAndSaleOrdersReturnedList = default;
-        }
-
-        public void RetailSaleOrdersList(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
-        {
-            _DtSaleOrdersList = default;
         }
 
         public void SaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
@@ -350,22 +230,10 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtSaleAndSaleOrdersReturnedList = default;
         }
 
-        public void TipsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtTipsData)
-        {
-            _DtTipsData = default;
-        }
-
         public enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile)
         {
             return enReturnCode.Fail;
         }
 
-        public void UpdateInStockQuantity()
-        {
-        }
-
-        public void UpdateOutstandingLaybyQuantity()
-        {
-        }
     }
 }

@@ -75,14 +75,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static void CustomerRestuSaleOrderSummaryReport(string _CustName, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
-        {
-        }
-
-        public static void CustomerSaleOrdersListReport(Types.RetailCustomerSaleOrdersListReportParams _Args, Form _Owner)
-        {
-        }
-
         public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
@@ -91,24 +83,12 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static object PrintLaybyOrdersListReceipt { get; set; }
         /// <summary>
         /// Prints the report; the report engine has no preview here.
         /// </summary>
         public static void PrintOrPreviewReport(FastReport.Report _Report, string _Heading, System.Windows.Forms.IWin32Window _Owner)
         {
             _Report.Print();
-        }
-
-        public static object PrintRestuItemSalesReport { get; set; }
-        public static object PrintRestuOrdersListReceipt { get; set; }
-        public static object PrintRetailItemSalesReport { get; set; }
-        public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void RestuItemsSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
-        {
         }
 
         public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
@@ -118,10 +98,6 @@ namespace ElteRio.LinkedPOS
         public static void SaleAndSaleReturnsReport(Types.RetailSaleAndSaleReturnsReportParams _Args, Form _Owner)
         {
             SaleAndSaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
-        }
-
-        public static void SaleOrdersListReport(Types.RetailSaleOrdersListReportParams _Args, Form _Owner)
-        {
         }
 
         public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
@@ -168,10 +144,6 @@ namespace ElteRio.LinkedPOS
         public void ItemsSalesAndReturnsReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
         {
             ItemsSalesAndReturnsReport(fromDate, toDate, e.ReportData, CClientGlobal.MainWindowInstance);
-        }
-
-        public static void PrintRetailSaleDepartmentTickets(VMSaleOrder saleOrder, Form parentWindow = null)
-        {
         }
 
         /// <summary>
