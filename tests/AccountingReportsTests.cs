@@ -11,6 +11,7 @@ using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using Xunit;
+using static LinkedPOS.Tests.ReportDriver;
 
 namespace LinkedPOS.Tests
 {
@@ -72,97 +73,6 @@ namespace LinkedPOS.Tests
             Assert.Equal(enReturnCode.Success, pos.SaveOwnerInvestment(null, new VMPaymentInfo { PaymentMode = (int)enPaymentMode.Cash, SettledAmount = 500m, PaidToOrReceiptFromId = OWNERS_CAPITAL }));
             Assert.Equal(enReturnCode.Success, pos.SaveEndOfDay(new VMAccountingEndOfDay { StartEndOfDayId = dayId, CountedCash = 84m }));
             CRuntimeSettings.StartEndOfDayId = null;
-        }
-
-        /// <summary>
-        /// What a report run showed: the report window's title and rows, the messages, and the
-        /// printouts made while it ran.
-        /// </summary>
-        private class ReportRun
-        {
-            public string Title;
-            public DataRow[] Rows;
-            public string[] Messages;
-            public string[] Printouts;
-
-            public string Printout(string _Report)
-            {
-                return File.ReadAllText(Printouts.Single(p => Path.GetFileName(p).StartsWith(_Report + "-")));
-            }
-
-            public string[] Column(string _Name)
-            {
-                return Rows.Select(r => Convert.ToString(r[_Name])).ToArray();
-            }
-        }
-
-        /// <summary>
-        /// Runs the menu handler of the window (from a menu item of that text) as a user would:
-        /// each dialog it opens goes to _OnDialog, else is answered OK; the report window's rows
-        /// are read and its Print button pressed; message boxes are answered OK.
-        /// </summary>
-        private static ReportRun RunReport(Form _Window, string _Handler, Action<Form> _OnDialog = null)
-        {
-            ReportRun run = new ReportRun();
-            string printouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
-            Directory.CreateDirectory(printouts);
-            string[] before = Directory.GetFiles(printouts);
-            Exception failure = null;
-            run.Messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
-            {
-                if (!form.Visible || (form is WaitDialog))
-                {
-                    return false;
-                }
-                Action act;
-                if (form == _Window)
-                {
-                    act = () =>
-                    {
-                        form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new ToolStripMenuItem(_Handler), EventArgs.Empty });
-                        MainWindowTests.CloseWindow(form);
-                    };
-                }
-                else if (form is ReportDataWindow report)
-                {
-                    act = () =>
-                    {
-                        run.Title = report.ReportTitle;
-                        run.Rows = UiDriver.Field<DataGridView>(report, "dgvReportData").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
-                        UiDriver.Field<Button>(report, "btnPrint").PerformClick();
-                        report.Close();
-                    };
-                }
-                else
-                {
-                    act = () => (_OnDialog ?? PressOK)(form);
-                }
-                form.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try
-                    {
-                        act();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = failure ?? ex;
-                        form.Close();
-                    }
-                }));
-                return true;
-            }, answer: text => DialogResult.OK).ToArray();
-            _Window.Dispose();
-            if (failure != null)
-            {
-                throw new InvalidOperationException("The test's act failed: " + failure);
-            }
-            run.Printouts = Directory.GetFiles(printouts).Except(before).ToArray();
-            return run;
-        }
-
-        private static void PressOK(Form _Dialog)
-        {
-            UiDriver.Field<ButtonEx>(_Dialog, "btnOK").PerformClick();
         }
 
         [Fact]

@@ -11,6 +11,7 @@ using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using Xunit;
+using static LinkedPOS.Tests.ReportDriver;
 
 namespace LinkedPOS.Tests
 {
@@ -70,105 +71,6 @@ namespace LinkedPOS.Tests
                 TODAY.AddDays(-40), TODAY.AddDays(-10), TODAY.AddDays(-5), TODAY.AddDays(-2), TODAY, TODAY.AddDays(-60), TODAY.AddDays(-400), TODAY.AddDays(-900)));
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
-        }
-
-        /// <summary>
-        /// What a report run showed: the report window's title and rows, the messages, and the
-        /// printouts made while it ran.
-        /// </summary>
-        private class ReportRun
-        {
-            public string Title;
-            public DataRow[] Rows;
-            public string[] Messages;
-            public string[] Printouts;
-
-            public string Printout(string _Report)
-            {
-                return File.ReadAllText(Printouts.Single(p => Path.GetFileName(p).StartsWith(_Report + "-")));
-            }
-
-            public string[] Column(string _Name)
-            {
-                return Rows.Select(r => Convert.ToString(r[_Name])).ToArray();
-            }
-
-            public decimal[] Amounts(string _Name)
-            {
-                return Rows.Select(r => Convert.ToDecimal(r[_Name])).ToArray();
-            }
-        }
-
-        /// <summary>
-        /// Runs the menu handler of the window as a user would: each dialog it opens goes to
-        /// _OnDialog (on the window's own thread), the report window's rows are read and its
-        /// Print button pressed, and message boxes are answered OK.
-        /// </summary>
-        private static ReportRun RunReport(Form _Window, string _Handler, Action<Form> _OnDialog = null)
-        {
-            ReportRun run = new ReportRun();
-            string printouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
-            Directory.CreateDirectory(printouts);
-            string[] before = Directory.GetFiles(printouts);
-            Exception failure = null;
-            run.Messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
-            {
-                if (!form.Visible)
-                {
-                    return false;
-                }
-                Action act;
-                if (form == _Window)
-                {
-                    act = () =>
-                    {
-                        form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                        MainWindowTests.CloseWindow(form);
-                    };
-                }
-                else if (form is ReportDataWindow report)
-                {
-                    act = () =>
-                    {
-                        run.Title = report.ReportTitle;
-                        run.Rows = UiDriver.Field<DataGridView>(report, "dgvReportData").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
-                        UiDriver.Field<Button>(report, "btnPrint").PerformClick();
-                        report.Close();
-                    };
-                }
-                else if ((_OnDialog != null) && !(form is WaitDialog))
-                {
-                    act = () => _OnDialog(form);
-                }
-                else
-                {
-                    return false;
-                }
-                form.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try
-                    {
-                        act();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = failure ?? ex;
-                    }
-                }));
-                return true;
-            }, answer: text => DialogResult.OK).ToArray();
-            _Window.Dispose();
-            if (failure != null)
-            {
-                throw new InvalidOperationException("The test's act failed: " + failure);
-            }
-            run.Printouts = Directory.GetFiles(printouts).Except(before).ToArray();
-            return run;
-        }
-
-        private static void PressOK(Form _Dialog)
-        {
-            UiDriver.Field<ButtonEx>(_Dialog, "btnOK").PerformClick();
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using Xunit;
+using static LinkedPOS.Tests.ReportDriver;
 
 namespace LinkedPOS.Tests
 {
@@ -89,113 +90,10 @@ namespace LinkedPOS.Tests
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
         }
 
-        /// <summary>
-        /// What a report run showed: the report window's rows, the messages, and the printouts
-        /// made while it ran.
-        /// </summary>
-        private class ReportRun
-        {
-            public DataRow[] Rows;
-            public string[] Messages;
-            public string[] Printouts;
-
-            public string[] Before;
-
-            /// <summary>
-            /// The printout of the report; one printed on a thread of its own is waited for.
-            /// </summary>
-            public string Printout(string _Report)
-            {
-                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
-                for (int wait = 0; (wait < 50) && !Printouts.Any(p => Path.GetFileName(p).StartsWith(_Report + "-")); wait++)
-                {
-                    System.Threading.Thread.Sleep(100);
-                    Printouts = Directory.GetFiles(folder).Except(Before).ToArray();
-                }
-                return File.ReadAllText(Printouts.Single(p => Path.GetFileName(p).StartsWith(_Report + "-")));
-            }
-
-            public string[] Column(string _Name)
-            {
-                return Rows.Select(r => Convert.ToString(r[_Name])).ToArray();
-            }
-        }
-
-        /// <summary>
-        /// Runs the menu handler of the window as a user would: each dialog it opens goes to
-        /// _OnDialog, the report window's rows are read and its Print button pressed, and message
-        /// boxes are answered OK.
-        /// </summary>
-        private static ReportRun RunReport(Form _Window, string _Handler, Action<Form> _OnDialog = null)
-        {
-            ReportRun run = new ReportRun();
-            string printouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts");
-            Directory.CreateDirectory(printouts);
-            string[] before = run.Before = Directory.GetFiles(printouts);
-            Exception failure = null;
-            run.Messages = UiDriver.Run(() => _Window.ShowDialog(), form =>
-            {
-                if (!form.Visible)
-                {
-                    return false;
-                }
-                Action act;
-                if (form == _Window)
-                {
-                    act = () =>
-                    {
-                        form.GetType().GetMethod(_Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                        MainWindowTests.CloseWindow(form);
-                    };
-                }
-                else if (form is ReportDataWindow report)
-                {
-                    act = () =>
-                    {
-                        run.Rows = UiDriver.Field<DataGridView>(report, "dgvReportData").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
-                        UiDriver.Field<Button>(report, "btnPrint").PerformClick();
-                        report.Close();
-                    };
-                }
-                else if ((_OnDialog != null) && !(form is WaitDialog))
-                {
-                    act = () => _OnDialog(form);
-                }
-                else
-                {
-                    return false;
-                }
-                form.BeginInvoke((MethodInvoker)(() =>
-                {
-                    try
-                    {
-                        act();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = failure ?? ex;
-                    }
-                }));
-                return true;
-            }, answer: text => DialogResult.OK).ToArray();
-            _Window.Dispose();
-            if (failure != null)
-            {
-                throw new InvalidOperationException("The test's act failed: " + failure);
-            }
-            run.Printouts = Directory.GetFiles(printouts).Except(before).ToArray();
-            return run;
-        }
-
         private static void SetDates(Form _Dialog, string _From, string _To, DateTime _FromDate, DateTime _ToDate)
         {
             UiDriver.Field<DateTimeField>(_Dialog, _From)._Value = _FromDate;
             UiDriver.Field<DateTimeField>(_Dialog, _To)._Value = _ToDate;
-        }
-
-        private static void PressOK(Form _Dialog)
-        {
-            UiDriver.Field<ButtonEx>(_Dialog, "btnOK").PerformClick();
         }
 
         /// <summary>
