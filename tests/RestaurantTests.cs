@@ -334,5 +334,44 @@ namespace LinkedPOS.Tests
             Assert.Equal(enReturnCode.Success, pos.GetWaitersList(ref waiters, null));
             Assert.Equal(new[] { "Counter Clerk" }, waiters.Select(w => w.FullName).ToArray());
         }
+
+        /// <summary>
+        /// The waiter lookup of the floor's tables adds a waiter through the user profile editor:
+        /// the waiter's designation and role, at this office, listed among the waiters.
+        /// </summary>
+        [Fact]
+        public void WaiterAddedFromTheWaiterLookupIsAWaiter()
+        {
+            TestDatabase.Execute("DELETE FROM UserRoles WHERE RoleIdPK = 1; INSERT INTO UserRoles (RoleIdPK, RoleName) VALUES (1, 'Waiter')");
+            WaiterLookupDialog lookup = new WaiterLookupDialog();
+            UiDriver.Run(() => lookup.ShowDialog(), form =>
+            {
+                if (!form.Visible)
+                {
+                    return false;
+                }
+                form.BeginInvoke((MethodInvoker)(() =>
+                {
+                    if (form == lookup)
+                    {
+                        UiDriver.Field<ToolStripButton>(UiDriver.Field<GridViewSimple>(form, "PGUserProfiles"), "btnNew").PerformClick();
+                        form.Close();
+                    }
+                    else
+                    {
+                        UiDriver.Field<TextBox>(form, "txtFullName").Text = " Wanda Waits ";
+                        UiDriver.Field<ButtonFlat>(form, "btnOK").PerformClick();
+                    }
+                }));
+                return true;
+            });
+            lookup.Dispose();
+
+            DataRow waiter = Query("SELECT p.DesignationIdFK, p.OfficeIdFK, r.RoleIdFK FROM UserProfile p JOIN UserProfileRoles r ON r.ProfileIdFK = p.ProfileIdPK WHERE p.FullName = 'Wanda Waits'").Rows[0];
+            Assert.Equal(new object[] { 1, 1, 1 }, waiter.ItemArray);
+            List<VMUserProfile> waiters = null;
+            CClientContext.Current.LinkedPOS.GetWaitersList(ref waiters, null);
+            Assert.Contains("Wanda Waits", waiters.Select(w => w.FullName));
+        }
     }
 }

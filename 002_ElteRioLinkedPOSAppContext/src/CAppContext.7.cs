@@ -230,10 +230,5 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtSaleAndSaleOrdersReturnedList = default;
         }
 
-        public enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile)
-        {
-            return enReturnCode.Fail;
-        }
-
     }
 }

@@ -64,6 +64,41 @@ namespace ElteRio.LinkedPOS.AppContext
             return rc;
         }
 
+        /// <summary>
+        /// Adds (no id) or edits a user's profile: the names and contacts, the designation and
+        /// the roles. A user added here works at the current office and has no sign-in of their own.
+        /// </summary>
+        public enReturnCode SaveUpdateUserProfile(VMUserProfile _UserProfile)
+        {
+            UserProfile user = null;
+            List<UserProfileRoles> roles = null;
+            enReturnCode rc = m_DbContext.GetFirstOrDefault(ref user, new { ProfileIdPK = _UserProfile.ProfileIdPK });
+            if ((rc != enReturnCode.Success) || ((rc = m_DbContext.GetList(ref roles, new { ProfileIdFK = _UserProfile.ProfileIdPK })) != enReturnCode.Success))
+            {
+                return rc;
+            }
+            user = user ?? new UserProfile { IsActive = true, OfficeIdFK = CurrentUser.CurrentOffice };
+            user.FullName = _UserProfile.FullName;
+            user.EmplymentNo = _UserProfile.EmplymentNo;
+            user.Mobile = _UserProfile.Mobile;
+            user.Phone = _UserProfile.Phone;
+            user.Email = _UserProfile.Email;
+            user.DesignationIdFK = _UserProfile.DesignationIdFK;
+            if ((rc = m_DbContext.SaveUpdate(user)) != enReturnCode.Success)
+            {
+                return rc;
+            }
+            _UserProfile.ProfileIdPK = user.ProfileIdPK;
+
+            DbEntityList entities = new DbEntityList();
+            roles.ForEach(r => entities.Add(new KeyValuePair<ILinkedPOSDbEntity, enAction>(r, enAction.DELETE)));
+            foreach (int role in _UserProfile.RoleIdList ?? new int[0])
+            {
+                entities.Add(new KeyValuePair<ILinkedPOSDbEntity, enAction>(new UserProfileRoles { ProfileIdFK = user.ProfileIdPK, RoleIdFK = role }, enAction.Update));
+            }
+            return m_DbContext.SaveUpdateTransaction(entities);
+        }
+
         public enReturnCode GetUserRolesList(ref DataTable _DataSource, List<CDFilter> _Filters)
         {
             return ListTable<UserRoles>(_Filters, ref _DataSource);
