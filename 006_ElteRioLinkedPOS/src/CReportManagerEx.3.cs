@@ -29,60 +29,6 @@ namespace ElteRio.LinkedPOS
         {
         }
 
-        public static object BranchInventoryReport(object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static object BranchItemsStockReportEx(string _Description, object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void BranchRestuSalesAndReturnsDayWiseListReport(System.DateTime _StartDate, System.DateTime _EndDate, int _SelectedReportType, object _DtPurchaseOrderList, System.Windows.Forms.Form _MainWindowInstance, object _OfficeName)
-        {
-        }
-
-        public static object BranchRestuSalesDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
-        {
-            return default;
-        }
-
-        public static object BranchRestuSalesItemWiseReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void BranchRestuSalesSummaryReport(System.DateTime _StartDate, System.DateTime _EndDate, object _DtSaleAndReturnSummaryData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void BranchSalesAndReturnsDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, int _ReportType, object _DtPurchaseOrderList, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
-        {
-        }
-
-        public static object BranchSalesDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
-        {
-            return default;
-        }
-
-        public void BranchSalesItemCategoryWiseListReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
-        {
-        }
-
-        public void BranchSalesItemWisListReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
-        {
-        }
-
-        public static object BranchSalesItemWiseReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void BranchSalesSummaryReport(System.DateTime _StartDate, System.DateTime _EndDate, object _DtSaleAndReturnSummaryData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void CashflowStatementReport(string _p0, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, VMFinancialStatement _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
@@ -112,10 +58,6 @@ namespace ElteRio.LinkedPOS
         }
 
         public static void IncomeStatementReport(System.DateTime _StartDate, System.DateTime _EndDate, System.DateTime _CurrentPeriodStartingFrom, System.DateTime _CurrentPeriodEndingAt, System.DateTime _PreviousPeriodStartingFrom, System.DateTime _PreviousPeriodEndingAt, ulong[] _FinancialStatement, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 
