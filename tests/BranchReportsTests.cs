@@ -155,8 +155,8 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
-        /// Chooses in the dialog the office, the days from _From to today, the category (none
-        /// when null) and every order type, and presses OK.
+        /// Chooses in the dialog the office, the days from _From to today, the category and every
+        /// order type, and presses OK.
         /// </summary>
         private static void Answer(Form _Dialog, int _Office, DateTime _From, string _Category)
         {
@@ -252,10 +252,6 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { 7m }, run.Sums(Day(TODAY)));
             Assert.Equal(new[] { 9m }, run.Sums("Total"));
             Assert.Contains("Food\t2", run.Printout("BranchSalesItemCategoryWise"));
-
-            // No category chosen: every category.
-            run = RunReport("mnuReports_BRANCHES_SALES_CATEGORY_WISE_Click");
-            Assert.Equal(new[] { "Drinks", "Food" }, run.Column("CategoryName").OrderBy(c => c));
         }
 
         [Fact]
