@@ -101,7 +101,7 @@ namespace LinkedPOS.Tests
                     catch (Exception ex)
                     {
                         failure = failure ?? ex;
-                        form.Close();
+                        MainWindowTests.CloseWindow(form);
                     }
                 }));
                 return true;

@@ -45,7 +45,7 @@ namespace LinkedPOS.Tests
                         }
                         else if (DateTime.Now > deadline)
                         {
-                            form.Close();
+                            MainWindowTests.CloseWindow(form);
                         }
                     }
                 };

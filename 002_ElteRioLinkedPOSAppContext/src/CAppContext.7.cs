@@ -24,104 +24,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtCustomerSalesSummary = default;
         }
 
-        public DataTable GetBranchInventorySummaryData(List<int> _p0, int _OfficeIdPK, object _p2, out DataTable _DtBranchInventoryData)
-        {
-            _DtBranchInventoryData = default;
-            return default;
-        }
-
-        public DataTable GetBranchRestuSaleAndReturnsDayWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtPurchaseOrderList)
-        {
-            _DtPurchaseOrderList = default;
-            return default;
-        }
-
-        public DataTable GetBranchRestuSaleDayWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesList)
-        {
-            _DtBranchSalesList = default;
-            return default;
-        }
-
-        public DataTable GetBranchRestuSaleItemCategoryWiseData(List<int> _p0, List<int> _SelectedOfficeIdList, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtBranchSalesItemCategoryWiseData)
-        {
-            _DtBranchSalesItemCategoryWiseData = default;
-            return default;
-        }
-
-        public DataTable GetBranchRestuSaleItemWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesItemWiseData)
-        {
-            _DtBranchSalesItemWiseData = default;
-            return default;
-        }
-
-        public DataTable GetBranchRestuSaleOrdersSummary(List<ElteRio.Common.CDFilter> _p0, out DataTable _DtSaleAndReturnSummaryData)
-        {
-            _DtSaleAndReturnSummaryData = default;
-            return default;
-        }
-
-        public DataTable GetBranchRestuSalesData(List<int> _SelectedOffices, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesData)
-        {
-            _DtBranchSalesData = default;
-            return default;
-        }
-
-        public DataTable GetBranchRetailSalesData(List<int> _SelectedOffices, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesData)
-        {
-            _DtBranchSalesData = default;
-            return default;
-        }
-
-        public DataTable GetBranchSaleAndReturnsDayWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtPurchaseOrderList)
-        {
-            _DtPurchaseOrderList = default;
-            return default;
-        }
-
-        public DataTable GetBranchSaleDayWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesList)
-        {
-            _DtBranchSalesList = default;
-            return default;
-        }
-
-        public DataTable GetBranchSaleItemCategoryWiseData(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
-        {
-            return default;
-        }
-
-        public DataTable GetBranchSaleItemCategoryWiseData(List<int> _p0, List<int> _SelectedOfficeIdList, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtBranchSalesItemCategoryWiseData)
-        {
-            _DtBranchSalesItemCategoryWiseData = default;
-            return default;
-        }
-
-        public DataTable GetBranchSaleItemWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesItemWiseData)
-        {
-            _DtBranchSalesItemWiseData = default;
-            return default;
-        }
-
-        public DataTable GetBranchSaleOrdersSummary(List<ElteRio.Common.CDFilter> _p0, out DataTable _DtSaleAndReturnSummaryData)
-        {
-            _DtSaleAndReturnSummaryData = default;
-            return default;
-        }
-
-        public DataTable GetBranchSaleWiseData(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
-        {
-            return default;
-        }
-
-        public DataTable GetBranchSalesItemCategoryWiseData(List<int> _SelectedOfficeIdList, object _NO, List<ElteRio.Windows.CFilter> _FiltersList)
-        {
-            return default;
-        }
-
-        public DataTable GetBranchSalesItemWiseData(int _OfficeIdPK, object _NO, List<ElteRio.Windows.CFilter> _FiltersList)
-        {
-            return default;
-        }
-
         public object GetChildItemBarcode(DataTable _DtDiscountData)
         {
             return default;
@@ -129,16 +31,6 @@ namespace ElteRio.LinkedPOS.AppContext
 
         public void GetDeliveryRidersList(ref List<VMUserProfile> _DeliveryRiders, List<ElteRio.Common.CDFilter> _Filters)
         {
-        }
-
-        public DataTable GetItemsSalesAndSaleReturnsData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate)
-        {
-            return default;
-        }
-
-        public DataTable GetItemsSalesReportData(int _OfficeIdPK, System.DateTime _FromDate, System.DateTime _ToDate)
-        {
-            return default;
         }
 
         public void GetLaybyItemsStockReportData(int _p0, int _CurrentSaleDesk, object _p2, out DataTable _DtLayItemsStock)
@@ -149,16 +41,6 @@ namespace ElteRio.LinkedPOS.AppContext
         public void GetPurchaseOrderList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtPurchaseOrderList)
         {
             _DtPurchaseOrderList = default;
-        }
-
-        public object GetPurchaseOrderList(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList)
-        {
-            return default;
-        }
-
-        public DataTable GetRetailSalesOrdersByOfficeId(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
-        {
-            return default;
         }
 
         public void GetSaleOrder(out VMSaleOrder _SaleOrder, object _p1, string _SaleOrderNo)

@@ -1039,6 +1039,7 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
 -- Branch screens: the head office's lists of the branches' stock, purchases and sales.
 
 -- Branch reports: the head office's reports of the branches.
+ALTER TABLE SaleOrders ADD COLUMN IF NOT EXISTS OrderTypeIdFK integer DEFAULT 0;
 
 -- Seed rows.
 

@@ -407,6 +407,8 @@ namespace ElteRio.LinkedPOS
 				CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 				() =>
 				{
+					dtBranchSalesData = CClientContext.Current.LinkedPOS.GetRetailSalesOrdersByOfficeId(offices, filtersList, null);
+
 					// The dictionary groups rows by calendar day. Case-insensitivity has no effect
 					// on the digit-only keys.
 					Dictionary<string, CReportManagerEx.BranchSale> list = new Dictionary<string, CReportManagerEx.BranchSale>(StringComparer.OrdinalIgnoreCase);
@@ -612,6 +614,7 @@ namespace ElteRio.LinkedPOS
 							"Fetching data. Please wait..."),
 						() =>
 						{
+							dtBranchSalesList = CClientContext.Current.LinkedPOS.GetBranchSaleWiseData(offices, filtersList, null);
 						});
 
 					string reportCaption = string.Empty;

@@ -21,65 +21,7 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class CReportManagerEx
     {
-        public static object BranchInventoryReport(object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static object BranchItemsStockReportEx(string _Description, object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void BranchRestuSalesAndReturnsDayWiseListReport(System.DateTime _StartDate, System.DateTime _EndDate, int _SelectedReportType, object _DtPurchaseOrderList, System.Windows.Forms.Form _MainWindowInstance, object _OfficeName)
-        {
-        }
-
-        public static object BranchRestuSalesDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
-        {
-            return default;
-        }
-
-        public static object BranchRestuSalesItemWiseReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void BranchRestuSalesSummaryReport(System.DateTime _StartDate, System.DateTime _EndDate, object _DtSaleAndReturnSummaryData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void BranchSalesAndReturnsDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, int _ReportType, object _DtPurchaseOrderList, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
-        {
-        }
-
-        public static object BranchSalesDayWiseListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, string _OfficeName)
-        {
-            return default;
-        }
-
-        public void BranchSalesItemCategoryWiseListReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
-        {
-        }
-
-        public void BranchSalesItemWisListReport(object sender, ReportDataWindow.PrintReportDataEventArgs e)
-        {
-        }
-
-        public static object BranchSalesItemWiseReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, string _OfficeName, System.Windows.Forms.Form _MainWindowInstance)
-        {
-            return default;
-        }
-
-        public static void BranchSalesSummaryReport(System.DateTime _StartDate, System.DateTime _EndDate, object _DtSaleAndReturnSummaryData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
-        public static void ItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
         }
 

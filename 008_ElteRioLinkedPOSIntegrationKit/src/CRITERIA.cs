@@ -15,7 +15,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public static class CRITERIA
     {
-        public static string Between { get; set; }
-        public static string EqualTo { get; set; }
+        public static string Between { get; set; } = "Between";
+        public static string EqualTo { get; set; } = "EqualTo";
     }
 }

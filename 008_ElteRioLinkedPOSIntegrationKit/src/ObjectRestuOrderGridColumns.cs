@@ -15,6 +15,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public static class ObjectRestuOrderGridColumns
     {
-        public static string CreatedDate { get; set; }
+        public static string CreatedDate { get; set; } = "CreatedDate";
     }
 }

@@ -15,7 +15,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public static class ObjectSaleOrderGridColumns
     {
-        public static string CreatedDate { get; set; }
-        public static string OrderTypeIdFK { get; set; }
+        public static string CreatedDate { get; set; } = "CreatedDate";
+        public static string OrderTypeIdFK { get; set; } = "OrderTypeIdFK";
     }
 }

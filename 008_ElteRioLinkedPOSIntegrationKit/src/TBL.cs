@@ -15,6 +15,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public static class TBL
     {
-        public static string SaleOrders { get; set; }
+        public static string SaleOrders { get; set; } = "SaleOrders";
     }
 }
