@@ -17,6 +17,8 @@ namespace ElteRio.Windows
     public class WaitDialog : ThemedForm
     {
         private static WaitDialog m_Current;
+        private static readonly object m_Lock = new object();
+        private static bool m_HiddenBeforeShown;
 
         private readonly Label m_Message;
         private bool m_CloseWhenShown;
@@ -48,7 +50,15 @@ namespace ElteRio.Windows
                         dlg.Close();
                     }
                 };
-                m_Current = dlg;
+                lock (m_Lock)
+                {
+                    if (m_HiddenBeforeShown)
+                    {
+                        m_HiddenBeforeShown = false;
+                        return;
+                    }
+                    m_Current = dlg;
+                }
                 dlg.ShowDialog();
             }
         }
@@ -115,12 +125,21 @@ namespace ElteRio.Windows
         }
 
         /// <summary>
-        /// Closes the window that is shown, from any thread.
+        /// Closes the window that is shown, from any thread. Work on another thread that is done
+        /// before its window is up keeps that window from showing.
         /// </summary>
         public static void HideWaitDialog()
         {
-            WaitDialog current = m_Current;
-            m_Current = null;
+            WaitDialog current;
+            lock (m_Lock)
+            {
+                current = m_Current;
+                m_Current = null;
+                if ((current == null) && !(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                {
+                    m_HiddenBeforeShown = true;
+                }
+            }
             if ((current != null) && !current.IsHandleCreated)
             {
                 // Hidden before it is up: it closes once it shows.
