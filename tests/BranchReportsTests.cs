@@ -248,6 +248,25 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
+        public void BranchRestaurantItemsSalesSumTheItemsOfTheOffice()
+        {
+            ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES_Click", 2);
+            Assert.Equal("Restaurant Items Sales", run.Title);
+            Assert.Equal(new[] { "Cola" }, run.Column("ItemName"));
+            Assert.Equal(new[] { 70m }, run.Amounts("Total"));
+            Assert.Contains("Cola", run.Printout("RestuItemsSaleReport"));
+        }
+
+        [Fact]
+        public void BranchRestaurantItemsSalesAndReturnsListTheOfficesLinesAndReturns()
+        {
+            ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_ITEMS_SALES_ANDRETURNS_Click", 2);
+            Assert.Equal(new[] { "K-201", "KR-201" }, run.Column("InvoiceNumber"));
+            Assert.Equal(new[] { 70m, -7m }, run.Amounts("Total"));
+            Assert.Contains("KR-201", run.Printout("ItemsSalesAndReturnsReport"));
+        }
+
+        [Fact]
         public void BranchInventoryShowsTheStockOfTheOfficeChosen()
         {
             ReportRun run = RunReport("mnuReports_BRANCHES_INVENTORY_INVENTORY_Click", 2);

@@ -190,5 +190,17 @@ namespace ElteRio.LinkedPOS.AppContext
             m_DbContext.GetBranchInventory(_p0, out _DtBranchInventoryData);
             return _DtBranchInventoryData;
         }
+
+        public DataTable RestuItemsSalesReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsRestuSalesReportData)
+        {
+            RestuItemsSalesReportData(_p0, _ItemSalesReportType, _FromDate, _ToDate, out _DtItemsRestuSalesReportData);
+            return _DtItemsRestuSalesReportData;
+        }
+
+        public DataTable RestuItemsSalesAndReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtRestuItemsSalesAndReturnsReportData)
+        {
+            RestuItemsSalesAndReturnsReportData(_p0, _ItemSalesReportType, _FromDate, _ToDate, out _DtRestuItemsSalesAndReturnsReportData);
+            return _DtRestuItemsSalesAndReturnsReportData;
+        }
     }
 }

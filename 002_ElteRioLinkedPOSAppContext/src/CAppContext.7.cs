@@ -80,18 +80,6 @@ namespace ElteRio.LinkedPOS.AppContext
             _DtCustomerRestuSalesSummary = default;
         }
 
-        public DataTable RestuItemsSalesAndReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtRestuItemsSalesAndReturnsReportData)
-        {
-            _DtRestuItemsSalesAndReturnsReportData = default;
-            return default;
-        }
-
-        public DataTable RestuItemsSalesReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, object _p3, enItemSalesReportType _ItemSalesReportType, object _p5, out DataTable _DtItemsRestuSalesReportData)
-        {
-            _DtItemsRestuSalesReportData = default;
-            return default;
-        }
-
         public void RestuSaleOrdersListReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
         {
             _DtRestuSaleOrderList = default;

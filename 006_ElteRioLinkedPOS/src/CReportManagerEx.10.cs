@@ -33,6 +33,11 @@ namespace ElteRio.LinkedPOS
             return null;
         }
 
+        public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
+        {
+            PrintListReport("ItemsSalesAndReturnsReport", "ItemsSalesAndReturnsReport", CLocale.GetTextByName("RESTAURANT_ITEMS_SALES_AND_RETURNS", "Restaurant Items Sales And Sale Returns"), _ReportData, _MainWindowInstance, _FromDate, _ToDate);
+        }
+
         public static object BranchItemsStockReportEx(string _Description, object _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
             PrintListReport("BranchInventory", "BranchInventoryList", _Description, _ReportData, _MainWindowInstance);

@@ -33,10 +33,6 @@ namespace ElteRio.LinkedPOS
             _Report.Print();
         }
 
-        public static void RestuItemsSalesAndReturnsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
-        {
-        }
-
         public static void SaleAndSaleReturnsReport(Types.RetailSaleAndSaleReturnsReportParams _Args, Form _Owner)
         {
             SaleAndSaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
