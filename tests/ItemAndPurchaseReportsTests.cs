@@ -241,7 +241,7 @@ namespace LinkedPOS.Tests
                 SetDates(dialog, "fldFromDate", "fldToDate", TODAY.AddDays(-30), TODAY);
                 PressOK(dialog);
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
-                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboSupplier")._SelectedValue = "sup-r2";
+                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboAccount")._SelectedValue = "sup-r2";
                 PressOK(dialog);
             });
             Assert.Equal(new[] { "Select a supplier." }, run.Messages);
@@ -253,7 +253,7 @@ namespace LinkedPOS.Tests
 
             run = RunReport(new AppMainWindow(), "mnuReports_PurchsesReports_SupplierPurchaseOrders_Click", dialog =>
             {
-                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboSupplier")._SelectedValue = "sup-r1";
+                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboAccount")._SelectedValue = "sup-r1";
                 SetDates(dialog, "fldFromDate", "fldToDate", TODAY.AddDays(-30), TODAY);
                 PressOK(dialog);
             });

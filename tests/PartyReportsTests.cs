@@ -74,16 +74,15 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
-        /// Answers the customer statement dialog with Carla Mendes and the last thirty days
-        /// through its public properties.
+        /// Chooses Carla Mendes and the last thirty days in the customer statement dialog.
         /// </summary>
         private static void ChooseCarla(Form _Dialog)
         {
             Assert.IsType<CustomerStatementReportDialog>(_Dialog);
-            Answer(_Dialog, new Dictionary<string, object>
-            {
-                { "CustomerId", "pty-c1" }, { "CustomerName", "Carla Mendes" }, { "FromDate", TODAY.AddDays(-30) }, { "ToDate", CTypeHelper.ToEndOfDay(TODAY).Value },
-            });
+            UiDriver.Field<ComboBoxStringValueField>(_Dialog, "cboAccount")._SelectedValue = "pty-c1";
+            UiDriver.Field<DateTimeField>(_Dialog, "fldFromDate")._Value = TODAY.AddDays(-30);
+            UiDriver.Field<DateTimeField>(_Dialog, "fldToDate")._Value = TODAY;
+            PressOK(_Dialog);
         }
 
         /// <summary>
@@ -107,7 +106,7 @@ namespace LinkedPOS.Tests
         {
             PressOK(_Dialog);
             Assert.Equal(DialogResult.None, _Dialog.DialogResult);
-            UiDriver.Field<ComboBoxStringValueField>(_Dialog, "cboSupplier")._SelectedValue = "pty-s1";
+            UiDriver.Field<ComboBoxStringValueField>(_Dialog, "cboAccount")._SelectedValue = "pty-s1";
             UiDriver.Field<DateTimeField>(_Dialog, "fldFromDate")._Value = TODAY.AddDays(-30);
             UiDriver.Field<DateTimeField>(_Dialog, "fldToDate")._Value = TODAY;
             PressOK(_Dialog);

@@ -138,7 +138,7 @@ namespace LinkedPOS.Tests
         {
             return dialog =>
             {
-                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboCustomer")._SelectedValue = _CustomerId;
+                UiDriver.Field<ComboBoxStringValueField>(dialog, "cboAccount")._SelectedValue = _CustomerId;
                 LastMonthOK(dialog);
             };
         }
@@ -365,7 +365,7 @@ namespace LinkedPOS.Tests
         {
             ReportRun run = RunReport(new AppMainWindow(), "mnuReports_LaybyReports_LaybyListReport_Click", dialog =>
             {
-                UiDriver.Field<ComboBoxInt32ValueField>(dialog, "cboLaybyStatus")._SelectedValue = 0;
+                UiDriver.Field<ComboBoxInt32ValueField>(dialog, "cboOrderType")._SelectedValue = 0;
                 LastMonthOK(dialog);
             });
             Assert.Equal(new[] { "LB-601", "LB-602" }, run.Column("InvoiceNumber"));

@@ -1,6 +1,6 @@
 namespace ElteRio.LinkedPOS
 {
-    partial class SupplierStatementReportDialog
+    partial class AccountStatementReportDialog
     {
         /// <summary>
         /// Required designer variable.
@@ -17,7 +17,7 @@ namespace ElteRio.LinkedPOS
         {
             this.tblMain = new System.Windows.Forms.TableLayoutPanel();
             this.lblHeading = new ElteRio.Windows.Heading1();
-            this.cboSupplier = new ElteRio.Windows.ComboBoxStringValueField();
+            this.cboAccount = new ElteRio.Windows.ComboBoxStringValueField();
             this.fldFromDate = new ElteRio.Windows.DateTimeField();
             this.fldToDate = new ElteRio.Windows.DateTimeField();
             this.tblButtons = new System.Windows.Forms.TableLayoutPanel();
@@ -32,7 +32,7 @@ namespace ElteRio.LinkedPOS
             this.tblMain.ColumnCount = 1;
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tblMain.Controls.Add(this.lblHeading, 0, 0);
-            this.tblMain.Controls.Add(this.cboSupplier, 0, 1);
+            this.tblMain.Controls.Add(this.cboAccount, 0, 1);
             this.tblMain.Controls.Add(this.fldFromDate, 0, 2);
             this.tblMain.Controls.Add(this.fldToDate, 0, 3);
             this.tblMain.Controls.Add(this.tblButtons, 0, 5);
@@ -59,17 +59,16 @@ namespace ElteRio.LinkedPOS
             this.lblHeading.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lblHeading.Size = new System.Drawing.Size(404, 40);
             this.lblHeading.TabIndex = 0;
-            this.lblHeading.Text = "SUPPLIER_REPORT";
+            this.lblHeading.Text = "CUSTOMER_REPORT";
             // 
-            // cboSupplier
+            // cboAccount
             // 
-            this.cboSupplier.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cboSupplier.Location = new System.Drawing.Point(13, 43);
-            this.cboSupplier.Margin = new System.Windows.Forms.Padding(13, 3, 13, 3);
-            this.cboSupplier.Name = "cboSupplier";
-            this.cboSupplier.Size = new System.Drawing.Size(378, 44);
-            this.cboSupplier.TabIndex = 1;
-            this.cboSupplier._LabelText = "SUPPLIER";
+            this.cboAccount.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cboAccount.Location = new System.Drawing.Point(13, 43);
+            this.cboAccount.Margin = new System.Windows.Forms.Padding(13, 3, 13, 3);
+            this.cboAccount.Name = "cboAccount";
+            this.cboAccount.Size = new System.Drawing.Size(378, 44);
+            this.cboAccount.TabIndex = 1;
             // 
             // fldFromDate
             // 
@@ -137,7 +136,7 @@ namespace ElteRio.LinkedPOS
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // SupplierStatementReportDialog
+            // AccountStatementReportDialog
             // 
             this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -148,11 +147,11 @@ namespace ElteRio.LinkedPOS
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "SupplierStatementReportDialog";
+            this.Name = "AccountStatementReportDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "SUPPLIER_REPORT";
-            this.Load += new System.EventHandler(this.SupplierStatementReportDialog_Load);
+            this.Text = "CUSTOMER_REPORT";
+            this.Load += new System.EventHandler(this.AccountStatementReportDialog_Load);
             this.tblMain.ResumeLayout(false);
             this.tblButtons.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -163,7 +162,7 @@ namespace ElteRio.LinkedPOS
 
         private System.Windows.Forms.TableLayoutPanel tblMain;
         private ElteRio.Windows.Heading1 lblHeading;
-        private ElteRio.Windows.ComboBoxStringValueField cboSupplier;
+        private ElteRio.Windows.ComboBoxStringValueField cboAccount;
         private ElteRio.Windows.DateTimeField fldFromDate;
         private ElteRio.Windows.DateTimeField fldToDate;
         private System.Windows.Forms.TableLayoutPanel tblButtons;
