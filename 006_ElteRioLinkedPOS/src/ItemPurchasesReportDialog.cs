@@ -1,14 +1,7 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.WhiteLabel;
 using ElteRio.Windows;
 
 #endregion
@@ -19,61 +12,14 @@ namespace ElteRio.LinkedPOS
     /// Asks how the items purchases are grouped (by item, by supplier, or by item and supplier)
     /// and the days of the orders. An end before the start is refused.
     /// </summary>
-    public partial class ItemPurchasesReportDialog : ThemedForm
+    public class ItemPurchasesReportDialog : ItemSalesReportDialog
     {
         public ItemPurchasesReportDialog()
+            : base(CLocale.GetTextByName("ITEMS_PURCHASES", "Items Purchases"),
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("GROUPED_BY_ITEMS", "By item"), Value = (int)enItemSalesReportType.GroupedByItems },
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("GROUPED_BY_SUPPLIER", "By supplier"), Value = (int)enItemSalesReportType.GroupedBySupplier },
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("ITEM_AND_SUPPLIER", "By item and supplier"), Value = (int)enItemSalesReportType.ItemAndSupplier })
         {
-            InitializeComponent();
-            WL.Apply(this);
-        }
-
-        public System.DateTime FromDate { get; private set; }
-        public enItemSalesReportType ItemSalesReportType { get; private set; } = enItemSalesReportType.GroupedByItems;
-        public System.DateTime ToDate { get; private set; }
-
-        private void ItemPurchasesReportDialog_Load(object sender, EventArgs e)
-        {
-            if (DesignMode)
-            {
-                return;
-            }
-
-            Text = lblHeading.Text = CLocale.GetTextByName("ITEMS_PURCHASES", "Items Purchases");
-            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("GROUPED_BY_ITEMS", "By item"), Value = (int)enItemSalesReportType.GroupedByItems });
-            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("GROUPED_BY_SUPPLIER", "By supplier"), Value = (int)enItemSalesReportType.GroupedBySupplier });
-            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("ITEM_AND_SUPPLIER", "By item and supplier"), Value = (int)enItemSalesReportType.ItemAndSupplier });
-            cboReportType._SelectedIndex = 0;
-            fldFromDate._Value = CTypeHelper.ToStartOfDay(DateTime.Today);
-            fldToDate._Value = CTypeHelper.ToEndOfDay(DateTime.Today);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            DateTime fromDate = CTypeHelper.ToStartOfDay(fldFromDate._Value ?? DateTime.Today).Value;
-            DateTime toDate = CTypeHelper.ToEndOfDay(fldToDate._Value ?? DateTime.Today).Value;
-            if (toDate < fromDate)
-            {
-                Msg.Err(CLocale.GetTextByName("ERR_END_DATE_BEFORE_START_DATE", "The end date is before the start date."), this);
-                return;
-            }
-            ItemSalesReportType = (enItemSalesReportType)cboReportType._SelectedValue;
-            FromDate = fromDate;
-            ToDate = toDate;
-            DialogResult = DialogResult.OK;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -21,14 +21,30 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class ItemSalesReportDialog : ThemedForm
     {
+        private readonly string m_Heading;
+        private readonly CListBoxInt32Item[] m_ReportTypes;
+
         public ItemSalesReportDialog()
+            : this(CLocale.GetTextByName("ITEMS_SALES", "Items Sales"),
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("PER_ITEM", "Per item"), Value = (int)enItemSalesReportType.Basic },
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("PER_SALE", "Per sale"), Value = (int)enItemSalesReportType.Detail })
+        {
+        }
+
+        /// <summary>
+        /// The dialog with its heading and the report types it offers, the first chosen.
+        /// </summary>
+        protected ItemSalesReportDialog(string _Heading, params CListBoxInt32Item[] _ReportTypes)
         {
             InitializeComponent();
             WL.Apply(this);
+            m_Heading = _Heading;
+            m_ReportTypes = _ReportTypes;
+            ItemSalesReportType = (enItemSalesReportType)_ReportTypes[0].Value;
         }
 
         public System.DateTime FromDate { get; private set; }
-        public enItemSalesReportType ItemSalesReportType { get; private set; } = enItemSalesReportType.Basic;
+        public enItemSalesReportType ItemSalesReportType { get; private set; }
         public System.DateTime ToDate { get; private set; }
 
         private void ItemSalesReportDialog_Load(object sender, EventArgs e)
@@ -38,9 +54,11 @@ namespace ElteRio.LinkedPOS
                 return;
             }
 
-            Text = lblHeading.Text = CLocale.GetTextByName("ITEMS_SALES", "Items Sales");
-            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("PER_ITEM", "Per item"), Value = (int)enItemSalesReportType.Basic });
-            cboReportType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("PER_SALE", "Per sale"), Value = (int)enItemSalesReportType.Detail });
+            Text = lblHeading.Text = m_Heading;
+            foreach (CListBoxInt32Item reportType in m_ReportTypes)
+            {
+                cboReportType.AddItem(reportType);
+            }
             cboReportType._SelectedIndex = 0;
             fldFromDate._Value = CTypeHelper.ToStartOfDay(DateTime.Today);
             fldToDate._Value = CTypeHelper.ToEndOfDay(DateTime.Today);

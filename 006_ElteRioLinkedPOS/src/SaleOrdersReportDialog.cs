@@ -22,10 +22,28 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class SaleOrdersReportDialog : ThemedForm
     {
+        private readonly string m_Heading;
+        private readonly CListBoxInt32Item[] m_OrderTypes;
+
         public SaleOrdersReportDialog()
+            : this(CLocale.GetTextByName("SALE_ORDERS_REPORT", "Sale Orders Report"), "ORDER_TYPE",
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("ALL", "All"), Value = -1 },
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("SALES", "Sales"), Value = 1 },
+                new CListBoxInt32Item { Text = CLocale.GetTextByName("SALE_RETURNS", "Sale Returns"), Value = 0 })
+        {
+        }
+
+        /// <summary>
+        /// The dialog with its heading, and the label and the choices of its first field, the
+        /// first chosen.
+        /// </summary>
+        protected SaleOrdersReportDialog(string _Heading, string _OrderTypeLabel, params CListBoxInt32Item[] _OrderTypes)
         {
             InitializeComponent();
             WL.Apply(this);
+            m_Heading = _Heading;
+            cboOrderType._LabelText = _OrderTypeLabel;
+            m_OrderTypes = _OrderTypes;
         }
 
         public System.DateTime FromDate { get; private set; }
@@ -41,10 +59,11 @@ namespace ElteRio.LinkedPOS
                 return;
             }
 
-            Text = lblHeading.Text = CLocale.GetTextByName("SALE_ORDERS_REPORT", "Sale Orders Report");
-            cboOrderType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("ALL", "All"), Value = -1 });
-            cboOrderType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("SALES", "Sales"), Value = 1 });
-            cboOrderType.AddItem(new CListBoxInt32Item { Text = CLocale.GetTextByName("SALE_RETURNS", "Sale Returns"), Value = 0 });
+            Text = lblHeading.Text = m_Heading;
+            foreach (CListBoxInt32Item orderType in m_OrderTypes)
+            {
+                cboOrderType.AddItem(orderType);
+            }
             cboOrderType._SelectedIndex = 0;
 
             List<VMOrgOfficeSalesDesks> salesDesks = new List<VMOrgOfficeSalesDesks>();
