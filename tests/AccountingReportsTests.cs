@@ -29,12 +29,7 @@ namespace LinkedPOS.Tests
         public AccountingReportsTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM AccountingStartEndOfDay; DELETE FROM LedgerGeneral; DELETE FROM AuditTrail;
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM AccountingStartEndOfDay; DELETE FROM LedgerGeneral; DELETE FROM AuditTrail;
                 DELETE FROM SaleOrders; DELETE FROM SaleOrderItems; DELETE FROM SaleOrderPayments;
                 DELETE FROM Items WHERE ItemIdPK = 'acc-it'; DELETE FROM ItemStock WHERE ItemIdFK = 'acc-it';
                 INSERT INTO Items (ItemIdPK, ItemCode, ItemName, ItemType, SellingPricePerUnit, PurchasePricePerUnit) VALUES ('acc-it', 'ACC-1', 'Lamp', 1, 50, 20);

@@ -23,11 +23,7 @@ namespace LinkedPOS.Tests
         public BranchScreensTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserRoles;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM UserRoles;
                 DELETE FROM OrgOffices WHERE OfficeIdPK > 1;
                 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (2, 'BR2', 'Branch Two');
                 DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE SubHeadIdFK IN (7, 8);
@@ -55,11 +51,7 @@ namespace LinkedPOS.Tests
                 INSERT INTO RestuOrderReturns (RestuOrderReturnIdPK, ReturnNumber, RestuOrderIdFK, ReturnDate, ReturnTotal, OfficeIdFK) VALUES
                     ('rr-1', 'RR-1', 'ro-1', '12/12/2026 21:00:00', 12.5, 1), ('rr-9', 'RR-9', 'ro-9', '12/12/2026 20:00:00', 9, 2);");
             MainWindowTests.SignIn("Admin", "Admin");
-            // The texts of the locale, as the splash screen loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
         }
 
         /// <summary>

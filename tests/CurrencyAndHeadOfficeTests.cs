@@ -8,7 +8,6 @@ using ElteRio.LinkedPOS.AppContext;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using Npgsql;
 using TenTec.Windows.iGridLib;
 using Xunit;
 
@@ -40,11 +39,7 @@ namespace LinkedPOS.Tests
                     ('fx-1', 'USD', 'Sale', 100, 280, 28000, 1, '12/10/2026 10:00:00'),
                     ('fx-3', 'EUR', 'Sale', 20, 300, 6000, 1, '12/10/2026 11:00:00'),
                     ('fx-4', 'USD', 'Sale', 500, 280, 140000, 2, '12/10/2026 09:00:00')");
-            // The language's texts, as the splash loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.StartEndOfDayId = "day-1";
         }
@@ -61,16 +56,6 @@ namespace LinkedPOS.Tests
         private static DataRow[] Rows(GridViewSimple _Grid)
         {
             return _Grid._Grid.Rows.Cast<iGRow>().Select(r => (DataRow)r.Tag).ToArray();
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
         }
 
         /// <summary>
@@ -160,13 +145,13 @@ namespace LinkedPOS.Tests
             Assert.Equal(11200m, exchangedShown);
             Assert.Equal(110m, after.Single(r => (string)r["CurrencyISOFK"] == "USD")["UnitsAvailable"]);
 
-            DataRow[] entries = Query("SELECT AccountIdFK, Debit, Credit, TransactionNumber, StartEndOfDayId FROM LedgerGeneral WHERE LedgerGeneralSourceTypeIdFK = 7 ORDER BY Debit DESC").Rows.Cast<DataRow>().ToArray();
+            DataRow[] entries = TestDatabase.Query("SELECT AccountIdFK, Debit, Credit, TransactionNumber, StartEndOfDayId FROM LedgerGeneral WHERE LedgerGeneralSourceTypeIdFK = 7 ORDER BY Debit DESC").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Cash.AccountIdPK, POSConstants.ACCOUNT_Foreign_Currencies.AccountIdPK }, entries.Select(e => e["AccountIdFK"]));
             Assert.Equal(11200m, entries[0]["Debit"]);
             Assert.Equal(11200m, entries[1]["Credit"]);
             Assert.Equal(entries[0]["TransactionNumber"], entries[1]["TransactionNumber"]);
             Assert.All(entries, e => Assert.Equal("day-1", e["StartEndOfDayId"]));
-            DataRow withdrawal = Query("SELECT UnitsOut, ExchangeRate, OfficeIdFK FROM AccountingFXLedger WHERE UnitsOut > 0").Rows.Cast<DataRow>().Single();
+            DataRow withdrawal = TestDatabase.Query("SELECT UnitsOut, ExchangeRate, OfficeIdFK FROM AccountingFXLedger WHERE UnitsOut > 0").Rows.Cast<DataRow>().Single();
             Assert.Equal(40m, withdrawal["UnitsOut"]);
             Assert.Equal(1, withdrawal["OfficeIdFK"]);
         }
@@ -182,7 +167,7 @@ namespace LinkedPOS.Tests
             }, out DataRow[] before, out DataRow[] after);
 
             Assert.Equal(new[] { "Enter the amount to withdraw." }, messages);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM AccountingFXLedger WHERE UnitsOut > 0").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM AccountingFXLedger WHERE UnitsOut > 0").Rows[0][0]);
         }
 
         [Fact]
@@ -197,7 +182,7 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(new[] { "The quantity is more than the stock." }, messages);
             Assert.Equal(150m, after.Single(r => (string)r["CurrencyISOFK"] == "USD")["UnitsAvailable"]);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM LedgerGeneral WHERE LedgerGeneralSourceTypeIdFK = 7").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM LedgerGeneral WHERE LedgerGeneralSourceTypeIdFK = 7").Rows[0][0]);
         }
 
         [Fact]

@@ -19,21 +19,13 @@ namespace LinkedPOS.Tests
         public CustomersAndSuppliersTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserRoles;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM UserRoles;
                 DELETE FROM Accounts WHERE SubHeadIdFK IN (7, 8);
                 INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
                     ('sup-1', 8, '2.2.1', 'S-100', 'Zenith Traders'), ('sup-2', 8, '2.2.2', 'S-200', 'Acme Supplies'),
                     ('cus-1', 7, '1.2.1', 'C-100', 'Mary Jones'), ('cus-2', 7, '1.2.2', 'C-200', 'Bob Smith');");
             MainWindowTests.SignIn("Admin", "Admin");
-            // The texts of the locale, as the splash screen loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
         }
 
         [Fact]

@@ -27,12 +27,7 @@ namespace LinkedPOS.Tests
         public LedgerScreensTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE SubHeadIdFK IN (7, 8);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE SubHeadIdFK IN (7, 8);
                 DELETE FROM DiscountCouponsIssued; DELETE FROM PropertiesAndEquipment;");
             MainWindowTests.SignIn("Admin", "Admin");
         }

@@ -39,6 +39,17 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
+        /// Loads the texts of the locale, as the splash screen does.
+        /// </summary>
+        internal static void LoadLocale()
+        {
+            System.Data.DataTable texts = null;
+            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
+            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
+            CLocale.LocaleSource = texts;
+        }
+
+        /// <summary>
         /// Shows the window and lets the test act on it once it is up, as a user would: after the
         /// window's own work, so that the dialogs the act opens are answered. Exiting is answered
         /// Yes unless the test answers otherwise.

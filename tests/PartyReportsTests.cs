@@ -28,12 +28,7 @@ namespace LinkedPOS.Tests
         public PartyReportsTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(string.Format(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM AccountingStartEndOfDay;
+            TestDatabase.Execute(string.Format(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM AccountingStartEndOfDay;
                 DELETE FROM OrgOffices WHERE OfficeIdPK > 1;
                 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (2, 'BR2', 'Branch Two');
                 DELETE FROM LedgerGeneral WHERE AccountIdFK IN (SELECT AccountIdPK FROM Accounts WHERE SubHeadIdFK IN (7, 8)) OR AccountIdFK LIKE 'pty-%';

@@ -20,12 +20,7 @@ namespace LinkedPOS.Tests
         public PaymentAndPropertyListsTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM LSTBanks; DELETE FROM LSTCreditCards; DELETE FROM LSTDebitCards; DELETE FROM LSTMobileMoneyProviders;
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM LSTBanks; DELETE FROM LSTCreditCards; DELETE FROM LSTDebitCards; DELETE FROM LSTMobileMoneyProviders;
                 DELETE FROM LSTEFTSources; DELETE FROM LSTPropertyUnitTypes; DELETE FROM LSTPropertyAmenities; DELETE FROM LSTPropertyServices;
                 DELETE FROM LSTProperties2; DELETE FROM LSTPropertyValues2;
                 INSERT INTO LSTProperties2 (PropertyIdPK, PropertyName) VALUES (1, 'Colour'), (2, 'Size');

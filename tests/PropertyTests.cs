@@ -5,11 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using Npgsql;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -24,11 +22,7 @@ namespace LinkedPOS.Tests
         public PropertyTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserRoles;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM UserRoles;
                 DELETE FROM PropertyReservationPayments; DELETE FROM PropertyReservationServices; DELETE FROM PropertyReservations;
                 DELETE FROM PropertyUnits; DELETE FROM LSTPropertyUnitTypes; DELETE FROM LSTPropertyServices; DELETE FROM PropertyServiceTaxes;
                 DELETE FROM TaxDefinitions WHERE RuleSetIdFK = 3 OR TaxDefinitionIdPK LIKE 'pt-%'; DELETE FROM LedgerGeneral;
@@ -41,11 +35,7 @@ namespace LinkedPOS.Tests
                     ('pt-room', 3, 'Room tax', 1, 0, 0, 0, 10), ('pt-service', 2, 'Service tax', 2, 0, 0, 0, 5);
                 INSERT INTO PropertyServiceTaxes (PropertyServiceTaxIdPK, PropertyServiceIdFK, TaxDefinitionIdFK) VALUES ('pst-1', 1, 'pt-service');");
             MainWindowTests.SignIn("Admin", "Admin");
-            // The texts of the locale, as the splash screen loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
         }
 
         /// <summary>
@@ -55,16 +45,6 @@ namespace LinkedPOS.Tests
         public void Dispose()
         {
             TestDatabase.Execute("DELETE FROM TaxDefinitions WHERE TaxDefinitionIdPK LIKE 'pt-%'; UPDATE RuleSets SET IsActive = true WHERE RuleSetIdPK IN (2, 3);");
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
         }
 
         /// <summary>
@@ -171,7 +151,7 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(new[] { "Enter the room's name." }, messages);
             Assert.Equal(new[] { "Third Floor", "301\nDouble\nVacant" }, tiles.Skip(5));
-            Assert.Equal(new object[] { 4, "301", 2, "Third Floor", 200m }, Query("SELECT * FROM PropertyUnits WHERE PropertyUnitIdPK = 4").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 4, "301", 2, "Third Floor", 200m }, TestDatabase.Query("SELECT * FROM PropertyUnits WHERE PropertyUnitIdPK = 4").Rows[0].ItemArray);
         }
 
         [Fact]
@@ -187,18 +167,18 @@ namespace LinkedPOS.Tests
             // 2 nights at 80.00 with 10 percent added is 176.00; 2 laundries at 10.00 hold 5
             // percent, 0.95; the total is 196.00, and 4.00 of the 200.00 paid is the change.
             Assert.Contains("Ann Lee is checked in: invoice 000001, total 196.00, change 4.00.", messages);
-            DataRow stay = Query("SELECT * FROM PropertyReservations").Rows.Cast<DataRow>().Single();
+            DataRow stay = TestDatabase.Query("SELECT * FROM PropertyReservations").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1, "Ann Lee", DateTime.Today, DateTime.Today.AddDays(2), 2, 160m, 16m, 20m, 0.95m, 196m, 200m },
                 new[] { "propertyunitidfk", "guestname", "checkindate", "checkoutdate", "nights", "roomcharge", "roomtax", "servicestotal", "servicestax", "grandtotal", "amountpaid" }.Select(c => stay[c]));
-            DataRow service = Query("SELECT * FROM PropertyReservationServices").Rows.Cast<DataRow>().Single();
+            DataRow service = TestDatabase.Query("SELECT * FROM PropertyReservationServices").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { stay["propertyreservationidpk"], 1, 2m, 10m, 20m, 0.95m },
                 new[] { "propertyreservationidfk", "propertyserviceidfk", "quantity", "price", "servicetotal", "servicetax" }.Select(c => service[c]));
-            Assert.Equal(196m, Query("SELECT Amount FROM PropertyReservationPayments").Rows[0][0]);
-            DataTable ledger = Query("SELECT AccountIdFK, SUM(Debit) AS Debit, SUM(Credit) AS Credit FROM LedgerGeneral GROUP BY AccountIdFK ORDER BY AccountIdFK");
+            Assert.Equal(196m, TestDatabase.Query("SELECT Amount FROM PropertyReservationPayments").Rows[0][0]);
+            DataTable ledger = TestDatabase.Query("SELECT AccountIdFK, SUM(Debit) AS Debit, SUM(Credit) AS Credit FROM LedgerGeneral GROUP BY AccountIdFK ORDER BY AccountIdFK");
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Cash.AccountIdPK, 196m, 0m }, ledger.Rows[0].ItemArray);
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Sales_Tax_Payable.AccountIdPK, 0m, 16.95m }, ledger.Rows[1].ItemArray);
             Assert.Equal(new object[] { POSConstants.ACCOUNT_Sales.AccountIdPK, 0m, 179.05m }, ledger.Rows[2].ItemArray);
-            Assert.Equal(new object[] { 1L, stay["propertyreservationidpk"] }, Query("SELECT COUNT(DISTINCT TransactionNumber), MAX(LedgerGeneralSourceSourceIdFK) FROM LedgerGeneral").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 1L, stay["propertyreservationidpk"] }, TestDatabase.Query("SELECT COUNT(DISTINCT TransactionNumber), MAX(LedgerGeneralSourceSourceIdFK) FROM LedgerGeneral").Rows[0].ItemArray);
 
             DataRow sale = MainWindowTests.ListShownBy(new AppMainWindow(), "mainToolbar_BTN_PROPERTY_SALES_Click").Single();
             Assert.Equal(new object[] { "000001", "101", "Ann Lee", 196m, 16.95m, "Checked in" },
@@ -215,7 +195,7 @@ namespace LinkedPOS.Tests
             });
 
             Assert.Equal(new[] { "Enter the guest's name." }, messages);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM PropertyReservations").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM PropertyReservations").Rows[0][0]);
         }
 
         [Fact]
@@ -293,7 +273,7 @@ namespace LinkedPOS.Tests
             Assert.Equal(enReturnCode.Success, linkedPOS.SavePropertyReservation(stay(1, today, 2, 176)));
             Assert.Equal(enReturnCode.ERR_PROPERTY_UNIT_OCCUPIED, linkedPOS.SavePropertyReservation(stay(1, today.AddDays(1), 3, 500)));
             Assert.Equal(enReturnCode.Success, linkedPOS.SavePropertyReservation(stay(1, today.AddDays(2), 1, 500)));
-            Assert.Equal(new[] { "000001", "000002" }, Query("SELECT InvoiceNumber FROM PropertyReservations ORDER BY InvoiceNumber").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new[] { "000001", "000002" }, TestDatabase.Query("SELECT InvoiceNumber FROM PropertyReservations ORDER BY InvoiceNumber").Rows.Cast<DataRow>().Select(r => r[0]));
         }
     }
 }

@@ -7,10 +7,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using Npgsql;
 using OfficeOpenXml;
 using TenTec.Windows.iGridLib;
 using Xunit;
@@ -28,11 +26,7 @@ namespace LinkedPOS.Tests
         public PurchasingTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserRoles;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM UserRoles;
                 DELETE FROM OrgOffices WHERE OfficeIdPK > 1;
                 INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (2, 'BR2', 'Branch Two'), (3, 'BR3', 'Branch Three');
                 DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE SubHeadIdFK IN (7, 8);
@@ -41,21 +35,7 @@ namespace LinkedPOS.Tests
                 DELETE FROM PurchaseOrders; DELETE FROM PurchaseReturns; DELETE FROM ItemStockTransfers; DELETE FROM ItemStockReturns;
                 DELETE FROM Items; DELETE FROM ItemCategories; DELETE FROM ItemBrands; DELETE FROM ItemDepartments; DELETE FROM ItemSections;");
             MainWindowTests.SignIn("Admin", "Admin");
-            // The texts of the locale, as the splash screen loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
+            MainWindowTests.LoadLocale();
         }
 
         private static void PutOrders()
@@ -157,11 +137,11 @@ namespace LinkedPOS.Tests
 
             Assert.Empty(messages);
             Assert.Equal("Posted", after.Single(r => (string)r["ItemStockTransferIdPK"] == "tr-1")["PostedStatusName"]);
-            DataRow[] entries = Query("SELECT AccountIdFK, Debit, Credit FROM LedgerGeneral WHERE LedgerGeneralSourceSourceIdFK = 'tr-1' ORDER BY Debit DESC").Rows.Cast<DataRow>().ToArray();
+            DataRow[] entries = TestDatabase.Query("SELECT AccountIdFK, Debit, Credit FROM LedgerGeneral WHERE LedgerGeneralSourceSourceIdFK = 'tr-1' ORDER BY Debit DESC").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { 250m, 0m }, entries.Select(e => e["Debit"]));
             Assert.Equal(new object[] { 0m, 250m }, entries.Select(e => e["Credit"]));
             Assert.Equal(new[] { "10000000-1000-2000-2000-200000000001", "10000000-1000-2000-2000-200000000002" }, entries.Select(e => e["AccountIdFK"]));
-            Assert.Equal(1, (int)Query("SELECT PostedBy FROM ItemStockTransfers WHERE ItemStockTransferIdPK = 'tr-1'").Rows[0][0]);
+            Assert.Equal(1, (int)TestDatabase.Query("SELECT PostedBy FROM ItemStockTransfers WHERE ItemStockTransferIdPK = 'tr-1'").Rows[0][0]);
         }
 
         [Fact]
@@ -170,7 +150,7 @@ namespace LinkedPOS.Tests
             PutTransfers();
             string[] messages = PostTransfer(new AppMainWindow(), "tr-2", out DataRow[] after);
             Assert.Equal(new[] { "The transfer is already posted." }, messages);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM LedgerGeneral").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM LedgerGeneral").Rows[0][0]);
         }
 
         [Fact]
@@ -184,7 +164,7 @@ namespace LinkedPOS.Tests
             string[] messages = PostTransfer(new AppMainWindowEx(), "tr-1", out DataRow[] after);
             Assert.Equal(new[] { "You do not have permission to do this." }, messages);
             Assert.Equal("Not posted", after.Single(r => (string)r["ItemStockTransferIdPK"] == "tr-1")["PostedStatusName"]);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM LedgerGeneral").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM LedgerGeneral").Rows[0][0]);
         }
 
         [Fact]
@@ -355,7 +335,7 @@ namespace LinkedPOS.Tests
 
         private static DataRow[] ImportedItems()
         {
-            return Query(@"SELECT i.ItemCode, i.ItemName, i.ItemType, i.SellingPricePerUnit, c.CategoryName, u.UnitOfMeasureName
+            return TestDatabase.Query(@"SELECT i.ItemCode, i.ItemName, i.ItemType, i.SellingPricePerUnit, c.CategoryName, u.UnitOfMeasureName
                 FROM Items i LEFT JOIN ItemCategories c ON c.CategoryIdPK = i.CategoryIdFK LEFT JOIN UnitOfMeasures u ON u.UnitOfMeasureIdPK = i.UnitOfMeasureIdFK
                 ORDER BY i.ItemCode").Rows.Cast<DataRow>().ToArray();
         }
@@ -382,7 +362,7 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "Drinks", "Drinks" }, items.Select(i => i["CategoryName"]));
             Assert.Equal(new[] { "Piece", "Piece" }, items.Select(i => i["UnitOfMeasureName"]));
             Assert.Equal(new[] { (int)enItemType.Regular, (int)enItemType.Regular }, items.Select(i => (int)i["ItemType"]));
-            Assert.Equal(1L, Query("SELECT COUNT(*) FROM ItemCategories WHERE CategoryName = 'Drinks'").Rows[0][0]);
+            Assert.Equal(1L, TestDatabase.Query("SELECT COUNT(*) FROM ItemCategories WHERE CategoryName = 'Drinks'").Rows[0][0]);
         }
 
         [Fact]
@@ -440,7 +420,7 @@ namespace LinkedPOS.Tests
 
         private static DataRow[] AccountsOf(int _SubHeadIdPK)
         {
-            return Query("SELECT AccountCode, AccountNumber, AccountName FROM Accounts WHERE SubHeadIdFK = " + _SubHeadIdPK + " ORDER BY AccountCode").Rows.Cast<DataRow>().ToArray();
+            return TestDatabase.Query("SELECT AccountCode, AccountNumber, AccountName FROM Accounts WHERE SubHeadIdFK = " + _SubHeadIdPK + " ORDER BY AccountCode").Rows.Cast<DataRow>().ToArray();
         }
 
         [Fact]
@@ -527,7 +507,7 @@ namespace LinkedPOS.Tests
 
             Assert.Single(logs);
             Assert.StartsWith("[ERR_INCORRECT_MARGIN] [F-2,,,Bagel,", logs[0]);
-            DataRow[] items = Query(@"SELECT i.ItemCode, i.ItemType, i.PurchasePricePerUnit, i.DefaultSupplierAccountNumber, d.DepartmentCode, d.DepartmentName, s.SectionName
+            DataRow[] items = TestDatabase.Query(@"SELECT i.ItemCode, i.ItemType, i.PurchasePricePerUnit, i.DefaultSupplierAccountNumber, d.DepartmentCode, d.DepartmentName, s.SectionName
                 FROM Items i JOIN ItemDepartments d ON d.DepartmentIdPK = i.DepartmentIdFK JOIN ItemSections s ON s.SectionIdPK = i.SectionIdFK ORDER BY i.ItemCode").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { "F-1", "F-2" }, items.Select(i => i["ItemCode"]));
             Assert.Equal(new[] { (int)enItemType.NonStockItem, (int)enItemType.NonStockItem }, items.Select(i => (int)i["ItemType"]));

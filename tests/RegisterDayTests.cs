@@ -5,9 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.Windows;
-using Npgsql;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -51,16 +49,6 @@ namespace LinkedPOS.Tests
             CRuntimeSettings.IsStartOfDayCancelledByUser = false;
             CRuntimeSettings.ReSetStartOfDayCompleted();
             CRuntimeSettings.ReSetEndOfDayCompleted();
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
         }
 
         /// <summary>
@@ -127,7 +115,7 @@ namespace LinkedPOS.Tests
 
         private static void AssertLedgerBalances()
         {
-            DataRow totals = Query("SELECT COALESCE(SUM(Debit), 0) AS debit, COALESCE(SUM(Credit), 0) AS credit FROM LedgerGeneral").Rows[0];
+            DataRow totals = TestDatabase.Query("SELECT COALESCE(SUM(Debit), 0) AS debit, COALESCE(SUM(Credit), 0) AS credit FROM LedgerGeneral").Rows[0];
             Assert.Equal((decimal)totals["debit"], (decimal)totals["credit"]);
         }
 
@@ -142,14 +130,14 @@ namespace LinkedPOS.Tests
             });
 
             Assert.Empty(messages);
-            DataRow day = Query("SELECT * FROM AccountingStartEndOfDay").Rows.Cast<DataRow>().Single();
+            DataRow day = TestDatabase.Query("SELECT * FROM AccountingStartEndOfDay").Rows.Cast<DataRow>().Single();
             Assert.Equal(150m, day["startingcash"]);
             Assert.Equal(1, day["startedbyuserid"]);
             Assert.Equal(1, day["salesdeskidfk"]);
             Assert.Equal(DBNull.Value, day["endedon"]);
             Assert.Equal(day["startendofdayidpk"], CRuntimeSettings.StartEndOfDayId);
             Assert.True(CRuntimeSettings.IsStartOfDayCompleted);
-            DataTable ledger = Query("SELECT AccountIdFK, Debit, Credit, StartEndOfDayId FROM LedgerGeneral ORDER BY EntrySequenceNumber");
+            DataTable ledger = TestDatabase.Query("SELECT AccountIdFK, Debit, Credit, StartEndOfDayId FROM LedgerGeneral ORDER BY EntrySequenceNumber");
             Assert.Equal(new object[] { CASH, 150m, 0m, CRuntimeSettings.StartEndOfDayId }, ledger.Rows[0].ItemArray);
             Assert.Equal(new object[] { CASH_FLOAT, 0m, 150m, CRuntimeSettings.StartEndOfDayId }, ledger.Rows[1].ItemArray);
             Assert.Equal(2, ledger.Rows.Count);
@@ -165,7 +153,7 @@ namespace LinkedPOS.Tests
             string[] messages = RunHandler("mainMenu_ACCOUNTING_START_OF_DAY_Click", PressOK);
 
             Assert.Equal(new[] { "Start of Day has already been done for this register. Run End of Day first." }, messages);
-            Assert.Equal(1, Query("SELECT * FROM AccountingStartEndOfDay").Rows.Count);
+            Assert.Equal(1, TestDatabase.Query("SELECT * FROM AccountingStartEndOfDay").Rows.Count);
             Assert.Equal("day-1", CRuntimeSettings.StartEndOfDayId);
         }
 
@@ -191,16 +179,16 @@ namespace LinkedPOS.Tests
 
             Assert.Empty(messages);
             Assert.Equal(150m, expected);
-            DataRow day = Query("SELECT * FROM AccountingStartEndOfDay").Rows[0];
+            DataRow day = TestDatabase.Query("SELECT * FROM AccountingStartEndOfDay").Rows[0];
             Assert.NotEqual(DBNull.Value, day["endedon"]);
             Assert.Equal(1, day["endedbyuserid"]);
             Assert.True(CRuntimeSettings.IsEndOfDayCompleted);
             Assert.Equal(string.Empty, CRuntimeSettings.StartEndOfDayId);
             // The float has gone back to the owner and the shortage to its account: the cash left
             // is what was counted less the float.
-            Assert.Equal(40m, Query("SELECT SUM(Debit - Credit) AS cash FROM LedgerGeneral WHERE AccountIdFK = '" + CASH + "'").Rows[0]["cash"]);
-            Assert.Equal(0m, Query("SELECT SUM(Debit - Credit) AS cashfloat FROM LedgerGeneral WHERE AccountIdFK = '" + CASH_FLOAT + "'").Rows[0]["cashfloat"]);
-            DataRow shortage = Query("SELECT Debit, Comments FROM LedgerGeneral WHERE AccountIdFK = '" + CASH_SHORT_OVER + "'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(40m, TestDatabase.Query("SELECT SUM(Debit - Credit) AS cash FROM LedgerGeneral WHERE AccountIdFK = '" + CASH + "'").Rows[0]["cash"]);
+            Assert.Equal(0m, TestDatabase.Query("SELECT SUM(Debit - Credit) AS cashfloat FROM LedgerGeneral WHERE AccountIdFK = '" + CASH_FLOAT + "'").Rows[0]["cashfloat"]);
+            DataRow shortage = TestDatabase.Query("SELECT Debit, Comments FROM LedgerGeneral WHERE AccountIdFK = '" + CASH_SHORT_OVER + "'").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 10m, "Till short" }, shortage.ItemArray);
             AssertLedgerBalances();
         }
@@ -215,7 +203,7 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(new[] { "No Start of Day is open for this register." }, messages);
             Assert.False(CRuntimeSettings.IsEndOfDayCompleted);
-            Assert.Equal(0, Query("SELECT * FROM LedgerGeneral").Rows.Count);
+            Assert.Equal(0, TestDatabase.Query("SELECT * FROM LedgerGeneral").Rows.Count);
         }
 
         [Fact]
@@ -228,7 +216,7 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(new[] { "You do not have permission to do this." }, messages);
             Assert.False(dialogShown);
-            Assert.Equal(0, Query("SELECT * FROM AccountingStartEndOfDay").Rows.Count);
+            Assert.Equal(0, TestDatabase.Query("SELECT * FROM AccountingStartEndOfDay").Rows.Count);
         }
 
         [Fact]
@@ -287,7 +275,7 @@ namespace LinkedPOS.Tests
             Assert.False(CRuntimeSettings.EnableRegisterStartEndOfDay);
             Assert.True(depositItemsShown);
             Assert.Equal(new[] { "DoNotAllowSalesAfterUserCompletedEndOfDay=True", "EnableDepopsitItems=True", "EnableRegisterStartEndOfDay=False", "ForceRegisterStartEndOfDay=False" },
-                Query(@"SELECT SettingName || '=' || SettingValue FROM Settings WHERE OfficeIdFK = 1 AND SettingName IN
+                TestDatabase.Query(@"SELECT SettingName || '=' || SettingValue FROM Settings WHERE OfficeIdFK = 1 AND SettingName IN
                     ('EnableRegisterStartEndOfDay', 'ForceRegisterStartEndOfDay', 'DoNotAllowSalesAfterUserCompletedEndOfDay', 'EnableDepopsitItems') ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
@@ -342,11 +330,11 @@ namespace LinkedPOS.Tests
             Assert.Equal("Owner", receivedFrom);
             Assert.True(CRuntimeSettings.IsFirstRunStepCompleted);
             Assert.True(CRuntimeSettings.IsStartOfDayCompleted);
-            DataTable ledger = Query("SELECT AccountIdFK, Debit, Credit FROM LedgerGeneral ORDER BY EntrySequenceNumber");
+            DataTable ledger = TestDatabase.Query("SELECT AccountIdFK, Debit, Credit FROM LedgerGeneral ORDER BY EntrySequenceNumber");
             Assert.Equal(new[] { CASH + " 5000 0", OWNERS_CAPITAL + " 0 5000", CASH + " 200 0", CASH_FLOAT + " 0 200" },
                 ledger.Rows.Cast<DataRow>().Select(r => string.Format("{0} {1:0} {2:0}", r[0], r[1], r[2])));
-            Assert.Equal("OWNER_INVESTMENT", Query("SELECT Actions FROM AuditTrail").Rows[0][0]);
-            Assert.Equal("True", Query("SELECT SettingValue FROM Settings WHERE SettingName = 'IsFirstRunStepCompleted'").Rows[0][0]);
+            Assert.Equal("OWNER_INVESTMENT", TestDatabase.Query("SELECT Actions FROM AuditTrail").Rows[0][0]);
+            Assert.Equal("True", TestDatabase.Query("SELECT SettingValue FROM Settings WHERE SettingName = 'IsFirstRunStepCompleted'").Rows[0][0]);
             AssertLedgerBalances();
         }
 

@@ -8,11 +8,9 @@ using ElteRio.Common;
 using ElteRio.FenreTor;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.AppContext;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using Npgsql;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -52,24 +50,11 @@ namespace LinkedPOS.Tests
                 DELETE FROM UserDesignations WHERE DesignationIdPK = 1; INSERT INTO UserDesignations (DesignationIdPK, DesignationName) VALUES (1, 'Waiter');
                 DELETE FROM TaxDefinitions; DELETE FROM TaxDefinitionEntities; DELETE FROM DiscountDefinitions; DELETE FROM DiscountDefinitionEntities;");
             MainWindowTests.SignIn("Admin", "Admin");
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
             CAppCache.INSTANCE.RefreshItemsAndProductsCache("EN");
             CAppCache.INSTANCE.RefreshRestaurantDepartmentsCache("EN");
             CAppCache.INSTANCE.RefreshItemSaleTaxDefinationsCache("EN");
             CAppCache.INSTANCE.RefreshCustomerItemDiscountDefinationsCache("EN");
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
         }
 
         private static object Invoke(object _Target, string _Method, params object[] _Args)
@@ -182,9 +167,9 @@ namespace LinkedPOS.Tests
             });
             Assert.Equal(new[] { "Mains" }, tabs);
             Assert.Equal(new[] { "The menu is saved." }, messages);
-            DataRow[] saved = Query("SELECT MenuCategoryIdPK, MenuCategoryName FROM RestuMenuCategories WHERE MenuName = 'Default' ORDER BY OrderId").Rows.Cast<DataRow>().ToArray();
+            DataRow[] saved = TestDatabase.Query("SELECT MenuCategoryIdPK, MenuCategoryName FROM RestuMenuCategories WHERE MenuName = 'Default' ORDER BY OrderId").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { "Mains", "Desserts" }, Column(saved, "MenuCategoryName"));
-            Assert.Equal(new[] { "it-burger" }, Column(Query("SELECT ItemIdFK FROM RestuMenuItems WHERE MenuCategoryIdFK = " + saved[0]["MenuCategoryIdPK"]).Rows.Cast<DataRow>().ToArray(), "ItemIdFK"));
+            Assert.Equal(new[] { "it-burger" }, Column(TestDatabase.Query("SELECT ItemIdFK FROM RestuMenuItems WHERE MenuCategoryIdFK = " + saved[0]["MenuCategoryIdPK"]).Rows.Cast<DataRow>().ToArray(), "ItemIdFK"));
         }
 
         [Fact]
@@ -204,7 +189,7 @@ namespace LinkedPOS.Tests
             });
             Assert.Equal(new[] { "The floor plan is saved." }, messages);
             CRestaurantFloorPlan plan = new CRestaurantFloorPlan();
-            plan.Open((string)Query("SELECT SettingValueEx FROM Settings WHERE SettingName = 'RESTAURANT_FLOOR_PLAN' AND OfficeIdFK = 1").Rows[0][0]);
+            plan.Open((string)TestDatabase.Query("SELECT SettingValueEx FROM Settings WHERE SettingName = 'RESTAURANT_FLOOR_PLAN' AND OfficeIdFK = 1").Rows[0][0]);
             Assert.Equal("Terrace", plan.Floors.Single().FloorName);
             Assert.Equal(new[] { "P1" }, plan.Floors.Single().FloorObjectList.Select(t => t.Text).ToArray());
         }
@@ -248,18 +233,18 @@ namespace LinkedPOS.Tests
             Assert.True(occupiedBeforePayment);
             Assert.False(occupiedAfterPayment);
 
-            DataRow order = Query("SELECT * FROM RestuOrders").Rows.Cast<DataRow>().Single();
+            DataRow order = TestDatabase.Query("SELECT * FROM RestuOrders").Rows.Cast<DataRow>().Single();
             Assert.Equal("R1-000001", order["InvoiceNumber"]);
             Assert.Equal((int)enRestuOrderStatus.Paid, order["RestuOrderStatusIdFK"]);
             Assert.Equal("T1", order["TableOrRoomName"]);
             Assert.Equal(25m, (decimal)order["GrandTotal"]);
             Assert.Equal(25m, (decimal)order["PaidSettled"]);
-            DataRow[] lines = Query("SELECT * FROM RestuOrderItems").Rows.Cast<DataRow>().ToArray();
+            DataRow[] lines = TestDatabase.Query("SELECT * FROM RestuOrderItems").Rows.Cast<DataRow>().ToArray();
             Assert.All(lines, l => Assert.Equal("it-burger", l["ItemIdFK"]));
             Assert.Equal(2m, lines.Sum(l => (decimal)l["QuantitySold"]));
             Assert.Equal(10m, lines.Sum(l => (decimal)l["AverageItemTotalNetCost"]));
 
-            DataRow[] ledger = Query("SELECT AccountIdFK, Debit, Credit FROM LedgerGeneral WHERE LedgerGeneralSourceSourceIdFK = '" + order["RestuOrderIdPK"] + "'").Rows.Cast<DataRow>().ToArray();
+            DataRow[] ledger = TestDatabase.Query("SELECT AccountIdFK, Debit, Credit FROM LedgerGeneral WHERE LedgerGeneralSourceSourceIdFK = '" + order["RestuOrderIdPK"] + "'").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(ledger.Sum(r => (decimal)r["Debit"]), ledger.Sum(r => (decimal)r["Credit"]));
             Assert.Equal(25m, ledger.Where(r => r["AccountIdFK"].ToString() == POSConstants.ACCOUNT_Sales.AccountIdPK).Sum(r => (decimal)r["Credit"]));
             Assert.Equal(25m, ledger.Where(r => r["AccountIdFK"].ToString() == POSConstants.ACCOUNT_Cash.AccountIdPK).Sum(r => (decimal)r["Debit"]));
@@ -327,7 +312,7 @@ namespace LinkedPOS.Tests
             Assert.Equal(enReturnCode.Success, pos.TransferRestaurantTableOrRoom("ro-2", 0, 2, 1, "Admin"));
             TestDatabase.Execute("UPDATE RestuOrders SET RestuOrderStatusIdFK = 1 WHERE RestuOrderIdPK = 'ro-1'");
             Assert.Equal(enReturnCode.Success, pos.TransferRestaurantTableOrRoom("ro-2", 0, 0, 1, "Admin"));
-            DataRow moved = Query("SELECT CreatedBy, CreatedByName, TableOrRoomId, TableOrRoomName, FloorName FROM RestuOrders WHERE RestuOrderIdPK = 'ro-2'").Rows[0];
+            DataRow moved = TestDatabase.Query("SELECT CreatedBy, CreatedByName, TableOrRoomId, TableOrRoomName, FloorName FROM RestuOrders WHERE RestuOrderIdPK = 'ro-2'").Rows[0];
             Assert.Equal(new object[] { 8, "Counter Clerk", 0, "T1", "Ground" }, moved.ItemArray);
 
             List<VMUserProfile> waiters = null;
@@ -367,7 +352,7 @@ namespace LinkedPOS.Tests
             });
             lookup.Dispose();
 
-            DataRow waiter = Query("SELECT p.DesignationIdFK, p.OfficeIdFK, r.RoleIdFK FROM UserProfile p JOIN UserProfileRoles r ON r.ProfileIdFK = p.ProfileIdPK WHERE p.FullName = 'Wanda Waits'").Rows[0];
+            DataRow waiter = TestDatabase.Query("SELECT p.DesignationIdFK, p.OfficeIdFK, r.RoleIdFK FROM UserProfile p JOIN UserProfileRoles r ON r.ProfileIdFK = p.ProfileIdPK WHERE p.FullName = 'Wanda Waits'").Rows[0];
             Assert.Equal(new object[] { 1, 1, 1 }, waiter.ItemArray);
             List<VMUserProfile> waiters = null;
             CClientContext.Current.LinkedPOS.GetWaitersList(ref waiters, null);

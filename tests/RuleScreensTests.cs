@@ -29,11 +29,7 @@ namespace LinkedPOS.Tests
         public RuleScreensTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserRoles;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM UserRoles;
                 DELETE FROM TaxDefinitions; DELETE FROM TaxDefinitionEntities; DELETE FROM DiscountDefinitions; DELETE FROM DiscountDefinitionEntities;
                 DELETE FROM ProfitMarginDefinitions; DELETE FROM ItemCategories WHERE CategoryIdPK = 41; UPDATE RuleSets SET IsActive = true");
             MainWindowTests.SignIn("Admin", "Admin");

@@ -5,10 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using Npgsql;
 using TenTec.Windows.iGridLib;
 using Xunit;
 
@@ -24,11 +22,7 @@ namespace LinkedPOS.Tests
         public SalesListsTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions; DELETE FROM UserRoles;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM UserRoles;
                 DELETE FROM LedgerGeneral; DELETE FROM Accounts WHERE SubHeadIdFK IN (7, 8);
                 INSERT INTO Accounts (AccountIdPK, SubHeadIdFK, AccountCode, AccountNumber, AccountName) VALUES
                     ('cus-1', 7, '1.2.1', 'C-100', 'Ann Buyer'), ('cus-2', 7, '1.2.2', 'C-200', 'Ben Client'),
@@ -37,21 +31,7 @@ namespace LinkedPOS.Tests
                 DELETE FROM Quotations; DELETE FROM QuotationItems; DELETE FROM QuotationItemDiscounts;
                 DELETE FROM Settings WHERE SettingName IN ('QuotationsGreetingsText', 'QuotationsTermsAndConditionsText');");
             MainWindowTests.SignIn("Admin", "Admin");
-            // The texts of the locale, as the splash screen loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
+            MainWindowTests.LoadLocale();
         }
 
         private static void PutSales()
@@ -222,8 +202,8 @@ namespace LinkedPOS.Tests
             Assert.Equal(new object[] { 30m, 0m }, items.Select(r => r["ItemTotalDiscount"]));
             Assert.Equal(new object[] { 170m, 50m }, items.Select(r => r["ItemTaxableSubTotal"]));
             Assert.Equal(220m, quotations.Single()["GrandTotal"]);
-            Assert.Equal(new object[] { 15m, 30m }, Query("SELECT DiscountAmountOrPercent, UnitDiscountAmountCalculated FROM QuotationItemDiscounts WHERE QuotationItemIdFK = 'qi-1'").Rows.Cast<DataRow>().Single().ItemArray);
-            Assert.Equal((int)enItemSpecialSaleType.DiscountPercentage, Query("SELECT ItemSpecialSaleType FROM QuotationItems WHERE QuotationItemIdPK = 'qi-1'").Rows[0][0]);
+            Assert.Equal(new object[] { 15m, 30m }, TestDatabase.Query("SELECT DiscountAmountOrPercent, UnitDiscountAmountCalculated FROM QuotationItemDiscounts WHERE QuotationItemIdFK = 'qi-1'").Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal((int)enItemSpecialSaleType.DiscountPercentage, TestDatabase.Query("SELECT ItemSpecialSaleType FROM QuotationItems WHERE QuotationItemIdPK = 'qi-1'").Rows[0][0]);
         }
 
         [Fact]
@@ -248,7 +228,7 @@ namespace LinkedPOS.Tests
             Assert.Equal("Thank you for asking.", CClientGlobal.QUOTATION_GREETINGS);
             Assert.Equal("Valid for 30 days.", CClientGlobal.QUOTATION_TERMS_AND_CONDITIONS);
             Assert.Equal(new[] { "QuotationsGreetingsText=Thank you for asking.", "QuotationsTermsAndConditionsText=Valid for 30 days." },
-                Query(@"SELECT SettingName || '=' || SettingValue FROM Settings WHERE OfficeIdFK = 1 AND SettingName LIKE 'Quotations%' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0]));
+                TestDatabase.Query(@"SELECT SettingName || '=' || SettingValue FROM Settings WHERE OfficeIdFK = 1 AND SettingName LIKE 'Quotations%' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0]));
 
             SetQuotationOptions("Welcome.", "", out string[] shown);
             Assert.Equal(new[] { "Thank you for asking.", "Valid for 30 days." }, shown);

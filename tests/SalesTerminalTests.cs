@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.LinkedPOS;
 using ElteRio.LinkedPOS.AppContext;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
-using Npgsql;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -28,12 +26,7 @@ namespace LinkedPOS.Tests
         public SalesTerminalTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM SaleOrders; DELETE FROM SaleOrderItems; DELETE FROM SaleOrderPayments; DELETE FROM LedgerGeneral;
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM SaleOrders; DELETE FROM SaleOrderItems; DELETE FROM SaleOrderPayments; DELETE FROM LedgerGeneral;
                 DELETE FROM TaxDefinitions; DELETE FROM DiscountDefinitions; DELETE FROM ItemStock; DELETE FROM Items;
                 INSERT INTO Items (ItemIdPK, ItemType, ItemCode, ItemName, SellingPricePerUnit, PurchasePricePerUnitAfterDiscount, StatusIdFK) VALUES
                     ('it-soap', 1, '1001', 'Soap', 2.50, 1, 1), ('it-cheese', 1, '12345', 'Cheese', 8, 4, 1);
@@ -47,10 +40,7 @@ namespace LinkedPOS.Tests
             CAppCache.INSTANCE.RefreshItemsAndProductsCache("EN");
             CAppCache.INSTANCE.RefreshItemSaleTaxDefinationsCache("EN");
             CAppCache.INSTANCE.RefreshCustomerItemDiscountDefinationsCache("EN");
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
         }
 
         /// <summary>
@@ -76,16 +66,6 @@ namespace LinkedPOS.Tests
             CRuntimeSettings.WeighingBarcodeContains = (int)enWeighingScaleBarcodeContains.Price;
             CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInPrice = 2;
             CRuntimeSettings.WeighingBarcodeDigitsAfterDecimalInQuantity = 3;
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
         }
 
         /// <summary>
@@ -222,20 +202,20 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "1001 Soap 2.00 2.50 0.00 0.50 5.50", "12345 Cheese 0.50 8.00 0.00 0.40 4.40" }, lines);
             Assert.Equal("Total: 9.90", total);
 
-            DataRow order = Query("SELECT * FROM SaleOrders").Rows.Cast<DataRow>().Single();
+            DataRow order = TestDatabase.Query("SELECT * FROM SaleOrders").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 9m, 0.9m, 9.9m, 9.9m, 4m, 1, 1, "Administrator" },
                 new[] { "OrderSubTotal", "GrandTaxAmount", "GrandTotal", "PaidSettled", "CostOfGoodsSold", "OfficeIdFK", "CreatedBy", "CreatedByName" }.Select(c => order[c]));
-            Assert.Equal(new object[] { 9.9m, 10.1m }, Query("SELECT SettledAmount, BalAmount FROM SaleOrderPayments").Rows[0].ItemArray);
-            Assert.Equal(new object[] { true, false }, Query("SELECT IsWeighingScaleItem FROM SaleOrderItems ORDER BY SerialNumber DESC").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { 9.9m, 10.1m }, TestDatabase.Query("SELECT SettledAmount, BalAmount FROM SaleOrderPayments").Rows[0].ItemArray);
+            Assert.Equal(new object[] { true, false }, TestDatabase.Query("SELECT IsWeighingScaleItem FROM SaleOrderItems ORDER BY SerialNumber DESC").Rows.Cast<DataRow>().Select(r => r[0]));
 
-            DataRow[] entries = Query("SELECT AccountIdFK, Debit, Credit, LedgerGeneralSourceSourceIdFK FROM LedgerGeneral ORDER BY EntrySequenceNumber").Rows.Cast<DataRow>().ToArray();
+            DataRow[] entries = TestDatabase.Query("SELECT AccountIdFK, Debit, Credit, LedgerGeneralSourceSourceIdFK FROM LedgerGeneral ORDER BY EntrySequenceNumber").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { POSConstants.ACCOUNT_Cash, POSConstants.ACCOUNT_Sales, POSConstants.ACCOUNT_Sales_Tax_Payable, POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold, POSConstants.ACCOUNT_Inventories }.Select(a => a.AccountIdPK),
                 entries.Select(e => e["AccountIdFK"]));
             Assert.Equal(new object[] { 9.9m, 0m, 0m, 4m, 0m }, entries.Select(e => e["Debit"]));
             Assert.Equal(new object[] { 0m, 9m, 0.9m, 0m, 4m }, entries.Select(e => e["Credit"]));
             Assert.All(entries, e => Assert.Equal(order["SaleOrderIdPK"], e["LedgerGeneralSourceSourceIdFK"]));
 
-            Assert.Equal(new object[] { 4.5m, 8m }, Query("SELECT StockAvailable FROM ItemStock ORDER BY ItemIdFK").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { 4.5m, 8m }, TestDatabase.Query("SELECT StockAvailable FROM ItemStock ORDER BY ItemIdFK").Rows.Cast<DataRow>().Select(r => r[0]));
 
             string receipt = File.ReadAllText(Directory.GetFiles(printouts, "RetailSaleReceipt-*.txt").Single(f => File.GetLastWriteTime(f) >= started.AddSeconds(-1)));
             Assert.Contains("valInvoiceNumber = " + order["InvoiceNumber"], receipt);
@@ -319,8 +299,8 @@ namespace LinkedPOS.Tests
 
             messages = Sell(new AppMainWindow(), new[] { "1001" }, 0, 2, out lines, out total);
             Assert.Equal(new[] { "The amount paid is less than the total." }, messages);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM SaleOrders").Rows[0][0]);
-            Assert.Equal(0L, Query("SELECT COUNT(*) FROM LedgerGeneral").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM SaleOrders").Rows[0][0]);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM LedgerGeneral").Rows[0][0]);
         }
 
         [Fact]

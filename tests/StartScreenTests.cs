@@ -18,11 +18,7 @@ namespace LinkedPOS.Tests
             TestDatabase.Execute(@"UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
                 DELETE FROM UserProfile WHERE ProfileIdPK > 1;
                 INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, IsActive, OfficeIdFK, PinCode) VALUES (7, 'Waiter', 'Head Waiter', true, 1, '2468')");
-            // The language's texts, as the splash loads them.
-            System.Data.DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
         }
 
         private static bool SignInWith(Form form, string id, string password)

@@ -47,11 +47,7 @@ namespace LinkedPOS.Tests
                     ('tea2', 'tea', 1, 'PO-2', 1.6, 5, 5, 0, 0, '02/05/2026 10:00:00'),
                     ('rice1', 'rice', 1, 'PO-1', 3, 8, 8, 8, 0, '01/05/2026 10:00:00'),
                     ('rice9', 'rice', 2, 'PO-9', 3, 6, 6, 6, 0, '03/05/2026 10:00:00')");
-            // The language's texts, as the splash loads them.
-            DataTable texts = null;
-            CClientContext.Current.LinkedPOS.GetLocaleDataTable("EN", ref texts);
-            CLocale.LocaleSourceType = CLocale.enLocalSourceType.DataTable;
-            CLocale.LocaleSource = texts;
+            MainWindowTests.LoadLocale();
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
             CRuntimeSettings.ForceRegisterStartEndOfDay = false;
@@ -69,20 +65,9 @@ namespace LinkedPOS.Tests
 
         #region Helpers
 
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new Npgsql.NpgsqlConnection(ElteRio.LinkedPOS.DbContext.CDbContext.PrimaryDbSettings))
-            {
-                connection.Open();
-                var table = new DataTable();
-                table.Load(new Npgsql.NpgsqlCommand(_Sql, connection).ExecuteReader());
-                return table;
-            }
-        }
-
         private static object Scalar(string _Sql)
         {
-            return Query(_Sql).Rows[0][0];
+            return TestDatabase.Query(_Sql).Rows[0][0];
         }
 
         /// <summary>
@@ -290,10 +275,10 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "R01:8.0000", "T01:15.0000" }, summary.Select(s => s.ItemCode + ":" + s.StockAvailable));
             Assert.Equal(3, batches);
             Assert.Equal(new object[] { 1, 0 }, listed.Select(r => r["AuditSequenceNumber"]).Concat(listed.Select(r => r["ItemsStockAuditStatusIdFK"])));
-            DataRow saved = Query("SELECT * FROM ItemsStockAudit").Rows.Cast<DataRow>().Single();
+            DataRow saved = TestDatabase.Query("SELECT * FROM ItemsStockAudit").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1, 0, 1, 1, "Shelves first" }, new[] { "auditsequencenumber", "itemstockaudittype", "officeidfk", "createdby", "createdbycomments" }.Select(c => saved[c]));
             Assert.Equal(new object[] { "rice1:1:8.0000", "tea1:2:10.0000", "tea2:3:5.0000" },
-                Query("SELECT ItemStockIdFK || ':' || ItemStockAuditSerialNumber || ':' || StockShort FROM ItemsStockAuditDetails ORDER BY ItemStockAuditSerialNumber").Rows.Cast<DataRow>().Select(r => r[0]));
+                TestDatabase.Query("SELECT ItemStockIdFK || ':' || ItemStockAuditSerialNumber || ':' || StockShort FROM ItemsStockAuditDetails ORDER BY ItemStockAuditSerialNumber").Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]
@@ -464,7 +449,7 @@ namespace LinkedPOS.Tests
             });
 
             Assert.Equal(new[] { "1:T01:15.0000:0.0000", "1:S01:0.0000:0.0000", "2:T01:15.0000:0.0000", "2:S01:0.0000:1.0000" }, seen);
-            DataRow salt = Query("SELECT * FROM ItemsStockAuditDetails WHERE ItemIdFK = 'salt'").Rows.Cast<DataRow>().Single();
+            DataRow salt = TestDatabase.Query("SELECT * FROM ItemsStockAuditDetails WHERE ItemIdFK = 'salt'").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { DBNull.Value, 3, 1m, 1m, 1m }, new[] { "itemstockidfk", "itemstockauditserialnumber", "stockcounted", "stockover", "cashdifference" }.Select(c => salt[c]));
         }
 
@@ -492,7 +477,7 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(new[] { "Reference Number is empty. Please enter Reference Number." }, messages);
             Assert.Equal("Waiting for verification", listed.Single()["ItemsStockAuditStatusName"]);
-            DataRow saved = Query("SELECT * FROM ItemsStockAudit").Rows[0];
+            DataRow saved = TestDatabase.Query("SELECT * FROM ItemsStockAudit").Rows[0];
             Assert.Equal(new object[] { 1, "AUD-7", 1, "All shelves counted" }, new[] { "itemsstockauditstatusidfk", "auditreferencenumber", "completedby", "completedbycomments" }.Select(c => saved[c]));
         }
 
@@ -526,10 +511,10 @@ namespace LinkedPOS.Tests
                 return true;
             });
 
-            DataRow saved = Query("SELECT * FROM ItemsStockAudit").Rows[0];
+            DataRow saved = TestDatabase.Query("SELECT * FROM ItemsStockAudit").Rows[0];
             Assert.Equal(new object[] { 3, 1, 1, "Checked" }, new[] { "itemsstockauditstatusidfk", "verifiedby", "approvedby", "approvedbycomments" }.Select(c => saved[c]));
             Assert.Equal(new object[] { "AUD-8:salt:2.0000:2.0000:0.0000", "PO-1:rice:8.0000:8.0000:0.0000", "PO-1:tea:7.0000:3.0000:4.0000", "PO-2:tea:5.0000:5.0000:0.0000" },
-                Query("SELECT PurchaseReferenceNumber || ':' || ItemIdFK || ':' || StockAvailable || ':' || StockInShop || ':' || StockInStoreroom FROM ItemStock WHERE OfficeIdFK = 1 ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0]));
+                TestDatabase.Query("SELECT PurchaseReferenceNumber || ':' || ItemIdFK || ':' || StockAvailable || ':' || StockInShop || ':' || StockInStoreroom FROM ItemStock WHERE OfficeIdFK = 1 ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]
@@ -554,7 +539,7 @@ namespace LinkedPOS.Tests
             }, text => (questions++ == 0) ? DialogResult.No : DialogResult.Yes);
 
             Assert.Equal(2, messages.Length);
-            DataRow saved = Query("SELECT * FROM ItemsStockAudit").Rows[0];
+            DataRow saved = TestDatabase.Query("SELECT * FROM ItemsStockAudit").Rows[0];
             Assert.Equal(new object[] { 4, 1, "Counted twice" }, new[] { "itemsstockauditstatusidfk", "completedby", "completedbycomments" }.Select(c => saved[c]));
         }
 

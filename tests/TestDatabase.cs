@@ -1,3 +1,4 @@
+using System.Data;
 using ElteRio.Common;
 using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.Exceptions;
@@ -40,6 +41,27 @@ namespace LinkedPOS.Tests
                 }
             }
             m_Ready = true;
+        }
+
+        /// <summary>
+        /// The administrator (password Admin) and a clerk of the head office (Clerk, password pw),
+        /// the only users, with no roles.
+        /// </summary>
+        public const string ADMIN_AND_CLERK = @"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
+            DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
+            UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
+            INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
+                VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
+            ";
+
+        public static DataTable Query(string sql)
+        {
+            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
+            {
+                DataTable table = new DataTable();
+                new NpgsqlDataAdapter(sql, connection).Fill(table);
+                return table;
+            }
         }
 
         public static void Execute(string sql)

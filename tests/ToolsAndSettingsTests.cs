@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.FenreTor;
 using ElteRio.LinkedPOS;
-using ElteRio.LinkedPOS.DbContext;
 using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using ElteRio.Windows.Theme;
-using Npgsql;
 using Xunit;
 
 namespace LinkedPOS.Tests
@@ -40,12 +38,7 @@ namespace LinkedPOS.Tests
         public ToolsAndSettingsTests()
         {
             TestDatabase.Use();
-            TestDatabase.Execute(@"DELETE FROM UserProfile WHERE ProfileIdPK > 1;
-                DELETE FROM UserProfileRoles; DELETE FROM RolePermissions;
-                UPDATE UserProfile SET Password = encode(sha256(convert_to('admin:Admin', 'UTF8')), 'hex'), IsLockedOut = false WHERE ProfileIdPK = 1;
-                INSERT INTO UserProfile (ProfileIdPK, UserName, FullName, Password, IsActive, OfficeIdFK)
-                    VALUES (8, 'Clerk', 'Counter Clerk', encode(sha256(convert_to('clerk:pw', 'UTF8')), 'hex'), true, 1);
-                DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "');");
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "');");
             MainWindowTests.SignIn("Admin", "Admin");
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
         }
@@ -53,16 +46,6 @@ namespace LinkedPOS.Tests
         public void Dispose()
         {
             TestDatabase.Execute("DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "')");
-        }
-
-        private static DataTable Query(string _Sql)
-        {
-            using (var connection = new NpgsqlConnection(CDbContext.PrimaryDbSettings))
-            {
-                DataTable table = new DataTable();
-                new NpgsqlDataAdapter(_Sql, connection).Fill(table);
-                return table;
-            }
         }
 
         /// <summary>
@@ -167,7 +150,7 @@ namespace LinkedPOS.Tests
 
                 // The program ends so that the settings are used from the next start on.
                 Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
-                Assert.Equal(new object[] { "True" }, Query("SELECT SettingValue FROM Settings WHERE SettingName = 'AllowOverSelling'").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new object[] { "True" }, TestDatabase.Query("SELECT SettingValue FROM Settings WHERE SettingName = 'AllowOverSelling'").Rows.Cast<DataRow>().Select(r => r[0]));
                 CRuntimeSettings.AllowOverSelling = false;
                 CRuntimeSettings.PinCodeLength = 4;
                 AppContextExtensionMethods.LoadRuntimeSettings();
@@ -205,7 +188,7 @@ namespace LinkedPOS.Tests
                 UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
-            DataRow desk = Query("SELECT SystemName, ProcessorID, MacAddress FROM OrgOfficeSalesDesks WHERE SalesDeskIdPK = 1").Rows[0];
+            DataRow desk = TestDatabase.Query("SELECT SystemName, ProcessorID, MacAddress FROM OrgOfficeSalesDesks WHERE SalesDeskIdPK = 1").Rows[0];
             Assert.Equal(CUtility.GetComputerName(), desk["SystemName"]);
             Assert.Equal(1, CAppConfig.SalesDeskId);
         }
@@ -254,7 +237,7 @@ namespace LinkedPOS.Tests
                 Assert.Equal(enBackupDay.Friday, CAppConfig.BackupDay);
                 Assert.Equal(databaseBefore, CAppConfig.PrimaryDbName);
                 Assert.Equal("HO", CAppConfig.OfficeCode);
-                Assert.Equal(new object[] { "HO" }, Query("SELECT SettingValue FROM Settings WHERE SettingName = 'SyncOfficeCode'").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new object[] { "HO" }, TestDatabase.Query("SELECT SettingValue FROM Settings WHERE SettingName = 'SyncOfficeCode'").Rows.Cast<DataRow>().Select(r => r[0]));
             }
             finally
             {
@@ -361,7 +344,7 @@ namespace LinkedPOS.Tests
             Assert.Contains("SV", languages);
             Assert.Equal(new[] { "CANCEL=Cancel/", "SIGN_IN=Sign In/Logga in" }, shown);
             Assert.Equal(new[] { "CANCEL=Avbryt", "SIGN_IN=Logga in" },
-                Query("SELECT TextId, LocaleText FROM Locale WHERE LanguageISO = 'SV' ORDER BY TextId").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
+                TestDatabase.Query("SELECT TextId, LocaleText FROM Locale WHERE LanguageISO = 'SV' ORDER BY TextId").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
         }
 
         [Fact]
@@ -445,7 +428,7 @@ namespace LinkedPOS.Tests
             Assert.Contains("From: MyShop", sent);
             Assert.Contains("To: +46701234567", sent);
             Assert.EndsWith("Your order is ready." + Environment.NewLine, sent);
-            DataRow setting = Query("SELECT SettingValue, SettingValueEx FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows[0];
+            DataRow setting = TestDatabase.Query("SELECT SettingValue, SettingValueEx FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows[0];
             Assert.Equal("True", setting[0]);
             Assert.Equal("https://sms.example/api", SMSFactory.GetGatewaySettings(new VMSettings { SettingValueEx = (string)setting[1] }).GatewayUrl);
             Assert.Equal("key-1", SMSFactory.GetGatewaySettings(SMSFactory.Settings).ApiKey);
@@ -463,7 +446,7 @@ namespace LinkedPOS.Tests
                 dialog.Close();
             });
             Assert.Equal(new[] { "The phone number is not valid.", "SMS_API_KEY is empty. Please enter SMS_API_KEY." }, messages);
-            Assert.Equal(0, Query("SELECT * FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows.Count);
+            Assert.Equal(0, TestDatabase.Query("SELECT * FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows.Count);
         }
 
         [Fact]
@@ -477,7 +460,7 @@ namespace LinkedPOS.Tests
             });
             Assert.Equal(new[] { "Program will exit now. Please launch it again." }, messages);
             Assert.Equal(new[] { "LoyaltyProgramFeatureEnabled=False", "PropertyManagementFeatureEnabled=False", "RestaurantSalesFeatureEnabled=True" },
-                Query("SELECT SettingName, SettingValue FROM Settings WHERE SettingName LIKE '%FeatureEnabled' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
+                TestDatabase.Query("SELECT SettingName, SettingValue FROM Settings WHERE SettingName LIKE '%FeatureEnabled' ORDER BY SettingName").Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]));
         }
 
         [Fact]
