@@ -1,12 +1,6 @@
 #region
 
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
@@ -15,25 +9,10 @@ namespace ElteRio.LinkedPOS
     /// <summary>
     /// The item sale tax rules, in a grid: the rules that a sale applies to each item sold.
     /// </summary>
-    public partial class ItemSaleTaxRulesControl : UserControl
+    public class ItemSaleTaxRulesControl : TaxRulesControl
     {
-        public ItemSaleTaxRulesControl()
+        public ItemSaleTaxRulesControl() : base(enRuleSet.ItemSaleTax, "ITEM_SALE_TAX_RULES")
         {
-            InitializeComponent();
-        }
-
-        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
-        {
-            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
-        }
-
-        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
-        {
-            enReturnCode rc = CClientContext.Current.LinkedPOS.GetTaxRulesList(enRuleSet.ItemSaleTax, ref dataSource, filtersList?.Transform());
-            if (rc != enReturnCode.Success)
-            {
-                Msg.Err(CLocale.GetErrMsg(rc), this);
-            }
         }
     }
 }

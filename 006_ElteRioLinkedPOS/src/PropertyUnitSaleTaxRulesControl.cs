@@ -1,12 +1,6 @@
 #region
 
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
-using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
 using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.Windows;
 
 #endregion
 
@@ -15,25 +9,10 @@ namespace ElteRio.LinkedPOS
     /// <summary>
     /// The room sale tax rules, in a grid.
     /// </summary>
-    public partial class PropertyUnitSaleTaxRulesControl : UserControl
+    public class PropertyUnitSaleTaxRulesControl : TaxRulesControl
     {
-        public PropertyUnitSaleTaxRulesControl()
+        public PropertyUnitSaleTaxRulesControl() : base(enRuleSet.PropertyUnitSaleTax, "ROOM_SALE_TAX_RULES")
         {
-            InitializeComponent();
-        }
-
-        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
-        {
-            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
-        }
-
-        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
-        {
-            enReturnCode rc = CClientContext.Current.LinkedPOS.GetTaxRulesList(enRuleSet.PropertyUnitSaleTax, ref dataSource, filtersList?.Transform());
-            if (rc != enReturnCode.Success)
-            {
-                Msg.Err(CLocale.GetErrMsg(rc), this);
-            }
         }
     }
 }

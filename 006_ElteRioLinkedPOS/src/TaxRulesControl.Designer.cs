@@ -1,6 +1,6 @@
 namespace ElteRio.LinkedPOS
 {
-    partial class PropertyUnitSaleTaxRulesControl
+    partial class TaxRulesControl
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -66,7 +66,6 @@ namespace ElteRio.LinkedPOS
                     Width = 110
                 }
             };
-            this.gvList._HeadingText = "ROOM_SALE_TAX_RULES";
             this.gvList._ShowNewButton = false;
             this.gvList._ShowEditButton = false;
             this.gvList._ShowRemoveButton = false;
@@ -76,10 +75,10 @@ namespace ElteRio.LinkedPOS
             this.gvList._OnGridViewLoad += new ElteRio.Windows.GridViewLoad(this.gvList__OnGridViewLoad);
             this.gvList._OnGridViewFilter += new ElteRio.Windows.GridViewFilter(this.gvList__OnGridViewFilter);
             // 
-            // PropertyUnitSaleTaxRulesControl
+            // TaxRulesControl
             // 
             this.Controls.Add(this.gvList);
-            this.Name = "PropertyUnitSaleTaxRulesControl";
+            this.Name = "TaxRulesControl";
             this.Size = new System.Drawing.Size(800, 500);
             this.ResumeLayout(false);
         }

@@ -1,0 +1,43 @@
+#region
+
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ElteRio.Common;
+using ElteRio.LinkedPOS.Exceptions;
+using ElteRio.LinkedPOS.IntegrationKit;
+using ElteRio.Windows;
+
+#endregion
+
+namespace ElteRio.LinkedPOS
+{
+    /// <summary>
+    /// The tax rules of a rule set, in a grid.
+    /// </summary>
+    public partial class TaxRulesControl : UserControl
+    {
+        private readonly enRuleSet m_RuleSet;
+
+        protected TaxRulesControl(enRuleSet _RuleSet, string _Heading)
+        {
+            InitializeComponent();
+            m_RuleSet = _RuleSet;
+            gvList._HeadingText = _Heading;
+        }
+
+        private void gvList__OnGridViewLoad(bool includeImages, ref DataTable dataSource)
+        {
+            gvList__OnGridViewFilter(null, includeImages, ref dataSource);
+        }
+
+        private void gvList__OnGridViewFilter(List<CFilter> filtersList, bool includeImages, ref DataTable dataSource)
+        {
+            enReturnCode rc = CClientContext.Current.LinkedPOS.GetTaxRulesList(m_RuleSet, ref dataSource, filtersList?.Transform());
+            if (rc != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetErrMsg(rc), this);
+            }
+        }
+    }
+}
