@@ -345,7 +345,7 @@ namespace LinkedPOS.Tests
         {
             ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_SingleSaleOrderReport_Click", dialog =>
             {
-                UiDriver.Field<TextBoxField>(dialog, "fldRestuOrderNumber")._Value = "R-301";
+                UiDriver.Field<TextBoxField>(dialog, "fldSaleOrderNumber")._Value = "R-301";
                 PressOK(dialog);
             });
             string printout = run.Printout("RestuOrderReceipt");

@@ -1,15 +1,6 @@
 #region
 
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Windows.Forms;
 using ElteRio.Common;
-using ElteRio.LinkedPOS.Exceptions;
-using ElteRio.LinkedPOS.IntegrationKit;
-using ElteRio.LinkedPOS.WhiteLabel;
-using ElteRio.Windows;
 
 #endregion
 
@@ -18,50 +9,17 @@ namespace ElteRio.LinkedPOS
     /// <summary>
     /// Asks for the number of a restaurant order (its invoice number); an empty number is refused.
     /// </summary>
-    public partial class RestuOrderSearchDialogBox : ThemedForm
+    public class RestuOrderSearchDialogBox : SaleOrderSearchDialogBox
     {
         public RestuOrderSearchDialogBox()
+            : base(CLocale.GetTextByName("RESTAURANT_ORDER", "Restaurant Order"), "ORDER_NUMBER",
+                CLocale.GetTextByName("ERR_ORDER_NUMBER_EMPTY", "Enter the number of the order."))
         {
-            InitializeComponent();
-            WL.Apply(this);
         }
 
-        public string RestuOrderNumber { get; private set; }
-
-        private void RestuOrderSearchDialogBox_Load(object sender, EventArgs e)
+        public string RestuOrderNumber
         {
-            if (DesignMode)
-            {
-                return;
-            }
-
-            Text = lblHeading.Text = CLocale.GetTextByName("RESTAURANT_ORDER", "Restaurant Order");
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            string number = (fldRestuOrderNumber._Value ?? "").Trim();
-            if (number.Length == 0)
-            {
-                Msg.Err(CLocale.GetTextByName("ERR_ORDER_NUMBER_EMPTY", "Enter the number of the order."), this);
-                return;
-            }
-            RestuOrderNumber = number;
-            DialogResult = DialogResult.OK;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            get { return SaleOrderNumber; }
         }
     }
 }

@@ -20,10 +20,25 @@ namespace ElteRio.LinkedPOS
     /// </summary>
     public partial class SaleOrderSearchDialogBox : ThemedForm
     {
+        private readonly string m_Heading;
+        private readonly string m_NoNumberMessage;
+
         public SaleOrderSearchDialogBox()
+            : this(CLocale.GetTextByName("SALE_ORDER", "Sale Order"), "SALE_ORDER_NUMBER",
+                CLocale.GetTextByName("ERR_SALE_ORDER_NUMBER_EMPTY", "Enter the number of the sale order."))
+        {
+        }
+
+        /// <summary>
+        /// The dialog with its heading, the label of its number and the message for no number.
+        /// </summary>
+        protected SaleOrderSearchDialogBox(string _Heading, string _NumberLabel, string _NoNumberMessage)
         {
             InitializeComponent();
             WL.Apply(this);
+            m_Heading = _Heading;
+            fldSaleOrderNumber._LabelText = _NumberLabel;
+            m_NoNumberMessage = _NoNumberMessage;
         }
 
         public string SaleOrderNumber { get; private set; }
@@ -35,7 +50,7 @@ namespace ElteRio.LinkedPOS
                 return;
             }
 
-            Text = lblHeading.Text = CLocale.GetTextByName("SALE_ORDER", "Sale Order");
+            Text = lblHeading.Text = m_Heading;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -43,7 +58,7 @@ namespace ElteRio.LinkedPOS
             string number = (fldSaleOrderNumber._Value ?? "").Trim();
             if (number.Length == 0)
             {
-                Msg.Err(CLocale.GetTextByName("ERR_SALE_ORDER_NUMBER_EMPTY", "Enter the number of the sale order."), this);
+                Msg.Err(m_NoNumberMessage, this);
                 return;
             }
             SaleOrderNumber = number;
