@@ -21,11 +21,6 @@ namespace ElteRio.LinkedPOS.AppContext
     /// </summary>
     public partial class CAppContext
     {
-        private static List<CDFilter> BranchFilters(List<CFilter> _Filters)
-        {
-            return (_Filters == null) ? null : _Filters.Transform();
-        }
-
         /// <summary>
         /// The sale days from the start of _FromDate to the end of _ToDate.
         /// </summary>
@@ -49,13 +44,13 @@ namespace ElteRio.LinkedPOS.AppContext
 
         public DataTable GetRetailSalesOrdersByOfficeId(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
         {
-            m_DbContext.GetBranchSaleOrders(false, _SelectedOfficeIdList, BranchFilters(_FiltersList), out DataTable data);
+            m_DbContext.GetBranchSaleOrders(false, _SelectedOfficeIdList, _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 
         public DataTable GetBranchSaleWiseData(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
         {
-            m_DbContext.GetBranchSaleOrders(false, _SelectedOfficeIdList, BranchFilters(_FiltersList), out DataTable data);
+            m_DbContext.GetBranchSaleOrders(false, _SelectedOfficeIdList, _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 
@@ -89,7 +84,7 @@ namespace ElteRio.LinkedPOS.AppContext
 
         public DataTable GetBranchSalesItemWiseData(int _OfficeIdPK, object _NO, List<ElteRio.Windows.CFilter> _FiltersList)
         {
-            m_DbContext.GetBranchSalesByItem(false, new List<int> { _OfficeIdPK }, BranchFilters(_FiltersList), out DataTable data);
+            m_DbContext.GetBranchSalesByItem(false, new List<int> { _OfficeIdPK }, _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 
@@ -123,13 +118,13 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public DataTable GetBranchSalesItemCategoryWiseData(List<int> _SelectedOfficeIdList, object _NO, List<ElteRio.Windows.CFilter> _FiltersList)
         {
-            m_DbContext.GetBranchSalesByCategoryAndDay(false, null, BranchCategories(_SelectedOfficeIdList), BranchFilters(_FiltersList), out DataTable data);
+            m_DbContext.GetBranchSalesByCategoryAndDay(false, null, BranchCategories(_SelectedOfficeIdList), _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 
         public DataTable GetBranchSaleItemCategoryWiseData(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2)
         {
-            m_DbContext.GetBranchSalesByCategoryAndDay(false, null, BranchCategories(_SelectedOfficeIdList), BranchFilters(_FiltersList), out DataTable data);
+            m_DbContext.GetBranchSalesByCategoryAndDay(false, null, BranchCategories(_SelectedOfficeIdList), _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 
@@ -155,7 +150,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// </summary>
         public object GetPurchaseOrderList(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList)
         {
-            m_DbContext.GetBranchSalesAndReturnsByDay(false, _SelectedOfficeIdList, BranchFilters(_FiltersList), out DataTable data);
+            m_DbContext.GetBranchSalesAndReturnsByDay(false, _SelectedOfficeIdList, _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 

@@ -106,7 +106,7 @@ namespace ElteRio.LinkedPOS
 
         public static void RestuItemsSalesAndReturnsReport(enItemSalesReportType _ItemSalesReportType, System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData)
         {
-            PrintListReport("ItemsSalesAndReturnsReport", "ItemsSalesAndReturnsReport", CLocale.GetTextByName("RESTAURANT_ITEMS_SALES_AND_RETURNS", "Restaurant Items Sales And Sale Returns"), _ReportData, CClientGlobal.MainWindowInstance, _FromDate, _ToDate);
+            RestuItemsSalesAndReturnsReport(_FromDate, _ToDate, _ReportData, CClientGlobal.MainWindowInstance);
         }
 
         public static void PrintTipsReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
