@@ -69,18 +69,17 @@ namespace ElteRio.LinkedPOS
         private DataTable dtExpensesData;
 
         /// <summary>
-        /// The periods and filters of the reports in AppMainWindowEx.14.cs. Nothing in the window
-        /// lets the user choose them, so every one of them is today.
+        /// The periods and filters of the reports in AppMainWindowEx.14.cs: all one period, the
+        /// days from the "from" to the "to" date that the user sets in the purchase reports menu.
         /// </summary>
-        private static readonly CReportPeriod m_Today = new CReportPeriod();
-        private readonly CReportPeriod dtBranchesReport = m_Today, dtSaleOrdersReport = m_Today, dtRetailSalesReport = m_Today,
-            dtSalesOnlyReturnsReport = m_Today, dtRestuSalesReport = m_Today, dtRestuSalesOnlyReturnsReport = m_Today,
-            dtItemsMovementLogReport = m_Today, dtPurchaseReport = m_Today, dtSupplierPurchaseReport = m_Today,
-            dtSupplierReport = m_Today, dtPurchasesReturnsReport = m_Today, dtPurchaseByItemReport = m_Today;
-        private readonly CReportPeriod dgvBranchesFilter = m_Today, dgvSalesDateWiseFilter = m_Today, dgvBranchItemWiseSalesFilter = m_Today,
-            dgvItemCategoryWiseBranchSalesFilter = m_Today, dgvSaleOrdersFilter = m_Today, dgvRestuBranchesFilter = m_Today,
-            dgvRestuSalesDateWiseFilter = m_Today, dgvRestuBranchItemWiseSalesFilter = m_Today, dgvItemCategoryWiseBranchRestuSalesFilter = m_Today,
-            dgvRestuSaleOrdersFilter = m_Today, dgvSaleAndReturnsSummary = m_Today, dgvSalesRetailReportByOfficeDayWise = m_Today;
+        private readonly CReportPeriod dtBranchesReport, dtSaleOrdersReport, dtRetailSalesReport,
+            dtSalesOnlyReturnsReport, dtRestuSalesReport, dtRestuSalesOnlyReturnsReport,
+            dtItemsMovementLogReport, dtPurchaseReport, dtSupplierPurchaseReport,
+            dtSupplierReport, dtPurchasesReturnsReport, dtPurchaseByItemReport;
+        private readonly CReportPeriod dgvBranchesFilter, dgvSalesDateWiseFilter, dgvBranchItemWiseSalesFilter,
+            dgvItemCategoryWiseBranchSalesFilter, dgvSaleOrdersFilter, dgvRestuBranchesFilter,
+            dgvRestuSalesDateWiseFilter, dgvRestuBranchItemWiseSalesFilter, dgvItemCategoryWiseBranchRestuSalesFilter,
+            dgvRestuSaleOrdersFilter, dgvSaleAndReturnsSummary, dgvSalesRetailReportByOfficeDayWise;
 
         public OwnerInvestmentsDrawingsListControl _OwnerInvestmentDrawingListControl { get { return m_OwnerInvestmentDrawingListControl; } }
         public PropertiesAndEquipmentListControl _PropertiesAndEquipmentListControl { get { return m_PropertiesAndEquipmentListControl; } }
@@ -91,13 +90,19 @@ namespace ElteRio.LinkedPOS
         /// <summary>
         /// The id of the supplier chosen in the purchase reports menu; empty when none is chosen.
         /// </summary>
-        private string SupplierIdPK { get { return Convert.ToString(cbLPOSupplier.ComboBox.SelectedValue); } }
+        private string SupplierIdPK { get { return Convert.ToString((cbLPOSupplier.SelectedItem as CListBoxStringItem)?.Value); } }
 
         public AppMainWindowEx()
         {
             CLocale.SetLayout(this);
 
             InitializeComponent();
+
+            dtBranchesReport = dtSaleOrdersReport = dtRetailSalesReport = dtSalesOnlyReturnsReport = dtRestuSalesReport = dtRestuSalesOnlyReturnsReport =
+                dtItemsMovementLogReport = dtPurchaseReport = dtSupplierPurchaseReport = dtSupplierReport = dtPurchasesReturnsReport = dtPurchaseByItemReport =
+                dgvBranchesFilter = dgvSalesDateWiseFilter = dgvBranchItemWiseSalesFilter = dgvItemCategoryWiseBranchSalesFilter = dgvSaleOrdersFilter =
+                dgvRestuBranchesFilter = dgvRestuSalesDateWiseFilter = dgvRestuBranchItemWiseSalesFilter = dgvItemCategoryWiseBranchRestuSalesFilter =
+                dgvRestuSaleOrdersFilter = dgvSaleAndReturnsSummary = dgvSalesRetailReportByOfficeDayWise = new CReportPeriod(inputReportFromDate, inputReportToDate);
 
             WL.Apply(this);
         }
@@ -236,6 +241,8 @@ namespace ElteRio.LinkedPOS
             mainToolbar_BTN_ITEMS_DEPOSIT_ITEMS.Visible = CRuntimeSettings.EnableDepopsitItems;
             mainMenu_DISCOUNT_COUPON_RULES.Visible = CRuntimeSettings.LoyaltyProgramFeatureEnabled;
 
+            LoadReportInputs();
+
             // The licence can only disable these menus, never show them.
             if (!CLicenseInfo.INSTANCE.IsAttendanceEnabled)
             {
@@ -306,13 +313,37 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// The office the reports of AppMainWindowEx.14.cs are about: the user's current office.
+        /// The office the reports of AppMainWindowEx.14.cs are about: the one chosen in the
+        /// purchase reports menu's office combo.
         /// </summary>
         private VMOrgOffices GetCurrentOfficeComboFilter()
         {
-            VMOrgOffices office = null;
-            CClientContext.Current.LinkedPOS.GetOffice(CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice, out office);
-            return office;
+            return (VMOrgOffices)cbReportOffice.SelectedItem;
+        }
+
+        /// <summary>
+        /// Fills the purchase reports menu's combos: the offices, the user's own chosen, and the
+        /// suppliers (the accounts payable), the first chosen.
+        /// </summary>
+        private void LoadReportInputs()
+        {
+            List<VMOrgOffices> offices = new List<VMOrgOffices>();
+            if (CClientContext.Current.LinkedPOS.GetOfficesList(ref offices, null) == enReturnCode.Success)
+            {
+                cbReportOffice.ComboBox.DisplayMember = "OfficeName";
+                cbReportOffice.Items.AddRange(offices.ToArray());
+                cbReportOffice.SelectedItem = offices.FirstOrDefault(o => o.OfficeIdPK == CClientContext.Current.LinkedPOS.CurrentUser.CurrentOffice);
+            }
+
+            DataTable suppliers = null;
+            if (CClientContext.Current.LinkedPOS.GetSupplierAccountsList(ref suppliers, null) == enReturnCode.Success)
+            {
+                foreach (DataRow supplier in suppliers.Rows)
+                {
+                    cbLPOSupplier.Items.Add(new CListBoxStringItem { Text = Convert.ToString(supplier["AccountName"]), Value = Convert.ToString(supplier["AccountIdPK"]) });
+                }
+                cbLPOSupplier.SelectedIndex = (cbLPOSupplier.Items.Count > 0) ? 0 : -1;
+            }
         }
 
         /// <summary>
@@ -644,13 +675,23 @@ namespace ElteRio.LinkedPOS
         #region Report Inputs
 
         /// <summary>
-        /// The period a report of AppMainWindowEx.14.cs covers, today from its start to its end,
-        /// and the filter that keeps the report's query to that period.
+        /// The period a report of AppMainWindowEx.14.cs covers, from the start of the "from" date
+        /// to the end of the "to" date that the user sets, and the filter that keeps the report's
+        /// query to that period.
         /// </summary>
         private sealed class CReportPeriod
         {
-            public DateTime FromDate { get { return CTypeHelper.ToStartOfDay(CDT.GetCurrentDateTime()).Value; } }
-            public DateTime ToDate { get { return CTypeHelper.ToEndOfDay(CDT.GetCurrentDateTime()).Value; } }
+            private readonly CDateMenuItem m_From;
+            private readonly CDateMenuItem m_To;
+
+            public CReportPeriod(CDateMenuItem _From, CDateMenuItem _To)
+            {
+                m_From = _From;
+                m_To = _To;
+            }
+
+            public DateTime FromDate { get { return CTypeHelper.ToStartOfDay(m_From.SelectedDate).Value; } }
+            public DateTime ToDate { get { return CTypeHelper.ToEndOfDay(m_To.SelectedDate).Value; } }
 
             /// <summary>
             /// The orders created between FromDate and ToDate. The flag of the callers changes
@@ -675,7 +716,7 @@ namespace ElteRio.LinkedPOS
             /// </summary>
             public string GetItemText()
             {
-                return ComboBox.GetItemText(SelectedItem);
+                return Convert.ToString(SelectedItem);
             }
         }
 

@@ -204,11 +204,8 @@ namespace ElteRio.LinkedPOS
             this.mnuISSalesReportByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuISSalesOverviewRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuISSalesOverviewRetailLast6Months = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuSOSalesReportByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesReportRetailByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesReportByOfficeDayWise = new System.Windows.Forms.ToolStripMenuItem();
-            this.mntSOSalesReportByOfficeItemWise = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuSOSalesReportByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSODetails = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesOverview = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesOverviewRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
@@ -233,11 +230,7 @@ namespace ElteRio.LinkedPOS
             this.mnuISSalesReportRestuByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuISSalesOverviewRestuRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuISSalesOverviewRestuRetailLast6Months = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuSOSalesReportRestuByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesReportRestuRetailByDate = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuSOSalesReportRestuByOfficeDayWise = new System.Windows.Forms.ToolStripMenuItem();
-            this.mntSOSalesReportRestuByOfficeItemWise = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuSOSalesReportRestuByOfficeItemCategoryWise = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSODetailsRestu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesOverviewRestu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSOSalesOverviewRestuRetailLast12Months = new System.Windows.Forms.ToolStripMenuItem();
@@ -276,6 +269,9 @@ namespace ElteRio.LinkedPOS
             this.mnuPurchaseReportByDate = new System.Windows.Forms.ToolStripMenuItem();
             this.txPOrderNum = new System.Windows.Forms.ToolStripTextBox();
             this.cbLPOSupplier = new ElteRio.LinkedPOS.AppMainWindowEx.CSupplierComboBox();
+            this.inputReportFromDate = new ElteRio.LinkedPOS.AppMainWindowEx.CDateMenuItem();
+            this.inputReportToDate = new ElteRio.LinkedPOS.AppMainWindowEx.CDateMenuItem();
+            this.cbReportOffice = new System.Windows.Forms.ToolStripComboBox();
             this.salesReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SaleOrderReports_SaleOrderListReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports_SaleOrderReports_CustomerSaleOrderListReport = new System.Windows.Forms.ToolStripMenuItem();
@@ -1813,11 +1809,8 @@ namespace ElteRio.LinkedPOS
             this.mnuISSalesReportByOfficeItemCategoryWise,
             this.mnuISSalesOverviewRetailLast12Months,
             this.mnuISSalesOverviewRetailLast6Months,
-            this.mnuSOSalesReportByDate,
             this.mnuSOSalesReportRetailByDate,
             this.mnuSOSalesReportByOfficeDayWise,
-            this.mntSOSalesReportByOfficeItemWise,
-            this.mnuSOSalesReportByOfficeItemCategoryWise,
             this.mnuSODetails,
             this.mnuSOSalesOverview});
             // 
@@ -1880,13 +1873,6 @@ namespace ElteRio.LinkedPOS
             this.mnuISSalesOverviewRetailLast6Months.Text = "SALES_OVERVIEW_LAST_6_MONTHS";
             this.mnuISSalesOverviewRetailLast6Months.Click += new System.EventHandler(this.mnuISSalesOverviewRetailLast6Months_Click);
             // 
-            // mnuSOSalesReportByDate
-            // 
-            this.mnuSOSalesReportByDate.Name = "mnuSOSalesReportByDate";
-            this.mnuSOSalesReportByDate.Size = new System.Drawing.Size(248, 22);
-            this.mnuSOSalesReportByDate.Text = "SALES_AND_RETURNS_BY_DATE";
-            this.mnuSOSalesReportByDate.Click += new System.EventHandler(this.mnuSOSalesReportByDate_Click);
-            // 
             // mnuSOSalesReportRetailByDate
             // 
             this.mnuSOSalesReportRetailByDate.Name = "mnuSOSalesReportRetailByDate";
@@ -1899,20 +1885,6 @@ namespace ElteRio.LinkedPOS
             this.mnuSOSalesReportByOfficeDayWise.Size = new System.Drawing.Size(248, 22);
             this.mnuSOSalesReportByOfficeDayWise.Text = "SALES_AND_RETURNS_DAY_WISE";
             this.mnuSOSalesReportByOfficeDayWise.Click += new System.EventHandler(this.mnuSOSalesReportByOfficeDayWise_Click);
-            // 
-            // mntSOSalesReportByOfficeItemWise
-            // 
-            this.mntSOSalesReportByOfficeItemWise.Name = "mntSOSalesReportByOfficeItemWise";
-            this.mntSOSalesReportByOfficeItemWise.Size = new System.Drawing.Size(248, 22);
-            this.mntSOSalesReportByOfficeItemWise.Text = "SALES_AND_RETURNS_ITEM_WISE";
-            this.mntSOSalesReportByOfficeItemWise.Click += new System.EventHandler(this.mnuSOSalesReportByOfficeItemWise_Click);
-            // 
-            // mnuSOSalesReportByOfficeItemCategoryWise
-            // 
-            this.mnuSOSalesReportByOfficeItemCategoryWise.Name = "mnuSOSalesReportByOfficeItemCategoryWise";
-            this.mnuSOSalesReportByOfficeItemCategoryWise.Size = new System.Drawing.Size(248, 22);
-            this.mnuSOSalesReportByOfficeItemCategoryWise.Text = "SALES_AND_RETURNS_CATEGORY_WISE";
-            this.mnuSOSalesReportByOfficeItemCategoryWise.Click += new System.EventHandler(this.mnuSOSalesReportByOfficeItemCategoryWise_Click);
             // 
             // mnuSODetails
             // 
@@ -2039,11 +2011,7 @@ namespace ElteRio.LinkedPOS
             this.mnuISSalesReportRestuByOfficeItemCategoryWise,
             this.mnuISSalesOverviewRestuRetailLast12Months,
             this.mnuISSalesOverviewRestuRetailLast6Months,
-            this.mnuSOSalesReportRestuByDate,
             this.mnuSOSalesReportRestuRetailByDate,
-            this.mnuSOSalesReportRestuByOfficeDayWise,
-            this.mntSOSalesReportRestuByOfficeItemWise,
-            this.mnuSOSalesReportRestuByOfficeItemCategoryWise,
             this.mnuSODetailsRestu,
             this.mnuSOSalesOverviewRestu});
             // 
@@ -2106,39 +2074,11 @@ namespace ElteRio.LinkedPOS
             this.mnuISSalesOverviewRestuRetailLast6Months.Text = "SALES_OVERVIEW_LAST_6_MONTHS";
             this.mnuISSalesOverviewRestuRetailLast6Months.Click += new System.EventHandler(this.mnuISSalesOverviewRestuRetailLast6Months_Click);
             // 
-            // mnuSOSalesReportRestuByDate
-            // 
-            this.mnuSOSalesReportRestuByDate.Name = "mnuSOSalesReportRestuByDate";
-            this.mnuSOSalesReportRestuByDate.Size = new System.Drawing.Size(248, 22);
-            this.mnuSOSalesReportRestuByDate.Text = "SALES_AND_RETURNS_BY_DATE";
-            this.mnuSOSalesReportRestuByDate.Click += new System.EventHandler(this.mnuSOSalesReportRestuByDate_Click);
-            // 
             // mnuSOSalesReportRestuRetailByDate
             // 
             this.mnuSOSalesReportRestuRetailByDate.Name = "mnuSOSalesReportRestuRetailByDate";
             this.mnuSOSalesReportRestuRetailByDate.Size = new System.Drawing.Size(248, 22);
             this.mnuSOSalesReportRestuRetailByDate.Text = "RETAIL_SALES_AND_RETURNS_BY_DATE";
-            // 
-            // mnuSOSalesReportRestuByOfficeDayWise
-            // 
-            this.mnuSOSalesReportRestuByOfficeDayWise.Name = "mnuSOSalesReportRestuByOfficeDayWise";
-            this.mnuSOSalesReportRestuByOfficeDayWise.Size = new System.Drawing.Size(248, 22);
-            this.mnuSOSalesReportRestuByOfficeDayWise.Text = "SALES_AND_RETURNS_DAY_WISE";
-            this.mnuSOSalesReportRestuByOfficeDayWise.Click += new System.EventHandler(this.mnuSOSalesReportRestuByOfficeDayWise_Click);
-            // 
-            // mntSOSalesReportRestuByOfficeItemWise
-            // 
-            this.mntSOSalesReportRestuByOfficeItemWise.Name = "mntSOSalesReportRestuByOfficeItemWise";
-            this.mntSOSalesReportRestuByOfficeItemWise.Size = new System.Drawing.Size(248, 22);
-            this.mntSOSalesReportRestuByOfficeItemWise.Text = "SALES_AND_RETURNS_ITEM_WISE";
-            this.mntSOSalesReportRestuByOfficeItemWise.Click += new System.EventHandler(this.mnuSOSalesReportRestuByOfficeItemWise_Click);
-            // 
-            // mnuSOSalesReportRestuByOfficeItemCategoryWise
-            // 
-            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Name = "mnuSOSalesReportRestuByOfficeItemCategoryWise";
-            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Size = new System.Drawing.Size(248, 22);
-            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Text = "SALES_AND_RETURNS_CATEGORY_WISE";
-            this.mnuSOSalesReportRestuByOfficeItemCategoryWise.Click += new System.EventHandler(this.mnuSOSalesReportRestuByOfficeItemCategoryWise_Click);
             // 
             // mnuSODetailsRestu
             // 
@@ -2407,7 +2347,10 @@ namespace ElteRio.LinkedPOS
             this.mnuPurchaseReportByHour,
             this.mnuPurchaseReportByDate,
             this.txPOrderNum,
-            this.cbLPOSupplier});
+            this.cbLPOSupplier,
+            this.inputReportFromDate,
+            this.inputReportToDate,
+            this.cbReportOffice});
             // 
             // toolStripSeparator50
             // 
@@ -2446,9 +2389,29 @@ namespace ElteRio.LinkedPOS
             // 
             // cbLPOSupplier
             // 
+            this.cbLPOSupplier.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbLPOSupplier.Name = "cbLPOSupplier";
             this.cbLPOSupplier.Size = new System.Drawing.Size(121, 23);
             this.cbLPOSupplier.ToolTipText = "SUPPLIER";
+            // 
+            // inputReportFromDate
+            // 
+            this.inputReportFromDate.Name = "inputReportFromDate";
+            this.inputReportFromDate.Size = new System.Drawing.Size(100, 23);
+            this.inputReportFromDate.ToolTipText = "FromDate";
+            // 
+            // inputReportToDate
+            // 
+            this.inputReportToDate.Name = "inputReportToDate";
+            this.inputReportToDate.Size = new System.Drawing.Size(100, 23);
+            this.inputReportToDate.ToolTipText = "ToDate";
+            // 
+            // cbReportOffice
+            // 
+            this.cbReportOffice.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbReportOffice.Name = "cbReportOffice";
+            this.cbReportOffice.Size = new System.Drawing.Size(121, 23);
+            this.cbReportOffice.ToolTipText = "OFFICE";
             // 
             // salesReports
             // 
@@ -2967,6 +2930,9 @@ namespace ElteRio.LinkedPOS
         private System.Windows.Forms.ToolStripMenuItem mnuPurchaseReportByDate;
         private System.Windows.Forms.ToolStripTextBox txPOrderNum;
         private ElteRio.LinkedPOS.AppMainWindowEx.CSupplierComboBox cbLPOSupplier;
+        private ElteRio.LinkedPOS.AppMainWindowEx.CDateMenuItem inputReportFromDate;
+        private ElteRio.LinkedPOS.AppMainWindowEx.CDateMenuItem inputReportToDate;
+        private System.Windows.Forms.ToolStripComboBox cbReportOffice;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator51;
         private System.Windows.Forms.ToolStripMenuItem mnuItemSalesReportByHour;
         private System.Windows.Forms.ToolStripMenuItem mnuItemSalesReportByDate;
