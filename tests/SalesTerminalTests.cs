@@ -144,16 +144,17 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
-        /// Sells on the terminal that the window's handler opens: scans the barcodes, sets the
-        /// current line's quantity when one is given, and pays the amount given. Gives the
-        /// messages shown and the lines and total the terminal showed before it was paid.
+        /// Sells on the terminal that the window's handler opens (the sales desk's window opens it
+        /// itself): scans the barcodes, sets the current line's quantity when one is given, and pays
+        /// the amount given. Gives the messages shown and the lines and total the terminal showed
+        /// before it was paid.
         /// </summary>
         private static string[] Sell(Form _Window, string[] _Barcodes, decimal _Quantity, decimal _Paid, out string[] _Lines, out string _Total)
         {
             Exception failure = null;
             string[] lines = null;
             string total = null;
-            string[] messages = RunHandler(_Window, "mainToolbar_BTN_TERMINAL_Click", form =>
+            Func<Form, bool> selling = form =>
                 Act<SalesTerminalWindow>(form, terminal =>
                 {
                     foreach (string barcode in _Barcodes)
@@ -179,7 +180,9 @@ namespace LinkedPOS.Tests
                 {
                     UiDriver.Field<NumericFieldOSK>(dialog, "fldAmount")._Value = _Paid;
                     UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
-                }, ex => failure = ex));
+                }, ex => failure = ex);
+            string[] messages = (_Window is MainWindowSalesDesk) ? UiDriver.Run(() => _Window.ShowDialog(), form => form.Visible && selling(form)).ToArray()
+                : RunHandler(_Window, "mainToolbar_BTN_TERMINAL_Click", selling);
             if (failure != null)
             {
                 throw new InvalidOperationException("The terminal failed: " + failure);
@@ -223,6 +226,15 @@ namespace LinkedPOS.Tests
             Assert.Contains("valChange = 10.10", receipt);
             Assert.Contains("1\t1001\tSoap\t2.00\t2.50\t5.50", receipt);
             Assert.Contains("2\t12345\tCheese\t0.50\t8.00\t4.40", receipt);
+        }
+
+        [Fact]
+        public void SalesDeskWindowsReceiptNamesTheDesk()
+        {
+            DateTime started = DateTime.Now;
+            Assert.Empty(Sell(new MainWindowSalesDesk(), new[] { "1001" }, 0, 5, out _, out _));
+            string receipt = File.ReadAllText(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printouts"), "RetailSaleReceipt-*.txt").Single(f => File.GetLastWriteTime(f) >= started.AddSeconds(-1)));
+            Assert.Contains("valSalesDesk = Sales Desk 1", receipt);
         }
 
         [Fact]
