@@ -195,11 +195,10 @@ namespace LinkedPOS.Tests
         }
 
         /// <summary>
-        /// At the terminal a table is chosen and a burger of the menu added twice; the order is paid
-        /// in cash and saved with its lines and its balanced ledger entries, and the table is free.
+        /// At the terminal that the main window's handler opens, table T1 is chosen and a burger of
+        /// the menu added twice; the payment dialog goes to _Pay, and the terminal is closed.
         /// </summary>
-        [Fact]
-        public void TerminalSellsATablesOrderAndPostsItsPayment()
+        private static (string[] Messages, string Total, bool OccupiedBeforePayment, bool OccupiedAfterPayment) SellTwoBurgersAtT1(Action<RestaurantPaymentDialog> _Pay)
         {
             PutFloorPlan();
             bool occupiedBeforePayment = false, occupiedAfterPayment = true;
@@ -223,10 +222,24 @@ namespace LinkedPOS.Tests
                 }
                 else if (form is RestaurantPaymentDialog payment)
                 {
-                    Invoke(payment, "btnDueAmount_Click", payment, EventArgs.Empty);
-                    Invoke(payment, "btnCash_Click", payment, EventArgs.Empty);
-                    Invoke(payment, "btnCompleteNormal_Click", payment, EventArgs.Empty);
+                    _Pay(payment);
                 }
+            });
+            return (messages, total, occupiedBeforePayment, occupiedAfterPayment);
+        }
+
+        /// <summary>
+        /// At the terminal a table is chosen and a burger of the menu added twice; the order is paid
+        /// in cash and saved with its lines and its balanced ledger entries, and the table is free.
+        /// </summary>
+        [Fact]
+        public void TerminalSellsATablesOrderAndPostsItsPayment()
+        {
+            (string[] messages, string total, bool occupiedBeforePayment, bool occupiedAfterPayment) = SellTwoBurgersAtT1(payment =>
+            {
+                Invoke(payment, "btnDueAmount_Click", payment, EventArgs.Empty);
+                Invoke(payment, "btnCash_Click", payment, EventArgs.Empty);
+                Invoke(payment, "btnCompleteNormal_Click", payment, EventArgs.Empty);
             });
             Assert.Empty(messages);
             Assert.Equal(CFormatHelper.FormatNumber(25m, CLocale.DigitsAfterDecimalInAmount), total);
@@ -249,6 +262,35 @@ namespace LinkedPOS.Tests
             Assert.Equal(25m, ledger.Where(r => r["AccountIdFK"].ToString() == POSConstants.ACCOUNT_Sales.AccountIdPK).Sum(r => (decimal)r["Credit"]));
             Assert.Equal(25m, ledger.Where(r => r["AccountIdFK"].ToString() == POSConstants.ACCOUNT_Cash.AccountIdPK).Sum(r => (decimal)r["Debit"]));
             Assert.Equal(10m, ledger.Where(r => r["AccountIdFK"].ToString() == POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold.AccountIdPK).Sum(r => (decimal)r["Debit"]));
+        }
+
+        /// <summary>
+        /// While the order of 25.00 is paid, 10.00 first, the payment dialog shows the order's total
+        /// and what is left of it; the paid order takes the two burgers from the office's stock, at
+        /// the stock's cost, though the item has no purchase price.
+        /// </summary>
+        [Fact]
+        public void PaymentShowsTotalAndBalanceAndThePaidOrderTakesItsStockAtItsCost()
+        {
+            TestDatabase.Execute(@"UPDATE Items SET PurchasePricePerUnitAfterDiscount = 0 WHERE ItemIdPK = 'it-burger';
+                UPDATE ItemStock SET CostNetPerUnit = 4, StockAvailable = 17, StockInShop = 17 WHERE ItemStockIdPK = 'st-burger'");
+            CAppCache.INSTANCE.RefreshItemsAndProductsCache("EN");
+            string[] shown = null;
+            string[] messages = SellTwoBurgersAtT1(payment =>
+            {
+                Invoke(payment, "btn1_Click", payment, EventArgs.Empty);
+                Invoke(payment, "btn0_Click", payment, EventArgs.Empty);
+                Invoke(payment, "btnCash_Click", payment, EventArgs.Empty);
+                shown = new[] { UiDriver.Field<Label>(payment, "lblTotalValue").Text, UiDriver.Field<Label>(payment, "lblBalanceValue").Text };
+                Invoke(payment, "btnDueAmount_Click", payment, EventArgs.Empty);
+                Invoke(payment, "btnCash_Click", payment, EventArgs.Empty);
+                Invoke(payment, "btnCompleteNormal_Click", payment, EventArgs.Empty);
+            }).Messages;
+            Assert.Empty(messages);
+            Assert.Equal(new[] { 25m, 15m }.Select(a => CFormatHelper.FormatNumber(a, CLocale.DigitsAfterDecimalInAmount)), shown);
+
+            Assert.Equal(15m, (decimal)TestDatabase.Query("SELECT StockAvailable FROM ItemStock WHERE ItemStockIdPK = 'st-burger'").Rows[0][0]);
+            Assert.Equal(8m, (decimal)TestDatabase.Query("SELECT SUM(Debit) FROM LedgerGeneral WHERE AccountIdFK = '" + POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold.AccountIdPK + "'").Rows[0][0]);
         }
 
         private static IEnumerable<Control> AllControls(Control _Parent)

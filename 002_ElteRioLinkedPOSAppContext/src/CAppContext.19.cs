@@ -145,23 +145,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 line.ItemCode = sold.Item.ItemCode;
                 line.ItemName = sold.Item.ItemName;
 
-                if (sold.Item.ItemType == (int)enItemType.NonStockItem)
+                if ((rc = TakeSoldItemStock(sold.Item, sold.QuantitySold, CurrentUser.CurrentOffice, batchesByItem, out decimal cost)) != enReturnCode.Success)
                 {
-                    line.AverageItemTotalNetCost = Math.Round(sold.QuantitySold * sold.Item.PurchasePricePerUnitAfterDiscount, CLocale.DigitsAfterDecimalInAmount);
+                    return rc;
                 }
-                else if (sold.Item.ItemType == (int)enItemType.Inventory)
-                {
-                    if (!batchesByItem.TryGetValue(line.ItemIdFK, out List<ItemStock> batches))
-                    {
-                        batches = null;
-                        if ((rc = m_DbContext.GetList(ref batches, new { ItemIdFK = line.ItemIdFK, OfficeIdFK = CurrentUser.CurrentOffice })) != enReturnCode.Success)
-                        {
-                            return rc;
-                        }
-                        batchesByItem[line.ItemIdFK] = batches = batches.OrderBy(b => b.CreatedDate).ToList();
-                    }
-                    line.AverageItemTotalNetCost = TakeStock(batches, sold.QuantitySold, sold.Item.PurchasePricePerUnitAfterDiscount);
-                }
+                line.AverageItemTotalNetCost = cost;
                 items.Add(line);
             }
 
@@ -192,6 +180,35 @@ namespace ElteRio.LinkedPOS.AppContext
             order.CostOfGoodsSold = _SaleOrder.CostOfGoodsSold;
 
             return m_DbContext.SaveUpdateTransaction(dbEntities);
+        }
+
+        /// <summary>
+        /// The net cost of the quantity of the item sold at the office: a stock item's is taken from
+        /// the office's batches (read once into _BatchesByItem, whose batches the caller saves), a
+        /// non-stock item's is its purchase price; any other item costs nothing.
+        /// </summary>
+        private enReturnCode TakeSoldItemStock(VMItem _Item, decimal _Quantity, int _OfficeId, Dictionary<string, List<ItemStock>> _BatchesByItem, out decimal _Cost)
+        {
+            _Cost = decimal.Zero;
+            if (_Item?.ItemType == (int)enItemType.NonStockItem)
+            {
+                _Cost = Math.Round(_Quantity * _Item.PurchasePricePerUnitAfterDiscount, CLocale.DigitsAfterDecimalInAmount);
+            }
+            else if (_Item?.ItemType == (int)enItemType.Inventory)
+            {
+                if (!_BatchesByItem.TryGetValue(_Item.ItemIdPK, out List<ItemStock> batches))
+                {
+                    batches = null;
+                    enReturnCode rc = m_DbContext.GetList(ref batches, new { ItemIdFK = _Item.ItemIdPK, OfficeIdFK = _OfficeId });
+                    if (rc != enReturnCode.Success)
+                    {
+                        return rc;
+                    }
+                    _BatchesByItem[_Item.ItemIdPK] = batches = batches.OrderBy(b => b.CreatedDate).ToList();
+                }
+                _Cost = TakeStock(batches, _Quantity, _Item.PurchasePricePerUnitAfterDiscount);
+            }
+            return enReturnCode.Success;
         }
 
         /// <summary>

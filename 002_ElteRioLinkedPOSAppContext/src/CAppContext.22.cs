@@ -470,7 +470,8 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <summary>
         /// Saves an open order with its lines and their modifiers in place of what it held, for a
         /// user who may sell; a new order gets the office's next invoice number. An order paid in
-        /// full is closed (Paid), and its ledger entries are posted with it.
+        /// full is closed (Paid), and its ledger entries are posted with it and its items taken from
+        /// the office's stock, at their cost, as a retail sale's are.
         /// </summary>
         public enReturnCode SaveUpdateRestuOrder(VMRestuOrder _RestuOrder)
         {
@@ -533,6 +534,7 @@ namespace ElteRio.LinkedPOS.AppContext
             // The lines are queued apart: the ledger's cost of goods is taken from every line queued
             // with it, so the lines deleted above must not be among them.
             DbEntityList lineEntities = new DbEntityList();
+            Dictionary<string, List<ItemStock>> batchesByItem = new Dictionary<string, List<ItemStock>>();
             int serialNumber = 0;
             foreach (VMRestuOrderItemSold itemSold in _RestuOrder.SoldItems)
             {
@@ -541,7 +543,11 @@ namespace ElteRio.LinkedPOS.AppContext
                 item.RestuOrderIdFK = _RestuOrder.RestuOrderIdPK;
                 item.ItemIdFK = itemSold.ItemIdFK ?? itemSold.Item?.ItemIdPK;
                 item.SerialNumber = ++serialNumber;
-                item.AverageItemTotalNetCost = ItemNetCost(item.ItemIdFK, itemSold.QuantitySold);
+                if ((rc = TakeSoldItemStock(CAppCache.INSTANCE.GetAllSellableItemsAndProductsById(item.ItemIdFK), itemSold.QuantitySold, _RestuOrder.OfficeIdFK, batchesByItem, out decimal cost)) != enReturnCode.Success)
+                {
+                    return rc;
+                }
+                item.AverageItemTotalNetCost = cost;
                 lineEntities.Insert(item);
                 itemSold.RestuOrderItemIdPK = item.RestuOrderItemIdPK;
 
@@ -554,7 +560,11 @@ namespace ElteRio.LinkedPOS.AppContext
                     modifier.RestuOrderItemIdFK = item.RestuOrderItemIdPK;
                     modifier.ItemIdFK = modifierSold.ItemIdFK ?? modifierSold.Item?.ItemIdPK;
                     modifier.SequenceNumber = ++sequenceNumber;
-                    modifier.AverageItemTotalNetCost = ItemNetCost(modifier.ItemIdFK, modifierSold.QuantitySold);
+                    if ((rc = TakeSoldItemStock(CAppCache.INSTANCE.GetAllSellableItemsAndProductsById(modifier.ItemIdFK), modifierSold.QuantitySold, _RestuOrder.OfficeIdFK, batchesByItem, out cost)) != enReturnCode.Success)
+                    {
+                        return rc;
+                    }
+                    modifier.AverageItemTotalNetCost = cost;
                     lineEntities.Insert(modifier);
                     modifierSold.RestuOrderItemModifierIdPK = modifier.RestuOrderItemModifierIdPK;
                 }
@@ -564,6 +574,7 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 CAccountingManager.CreateRestuOrderLedgerEntries(_RestuOrder, lineEntities);
                 newOrder.CostOfGoodsSold = _RestuOrder.CostOfGoodsSold;
+                batchesByItem.Values.SelectMany(b => b).ToList().ForEach(dbEntities.Update);
             }
             dbEntities.AddRange(lineEntities);
 
@@ -582,16 +593,6 @@ namespace ElteRio.LinkedPOS.AppContext
         private static DateTime ToStoredTime(DateTime _Time)
         {
             return new DateTime(_Time.Ticks - (_Time.Ticks % 10), _Time.Kind);
-        }
-
-        /// <summary>
-        /// What the quantity of the item cost, at its purchase price after discount; nothing for an
-        /// item the cache does not hold.
-        /// </summary>
-        private static decimal ItemNetCost(string _ItemIdFK, decimal _Quantity)
-        {
-            VMItem item = CAppCache.INSTANCE.GetAllSellableItemsAndProductsById(_ItemIdFK);
-            return (item == null) ? decimal.Zero : item.PurchasePricePerUnitAfterDiscount * _Quantity;
         }
 
         #endregion

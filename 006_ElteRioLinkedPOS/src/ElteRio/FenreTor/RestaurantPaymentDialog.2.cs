@@ -223,8 +223,8 @@ namespace ElteRio.FenreTor
 
             decimal paid = m_Payments.Sum(p => p.InstrumentAmount);
             decimal due = Math.Max(TotalAmount - PaidAmount(m_Payments), decimal.Zero);
-            lblTotalValue.Text = FormatAmount(paid);
-            lblBalanceValue.Text = FormatAmount(m_Payments.Sum(p => p.BalAmount));
+            lblTotalValue.Text = FormatAmount(TotalAmount);
+            lblBalanceValue.Text = FormatAmount(TotalAmount - paid);
             lblDueValue.Text = FormatAmount(due);
             btnDueAmount.Text = FormatAmount(due);
         }
