@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -110,7 +111,10 @@ namespace LinkedPOS.Tests
             {
                 RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_COLORSCHEME_DARK_Click", dialog => dialog.Close());
                 Assert.Equal("DarkTheme", CAppConfig.Theme);
-                Assert.Contains("<add key=\"Theme\" value=\"DarkTheme\" />", File.ReadAllText(typeof(CAppConfig).Assembly.Location + ".config"));
+                string config = File.ReadAllText(typeof(CAppConfig).Assembly.Location + ".config");
+                Assert.Contains("<add key=\"Theme\" value=\"DarkTheme\" />", config);
+                // The mapping of gdi32.dll to its stand-in is still there for the next start.
+                Assert.Contains("<dllmap dll=\"gdi32.dll\" target=\"libgdi32.so\" os=\"!windows\" />", config);
                 System.Drawing.Color applied = ThemeRenderer.Theme.ToolStripGradientBegin;
                 ThemeRenderer.InitTheme("DefaultTheme");
                 Assert.NotEqual(ThemeRenderer.Theme.ToolStripGradientBegin, applied);
@@ -123,13 +127,18 @@ namespace LinkedPOS.Tests
             }
         }
 
+        /// <summary>
+        /// The calculator's stand-in, calc.exe beside the program, is started (and ended here).
+        /// </summary>
         [Fact]
-        public void CalculatorWithoutOneOnTheMachineShowsNoError()
+        public void CalculatorStartsTheStandInBesideTheProgram()
         {
-            bool opened = false;
-            string[] messages = RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_CALCULATOR_Click", dialog => { opened = true; dialog.Close(); });
-            Assert.Empty(messages);
-            Assert.False(opened);
+            int[] before = Process.GetProcesses().Select(p => p.Id).ToArray();
+            Assert.Empty(RunHandler(new AppMainWindowEx(), "mainMenu_TOOLS_CALCULATOR_Click", dialog => dialog.Close()));
+            Process calculator = Process.GetProcesses().Where(p => !before.Contains(p.Id) && File.Exists("/proc/" + p.Id + "/cmdline"))
+                .SingleOrDefault(p => File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("calc.exe"));
+            Assert.NotNull(calculator);
+            calculator.Kill();
         }
 
         [Fact]

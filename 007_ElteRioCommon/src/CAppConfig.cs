@@ -2,6 +2,9 @@
 
 using System;
 using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using ElteRio.LinkedPOS.IntegrationKit;
 
 #endregion
@@ -77,9 +80,24 @@ namespace ElteRio.Common
         public static string PrimaryDbUser { get => Get("PrimaryDbUser"); set => Set("PrimaryDbUser", value); }
         public static string PrimaryDbPwd { get => Get("PrimaryDbPwd"); set => Set("PrimaryDbPwd", value); }
 
+        /// <summary>
+        /// Writes the settings to the file. Mono writes only the sections it knows, so the file's
+        /// dllmap lines (gdi32.dll to its stand-in) are put back after it.
+        /// </summary>
         public static void SaveUpdate()
         {
-            m_Config?.Save(ConfigurationSaveMode.Modified);
+            if (m_Config == null)
+            {
+                return;
+            }
+            XElement[] dllmaps = File.Exists(m_Config.FilePath) ? XDocument.Load(m_Config.FilePath).Root.Elements("dllmap").ToArray() : new XElement[0];
+            m_Config.Save(ConfigurationSaveMode.Modified);
+            XDocument saved = XDocument.Load(m_Config.FilePath);
+            if (!saved.Root.Elements("dllmap").Any())
+            {
+                saved.Root.Add(dllmaps);
+                saved.Save(m_Config.FilePath);
+            }
         }
 
         public static bool AutoBackup { get => GetBool("AutoBackup"); set => Set("AutoBackup", value.ToString()); }
