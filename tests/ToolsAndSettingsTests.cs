@@ -41,6 +41,7 @@ namespace LinkedPOS.Tests
             TestDatabase.Use();
             TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK + @"DELETE FROM Settings WHERE SettingName IN ('" + string.Join("', '", SETTINGS) + "');");
             MainWindowTests.SignIn("Admin", "Admin");
+            MainWindowTests.LoadLocale();
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
         }
 
@@ -274,7 +275,7 @@ namespace LinkedPOS.Tests
                     dialog.Close();
                 }
             });
-            Assert.Equal(new[] { "DB_HOST is empty. Please enter DB_HOST." }, messages);
+            Assert.Equal(new[] { "DB Host is empty. Please enter DB Host." }, messages);
             Assert.False(closed);
         }
 
@@ -454,7 +455,7 @@ namespace LinkedPOS.Tests
                 UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
                 dialog.Close();
             });
-            Assert.Equal(new[] { "The phone number is not valid.", "SMS_API_KEY is empty. Please enter SMS_API_KEY." }, messages);
+            Assert.Equal(new[] { "The phone number is not valid.", "SMS API Key is empty. Please enter SMS API Key." }, messages);
             Assert.Equal(0, TestDatabase.Query("SELECT * FROM Settings WHERE SettingName = 'SMSNotificationForInvoice'").Rows.Count);
         }
 
@@ -487,7 +488,7 @@ namespace LinkedPOS.Tests
                 UiDriver.Field<ButtonEx>(dialog, "btnOK").PerformClick();
             }, window => menus = new[] { "mainMenu_INTEGRATION", "mainMenu_INTEGRATION_SHOPIFY", "mainMenu_INTEGRATION_DARAZ" }.Select(m => UiDriver.Field<ToolStripItem>(window, m).Available).ToArray());
 
-            Assert.Equal(new[] { "DARAZ_API_URL is empty. Please enter DARAZ_API_URL." }, messages);
+            Assert.Equal(new[] { "Daraz API URL is empty. Please enter Daraz API URL." }, messages);
             Assert.Equal(new[] { true, true, false }, menus);
             Assert.True(CIntegrationManager.INSTANCE.Shopify.Enabled);
             Assert.Equal("https://shop.example", CIntegrationManager.Load(CIntegrationManager.SHOPIFY_SETTING).StoreUrl);
