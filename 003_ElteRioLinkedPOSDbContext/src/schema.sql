@@ -1115,7 +1115,7 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'COL_SER_NO1', 'Serial No 1'), ('EN', 'COL_SER_NO2', 'Serial No 2'), ('EN', 'COL_SER_NO3', 'Serial No 3'),
     ('EN', 'COL_SIZE', 'Size'), ('EN', 'COL_SKU', 'SKU'), ('EN', 'COL_STATUS', 'Status'),
     ('EN', 'COL_STOCK_AVAILABLE', 'Stock Available'), ('EN', 'COL_SUBCATEGORY', 'Sub Category'),
-    ('EN', 'COL_UOM', 'UOM'), ('EN', 'COMMENTS', 'Comments'), ('EN', 'COMPLETE', 'Complete'),
+    ('EN', 'COL_UOM', 'Unit Of Measure'), ('EN', 'COMMENTS', 'Comments'), ('EN', 'COMPLETE', 'Complete'),
     ('EN', 'COMPLETED_BY', 'Completed By'), ('EN', 'COMPLETED_BY_COMMENTS', 'Completed By Comments'),
     ('EN', 'COMPLETED_DATE', 'Completed Date'), ('EN', 'COMPUTER', 'Computer'),
     ('EN', 'CONFIRM_PASSWORD', 'Confirm Password'), ('EN', 'CONGRATULATIONS', 'Congratulations'),
