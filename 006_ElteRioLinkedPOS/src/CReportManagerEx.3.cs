@@ -16,13 +16,14 @@ using ElteRio.WhiteLabel.Reports;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Reports that are not working yet, each standing with just what its callers use until the
-    /// issue that builds it, and the printing that the reports share.
+    /// The sales reports that the main windows call by their older names, and the printing that
+    /// the reports share.
     /// </summary>
     public partial class CReportManagerEx
     {
         public static void CustomerSaleOrdersReport(System.DateTime _FromDate, System.DateTime _ToDate, string _CustomerId, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance)
         {
+            CustomerSaleOrdersListReport(new Types.RetailCustomerSaleOrdersListReportParams { FromDate = _FromDate, ToDate = _ToDate, CustomerId = _CustomerId, ReportData = _ReportData }, _MainWindowInstance);
         }
 
         /// <summary>
@@ -38,22 +39,23 @@ namespace ElteRio.LinkedPOS
             SaleAndSaleOrdersReturnedListReport(_Args.FromDate, _Args.ToDate, _Args.ReportData, _Owner);
         }
 
-        public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
+        public static void SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5 = null)
         {
-        }
-
-        public static object SaleOrdersListReport(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4)
-        {
-            return default;
+            SaleOrdersListReport(new Types.RetailSaleOrdersListReportParams { FromDate = _FromDate, ToDate = _ToDate, ReportData = _ReportData }, _MainWindowInstance);
         }
 
         public static void SaleOrdersOnLaybyListReport(System.DateTime _FromDate, System.DateTime _ToDate, DataTable _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4, object _p5)
         {
+            PrintListReport("SaleOrderOnLaybyList", "SaleOrderOnLaybyList", CLocale.GetTextByName("LAYBY_LIST", "Layby List"), _ReportData, _MainWindowInstance, _FromDate, _ToDate);
         }
 
-        public static object SaleOrdersReportWithReturn(object _FromDate, object _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _p4)
+        /// <summary>
+        /// Prints the sales and returns of each day as the branch report of them does; _ReportType
+        /// is the report type chosen.
+        /// </summary>
+        public static void SaleOrdersReportWithReturn(System.DateTime _FromDate, System.DateTime _ToDate, object _ReportData, System.Windows.Forms.Form _MainWindowInstance, int _ReportType)
         {
-            return default;
+            BranchSalesAndReturnsDayWiseListReport(_FromDate, _ToDate, _ReportType, _ReportData, _MainWindowInstance, null);
         }
 
         public static void SaleReturnsListReport(Types.RetailSaleReturnsListReportParams _Args, Form _Owner)

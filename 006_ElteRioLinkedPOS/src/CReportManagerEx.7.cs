@@ -40,7 +40,7 @@ namespace ElteRio.LinkedPOS
             });
 
         public static object PrintLaybyOrdersListReceipt { get; } = new Action<List<DataRow>, List<RPTColumnSettings>, PrintReceiptRetailWindArchOptions, VMCustomerOrderReportInfo>(
-            (_Rows, _Columns, _Option, _Info) => PrintListReport("SaleOrderOnLaybyList", "SaleOrderOnLaybyList", CLocale.GetTextByName("LAYBY_LIST", "Layby List"), RowsTable(_Rows), null, _Info.FromDate, _Info.ToDate));
+            (_Rows, _Columns, _Option, _Info) => SaleOrdersOnLaybyListReport(_Info.FromDate, _Info.ToDate, RowsTable(_Rows), null, 1, null));
 
         /// <summary>
         /// The table the rows belong to (the rows shown), or an empty one.

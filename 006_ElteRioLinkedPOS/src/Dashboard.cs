@@ -15,7 +15,7 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The main window's background pane: the client area holds it when the window opens.
     /// </summary>
     public class Dashboard : UserControl
     {

@@ -15,9 +15,9 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// The welcome screen of the first run, as the white label draws it.
     /// </summary>
-    public class FirstRunWelcomeScreen : ThemedForm
+    public class FirstRunWelcomeScreen : ElteRio.LinkedPOS.WhiteLabel.FirstRunWelcomeScreenBase
     {
     }
 }

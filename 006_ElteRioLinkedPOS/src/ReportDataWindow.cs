@@ -15,7 +15,8 @@ namespace ElteRio.LinkedPOS
 {
     /// <summary>
     /// Shows a report's rows (a table, or the first table of a set) in a grid under the report's
-    /// title; its Print button raises OnPrintReportData with the rows shown.
+    /// title; its Print button, shown only when an OnPrintReportData handler is attached, raises
+    /// it with the rows shown.
     /// </summary>
     public partial class ReportDataWindow : ThemedForm
     {
@@ -59,6 +60,7 @@ namespace ElteRio.LinkedPOS
         private void ReportDataWindow_Load(object sender, EventArgs e)
         {
             dgvReportData.DataSource = ShownTable;
+            btnPrint.Visible = OnPrintReportData != null;
             foreach (string column in HideColumns ?? new string[0])
             {
                 if (dgvReportData.Columns.Contains(column))

@@ -14,12 +14,13 @@ using ElteRio.Windows;
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
     /// <summary>
-    /// Not working yet: it stands with just what its callers use until the issue that builds it.
+    /// Shows the message of a return code.
     /// </summary>
     public static class ReturnCodeHandler
     {
         public static void Handle(enReturnCode _Rc)
         {
+            Msg.Err(CLocale.GetErrMsg(_Rc));
         }
     }
 }
