@@ -106,6 +106,17 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
+        public void DayCashFlowComparesTheDayWithTheDayBefore()
+        {
+            PostTheDay();
+            TestDatabase.Execute("UPDATE LedgerGeneral SET CreatedDate = CreatedDate - interval '1 day'");
+            Assert.Equal(enReturnCode.Success, CClientContext.Current.LinkedPOS.SaveOwnerInvestment(null, new VMPaymentInfo { PaymentMode = (int)enPaymentMode.Cash, SettledAmount = 100m, PaidToOrReceiptFromId = OWNERS_CAPITAL }));
+            string cashflow = RunReport(new AppMainWindow(), "mnuReports_FinancialStatements_DayCashFlowStatementReport_Click").Printout("CashflowStatement");
+            Assert.Contains("valCurrentClosingCash = 684.00", cashflow);
+            Assert.Contains("valPreviousClosingCash = 584.00", cashflow);
+        }
+
+        [Fact]
         public void ExpensesReportShowsTheCostOfSalesAndTheCashShort()
         {
             PostTheDay();

@@ -201,7 +201,7 @@ namespace LinkedPOS.Tests
         {
             ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_Click", 2);
             Assert.Equal("Branch Two - Sale Orders List", run.Title);
-            Assert.Equal(new[] { "S-201" }, run.Column("InvoiceNumber"));
+            Assert.Equal(new[] { "K-201" }, run.Column("InvoiceNumber"));
         }
 
         [Fact]
@@ -209,14 +209,15 @@ namespace LinkedPOS.Tests
         {
             ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_DAY_WISE_Click", 2);
             Assert.Equal(new[] { Day(TODAY) }, run.Column("CreatedDateString"));
-            Assert.Equal(new[] { 300m }, run.Amounts("NetItemTotal"));
+            Assert.Equal(new[] { 70m }, run.Amounts("NetItemTotal"));
         }
 
         [Fact]
-        public void BranchRestaurantSalesItemWiseListTheOfficesOrders()
+        public void BranchRestaurantSalesItemWiseSumTheOfficesItems()
         {
             ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_ITEM_WISE_Click");
-            Assert.Equal(new[] { "S-101", "S-102", "S-103" }, run.Column("InvoiceNumber"));
+            Assert.Equal(new[] { "BRR-002" }, run.Column("ItemCode"));
+            Assert.Equal(new[] { 5m }, run.Amounts("QuantitySold"));
         }
 
         [Fact]
@@ -224,7 +225,7 @@ namespace LinkedPOS.Tests
         {
             ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_CATEGORY_WISE_Click", _Category: "Drinks");
             Assert.Equal(new[] { "Drinks" }, run.Column("CategoryName"));
-            Assert.Equal(new[] { 4m }, run.Amounts("Total"));
+            Assert.Equal(new[] { 19m }, run.Amounts("Total"));
         }
 
         [Fact]

@@ -182,7 +182,9 @@ namespace LinkedPOS.Tests
             string printout = run.Printout("SalesAndSaleReturnsList");
             Assert.Contains("valPaymentModeCash = Cash", printout);
             Assert.Contains("valPaymentModePartialTotalUnpaid = 20", printout);
-            Assert.Contains("valSumOfTotalDue = 180", printout);
+            // The return is taken off: 100 + 60 - 20 due, 100 + 40 - 20 paid.
+            Assert.Contains("valSumOfTotalDue = 140", printout);
+            Assert.Contains("valSumOfTotalPaid = 120", printout);
 
             run = RunReport(new AppMainWindow(), "mnuReports_SaleOrderReports_SaleAndSaleReturnsReport_Click", SaleOrders(0));
             Assert.Equal(new[] { "RET-201" }, run.Column("InvoiceNumber"));
@@ -349,6 +351,7 @@ namespace LinkedPOS.Tests
                 PressOK(dialog);
             });
             string printout = run.Printout("RestuOrderReceipt");
+            Assert.Contains("valOrder = R-301", printout);
             Assert.Contains("valTable = T1", printout);
             Assert.Contains("valTotal = 45", printout);
             Assert.Contains("BRG\tBurger\t2", printout);

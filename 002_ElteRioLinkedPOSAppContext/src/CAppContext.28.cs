@@ -99,12 +99,12 @@ namespace ElteRio.LinkedPOS.AppContext
 
         /// <summary>
         /// The cash flows of the current user's office over the period, against those from the
-        /// financial statements' starting date to the period's start (none when the period starts
-        /// there).
+        /// financial statements' starting date to the period's start; a period from that date (the
+        /// day report) against the same up to a day before its end.
         /// </summary>
         public enReturnCode ReportGetCashflowStatement(DateTime _CurrentPeriodStartingFrom, DateTime _CurrentPeriodEndingAt, out VMFinancialStatement _FinancialStatement)
         {
-            DateTime previousPeriodEndingAt = (_CurrentPeriodStartingFrom > CClientGlobal.FinancialStatementsStartingDate) ? _CurrentPeriodStartingFrom.AddTicks(-1) : CClientGlobal.FinancialStatementsStartingDate;
+            DateTime previousPeriodEndingAt = (_CurrentPeriodStartingFrom > CClientGlobal.FinancialStatementsStartingDate) ? _CurrentPeriodStartingFrom.AddTicks(-1) : _CurrentPeriodEndingAt.AddDays(-1);
             _FinancialStatement = m_DbContext.DetailCashflowStatement(CurrentUser.CurrentOffice, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, CClientGlobal.FinancialStatementsStartingDate, previousPeriodEndingAt, out enReturnCode rc);
             return rc;
         }

@@ -63,6 +63,7 @@ namespace ElteRio.LinkedPOS.AppContext
         public DataTable GetBranchRestuSalesData(List<int> _SelectedOffices, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesData)
         {
             m_DbContext.GetBranchSaleOrders(true, _SelectedOffices, _p1, out _DtBranchSalesData);
+            NamePaymentModes(_DtBranchSalesData);
             return _DtBranchSalesData;
         }
 

@@ -49,7 +49,8 @@ namespace ElteRio.LinkedPOS.DbContext
 
         private const string BRANCH_RESTU_ORDERS = @"SELECT r.RestuOrderIdPK, r.InvoiceNumber, r.OfficeIdFK, o.OfficeName, r.OrderTypeIdFK, r.CreatedDate,
                 COALESCE(SUM(ri.QuantitySold), 0) AS QuantitySold, COALESCE(SUM(ri.ItemSubTotal), 0) AS GrandSubTotal,
-                COALESCE(SUM(ri.ItemTotalDiscount), 0) AS GrandDiscountAmount, r.GrandTotal
+                COALESCE(SUM(ri.ItemTotalDiscount), 0) AS GrandDiscountAmount, r.GrandTotal,
+                r.PaymentModeIdFK, r.PaidSettled, r.GrandTotal - r.PaidSettled AS UnpaidUnsettled
             FROM RestuOrders r
             LEFT JOIN RestuOrderItems ri ON ri.RestuOrderIdFK = r.RestuOrderIdPK
             LEFT JOIN OrgOffices o ON o.OfficeIdPK = r.OfficeIdFK

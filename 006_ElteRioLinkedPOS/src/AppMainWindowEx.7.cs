@@ -97,7 +97,7 @@ namespace ElteRio.LinkedPOS {
 				CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 				() =>
 				{
-					dtBranchSalesData = CClientContext.Current.LinkedPOS.GetRetailSalesOrdersByOfficeId(selectedOfficeIdList, filtersList, null);
+					CClientContext.Current.LinkedPOS.GetBranchRestuSalesData(selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesData);
 				}
 			);
 			string strRestaurant = "";
@@ -186,7 +186,7 @@ namespace ElteRio.LinkedPOS {
 						CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 						() =>
 						{
-							dtBranchSalesList = CClientContext.Current.LinkedPOS.GetBranchSaleWiseData(selectedOfficeIdList, filtersList, null);
+							CClientContext.Current.LinkedPOS.GetBranchRestuSaleDayWiseData(selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesList);
 						}
 					);
 
@@ -299,8 +299,8 @@ namespace ElteRio.LinkedPOS {
 		}
 
 		/// <summary>
-		/// Item-wise report. It uses the same fetch and the same "Sale Orders List" title as the
-		/// plain sales report, but with a date range from a separate dialog.
+		/// Item-wise report: the branch's restaurant sales per item, under the same "Sale Orders
+		/// List" title as the plain sales report, with a date range from a separate dialog.
 		/// </summary>
 		private void mnuReports_BRANCHES_RESTAURANT_SALES_ITEM_WISE_Click(object sender, EventArgs e)
 		{
@@ -347,7 +347,7 @@ namespace ElteRio.LinkedPOS {
 						CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 						() =>
 						{
-							dtBranchSalesItemWiseData = CClientContext.Current.LinkedPOS.GetRetailSalesOrdersByOfficeId(selectedOfficeIdList, filtersList, null);
+							CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemWiseData(selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesItemWiseData);
 						}
 					);
 
@@ -402,7 +402,7 @@ namespace ElteRio.LinkedPOS {
 			}
 
 			// The list starts with -1 and then gets the chosen category ids. It is passed as the
-			// office-id argument of GetBranchSaleItemCategoryWiseData.
+			// categories argument of GetBranchRestuSaleItemCategoryWiseData.
 			var selectedOfficeIdList = new List<int>() { -1 };
 			using (ItemCategoryLookupDialog lkup = new ItemCategoryLookupDialog())
 			{
@@ -444,7 +444,7 @@ namespace ElteRio.LinkedPOS {
 						CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 						() =>
 						{
-							dtBranchSalesItemCategoryWiseData = CClientContext.Current.LinkedPOS.GetBranchSaleItemCategoryWiseData(selectedOfficeIdList, filtersList, null);
+							CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(null, selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesItemCategoryWiseData);
 						}
 					);
 

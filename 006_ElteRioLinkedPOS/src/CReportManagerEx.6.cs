@@ -44,7 +44,7 @@ namespace ElteRio.LinkedPOS
             PrintListReport("RestuOrderReceipt", "RestuOrderItems", string.IsNullOrWhiteSpace(_Header) ? CLocale.GetTextByName("SALE_RECEIPT", "Sale Receipt") : _Header, items, parentWindow, null, null,
                 new Dictionary<string, object>
                 {
-                    { "valOrder", _RestuOrder.RestuOrderIdPK },
+                    { "valOrder", _RestuOrder.InvoiceNumber },
                     { "valDate", CFormatHelper.FormDateTime(_RestuOrder.CreatedDate, CLocale.DateFormat) },
                     { "valTable", string.Format("{0} {1}", _RestuOrder.FloorName, _RestuOrder.TableOrRoomName).Trim() },
                     { "valSubTotal", _RestuOrder.OrderSubTotal },

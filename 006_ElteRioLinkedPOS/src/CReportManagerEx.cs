@@ -100,9 +100,9 @@ namespace ElteRio.LinkedPOS
             decimal sumTotalTotalUnpaid = 0.0m;
 
             // Each row adds its GrandTotal, PaidSettled and UnpaidUnsettled to its payment-mode
-            // bucket and to the grand sums, whatever its OrderType, so returns are added rather
-            // than subtracted. Example: a sale of 100 and a return of 40, both cash, give a cash
-            // due total of 140.
+            // bucket and to the grand sums, whatever its OrderType; a return's amounts come
+            // negative, so it is taken off. Example: a sale of 100 and a return of 40 give a due
+            // total of 60.
             for (int ro = 0; ro < dtSaleOrderList.Rows.Count; ro++)
             {
                 iOrderType = CTypeHelper.ToInt32(dtSaleOrderList.Rows[ro]["OrderType"], 1).Value;
