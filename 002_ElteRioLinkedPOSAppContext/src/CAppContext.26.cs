@@ -103,9 +103,18 @@ namespace ElteRio.LinkedPOS.AppContext
             SaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleOrdersList);
         }
 
+        /// <summary>
+        /// The sales and returns, a return's amounts negative: the report sums the rows as they
+        /// come.
+        /// </summary>
         public void RetailSaleAndSaleReturnsReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
         {
             SaleOrdersReport(_p0, _OrderType, _SaleDeskId, _UserId, null, _FromDate, _ToDate, out _DtSaleAndSaleOrdersReturnedList);
+            foreach (DataRow row in _DtSaleAndSaleOrdersReturnedList?.Select("OrderType = -1") ?? new DataRow[0])
+            {
+                row["GrandTotal"] = -(decimal)row["GrandTotal"];
+                row["PaidSettled"] = -(decimal)row["PaidSettled"];
+            }
         }
 
         public void RetailCustomerSaleReturnsReportData(List<int> _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleReturnsList)

@@ -19,7 +19,7 @@ namespace ElteRio.LinkedPOS.DbContext
     public partial class CDbContext
     {
         // A sale is of order type 1, a return of -1; a return's customer, desk and user are
-        // those of the return, its number that of the return, its amounts negative.
+        // those of the return, its number that of the return.
         private const string SALES = @"SELECT 1 AS SerNo, 1 AS OrderType, s.InvoiceNumber, s.CreatedDate, a.AccountName AS CustomerName,
                 s.PaymentModeIdFK, s.GrandTaxAmount, s.GrandTotal, s.PaidSettled,
                 s.GrandTotal - s.PaidSettled AS UnpaidUnsettled, u.FullName AS CreatedByName, d.SalesDeskName, o.OfficeName
@@ -31,7 +31,7 @@ namespace ElteRio.LinkedPOS.DbContext
             WHERE s.CreatedDate BETWEEN @FromDate AND @ToDate {0}";
 
         private const string SALE_RETURNS = @"SELECT 1 AS SerNo, -1 AS OrderType, r.ReturnNumber AS InvoiceNumber, r.ReturnDate AS CreatedDate, a.AccountName AS CustomerName,
-                0 AS PaymentModeIdFK, 0 AS GrandTaxAmount, -r.ReturnTotal AS GrandTotal, -r.ReturnTotal AS PaidSettled,
+                0 AS PaymentModeIdFK, 0 AS GrandTaxAmount, r.ReturnTotal AS GrandTotal, r.ReturnTotal AS PaidSettled,
                 0 AS UnpaidUnsettled, u.FullName AS CreatedByName, d.SalesDeskName, o.OfficeName
             FROM SaleOrderReturns r
             LEFT JOIN Accounts a ON a.AccountIdPK = r.AccountIdFK
