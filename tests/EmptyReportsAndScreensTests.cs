@@ -35,6 +35,7 @@ namespace LinkedPOS.Tests
                 INSERT INTO RestuOrderReturns (RestuOrderReturnIdPK, ReturnNumber, RestuOrderIdFK, ReturnDate, ReturnTotal, OfficeIdFK) VALUES
                     ('err-1', 'KR-301', 'ero-1', '{0:yyyy-MM-dd} 14:00', 7, 1);", DateTime.Today));
             MainWindowTests.SignIn("Admin", "Admin");
+            MainWindowTests.LoadLocale();
             Dispose();
         }
 
@@ -47,6 +48,7 @@ namespace LinkedPOS.Tests
             CRuntimeSettings.EnableRegisterStartEndOfDay = false;
             CRuntimeSettings.IsStartOfDayCancelledByUser = false;
             CRuntimeSettings.ReSetStartOfDayCompleted();
+            CRuntimeSettings.IsFirstRunStepCompleted = true;
             AppMainWindowEx.ExitAppSilently = false;
             TestDatabase.Execute("ALTER TABLE LedgerGeneral DROP CONSTRAINT IF EXISTS RefuseAll");
         }
@@ -112,7 +114,7 @@ namespace LinkedPOS.Tests
             }
 
             Assert.Null(failure);
-            Assert.Equal(new[] { "WELCOME", "CONGRATULATIONS", "WELCOME_MESSAGE_OPENING_BALANCE" }, welcome);
+            Assert.Equal(new[] { "WELCOME", "Congratulations", "Welcome Message Opening Balance" }, welcome);
             Assert.Equal(new[] { "Unknown error occurred." }, messages);
             Assert.Equal(0, TestDatabase.Query("SELECT * FROM LedgerGeneral").Rows.Count);
         }
