@@ -112,6 +112,9 @@ namespace LinkedPOS.Tests
                     return true;
                 }, answer: text => DialogResult.OK).ToArray();
             }
+            // The program ends with Application.Exit, whose quit message is still queued: it is
+            // taken here, so that it does not end the next test's window.
+            Application.DoEvents();
 
             Assert.Null(failure);
             Assert.Equal(new[] { "WELCOME", "Congratulations", "Welcome Message Opening Balance" }, welcome);

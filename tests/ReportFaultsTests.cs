@@ -30,6 +30,7 @@ namespace LinkedPOS.Tests
             string printout = RunReport(new AppMainWindowEx(), "tsmiRestuBranchWiseSaleAndReturnsSummaryReports_Click").Printout("RestuSaleOrdersList");
             Assert.Contains("valSumOfTotalDue = 65", printout);
             Assert.Contains("valSumOfTotalPaid = 55", printout);
+            Assert.Contains("valPaymentModeCashTotalDue = 65", printout);
             Assert.Contains("40.0000\t1\t30.0000\t10.0000\tCash", printout);
         }
     }

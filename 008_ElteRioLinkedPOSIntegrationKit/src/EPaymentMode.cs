@@ -13,16 +13,19 @@ using ElteRio.Windows;
 
 namespace ElteRio.LinkedPOS.IntegrationKit
 {
+    /// <summary>
+    /// The payment mode ids the sales lists' summaries give a bucket of their own (PaymentModeIdFK).
+    /// </summary>
     public static class EPaymentMode
     {
-        public static int Cash { get; set; }
-        public static int Cheque { get; set; }
-        public static int CreditCard { get; set; }
-        public static int DebitCard { get; set; }
-        public static int EFT { get; set; }
-        public static int MobileMoney { get; set; }
-        public static int Multiple { get; set; }
-        public static int None { get; set; }
-        public static int Partial { get; set; }
+        public const int None = 0;
+        public const int Cash = 1;
+        public const int DebitCard = 2;
+        public const int CreditCard = 3;
+        public const int Cheque = 4;
+        public const int Partial = 7;
+        public const int Multiple = 8;
+        public const int MobileMoney = 9;
+        public const int EFT = 14;
     }
 }
