@@ -35,6 +35,9 @@ export MONO_IOMAP=all
 
 case "${1:-}" in
     test)
+        # Mono's file dialogs remember their last folder here; one that is gone (an earlier
+        # checkout's) sends them to a virtual folder where the path the tests type is not saved.
+        rm -f "$HOME/.mono/mwf_config"
         dotnet test tests/LinkedPOS.Tests.csproj
         ;;
     start)
