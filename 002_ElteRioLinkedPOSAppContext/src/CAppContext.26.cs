@@ -30,21 +30,21 @@ namespace ElteRio.LinkedPOS.AppContext
         {
             switch (_PaymentModeIdFK)
             {
-                case 1:
+                case EPaymentMode.Cash:
                     return CLocale.GetTextByName("CASH", "Cash");
-                case 2:
+                case EPaymentMode.DebitCard:
                     return CLocale.GetTextByName("DEBITCARD", "Debit Card");
-                case 3:
+                case EPaymentMode.CreditCard:
                     return CLocale.GetTextByName("CREDITCARD", "Credit Card");
-                case 4:
+                case EPaymentMode.Cheque:
                     return CLocale.GetTextByName("CHEQUE", "Cheque");
-                case 7:
+                case EPaymentMode.Partial:
                     return CLocale.GetTextByName("PARTIAL", "Partial");
-                case 8:
+                case EPaymentMode.Multiple:
                     return CLocale.GetTextByName("MULTIPLE", "Multiple");
-                case 9:
+                case EPaymentMode.MobileMoney:
                     return CLocale.GetTextByName("MOBILEMONEY", "Mobile Money");
-                case 14:
+                case EPaymentMode.EFT:
                     return CLocale.GetTextByName("EFT", "EFT");
                 default:
                     return CLocale.GetTextByName("NONE", "None");
