@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -196,9 +197,10 @@ namespace LinkedPOS.Tests
 
         /// <summary>
         /// At the terminal that the main window's handler opens, table T1 is chosen and a burger of
-        /// the menu added twice; the payment dialog goes to _Pay, and the terminal is closed.
+        /// the menu added twice (_Reopen: then T2 and T1 again); the payment dialog goes to _Pay,
+        /// and the terminal is closed.
         /// </summary>
-        private static (string[] Messages, string Total, bool OccupiedBeforePayment, bool OccupiedAfterPayment) SellTwoBurgersAtT1(Action<RestaurantPaymentDialog> _Pay)
+        private static (string[] Messages, string Total, bool OccupiedBeforePayment, bool OccupiedAfterPayment) SellTwoBurgersAtT1(Action<RestaurantPaymentDialog> _Pay, bool _Reopen = false)
         {
             PutFloorPlan();
             bool occupiedBeforePayment = false, occupiedAfterPayment = true;
@@ -214,6 +216,11 @@ namespace LinkedPOS.Tests
                     ButtonFlat burger = AllControls(menu).OfType<ButtonFlat>().Single(b => b.Tag is List<VMItem>);
                     Invoke(menu, "btnMenuItem_Click", burger, EventArgs.Empty);
                     Invoke(menu, "btnMenuItem_Click", burger, EventArgs.Empty);
+                    if (_Reopen)
+                    {
+                        Invoke(terminal, "Canvas_OnFloorDisplayObjectActivated", canvas.FloorObjectList.Single(t => t.FloorObject.Text == "T2"));
+                        Invoke(terminal, "Canvas_OnFloorDisplayObjectActivated", table);
+                    }
                     total = UiDriver.Field<Label>(terminal, "lblTotal").Text;
                     occupiedBeforePayment = table.IsOccupied;
                     UiDriver.Field<ButtonFlat>(terminal, "btnPay").PerformClick();
@@ -291,6 +298,45 @@ namespace LinkedPOS.Tests
 
             Assert.Equal(15m, (decimal)TestDatabase.Query("SELECT StockAvailable FROM ItemStock WHERE ItemStockIdPK = 'st-burger'").Rows[0][0]);
             Assert.Equal(8m, (decimal)TestDatabase.Query("SELECT SUM(Debit) FROM LedgerGeneral WHERE AccountIdFK = '" + POSConstants.ACCOUNT_Cost_Of_Goods_And_Services_Sold.AccountIdPK + "'").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// The payment dialog's Total and Balance, 18 pt values in 30 px boxes, are drawn.
+        /// </summary>
+        [Fact]
+        public void PaymentDrawsTotalAndBalance()
+        {
+            bool[] drawn = null;
+            SellTwoBurgersAtT1(payment =>
+            {
+                drawn = new[] { "lblTotalValue", "lblBalanceValue" }.Select(name =>
+                {
+                    Label label = UiDriver.Field<Label>(payment, name);
+                    using (Bitmap bitmap = new Bitmap(label.Width, label.Height))
+                    {
+                        label.DrawToBitmap(bitmap, new Rectangle(Point.Empty, label.Size));
+                        return Enumerable.Range(2, label.Width - 4).Any(x => Enumerable.Range(2, label.Height - 4).Any(y => bitmap.GetPixel(x, y).GetBrightness() < 0.5f));
+                    }
+                }).ToArray();
+                payment.Close();
+            });
+            Assert.Equal(new[] { true, true }, drawn);
+        }
+
+        /// <summary>
+        /// T1's order, saved as its burgers are added, opened again from its table after T2's, may
+        /// be paid at once: Pay opens the payment dialog.
+        /// </summary>
+        [Fact]
+        public void AReopenedOrderMayBePaidAtOnce()
+        {
+            bool paying = false;
+            SellTwoBurgersAtT1(payment =>
+            {
+                paying = true;
+                payment.Close();
+            }, true);
+            Assert.True(paying);
         }
 
         private static IEnumerable<Control> AllControls(Control _Parent)

@@ -14,13 +14,16 @@ using ElteRio.LinkedPOS.IntegrationKit;
 namespace ElteRio.Windows
 {
     /// <summary>
-    /// A label drawn with a thin border, for values shown in a box.
+    /// A label drawn with a thin border, for values shown in a box. The border is drawn over the
+    /// label's edge, not as a BorderStyle: Mono draws no text whose line is higher than the space
+    /// a border leaves, as an 18 pt value in a 30 px box is.
     /// </summary>
     public class LabelBordered : Label
     {
-        public LabelBordered()
+        protected override void OnPaint(PaintEventArgs e)
         {
-            BorderStyle = BorderStyle.FixedSingle;
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.WindowFrame, ButtonBorderStyle.Solid);
         }
     }
 }

@@ -141,7 +141,7 @@ namespace ElteRio.LinkedPOS
         {
             SetTable(_RestuOrder.FloorId, _RestuOrder.FloorName, _RestuOrder.TableOrRoomId, _RestuOrder.TableOrRoomName);
             RestuOrder = _RestuOrder;
-            RestuOrder.SoldItems = new List<VMRestuOrderItemSold>();
+            RestuOrder.SoldItems = _SoldItems.Where(i => i.Item != null).ToList();
             RestuOrder.PaymentInfoList = RestuOrder.PaymentInfoList ?? new List<VMPaymentInfo>();
             foreach (VMRestuOrderItemSold itemSold in _SoldItems.Where(i => i.Item != null))
             {
