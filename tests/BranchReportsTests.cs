@@ -147,14 +147,22 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
-        public void BranchSalesCategoryWiseSumTheCategoriesChosenByDay()
+        public void BranchCategoryWiseReportsSumTheChosenOfficesCategoriesByDay()
         {
             ReportRun run = RunReport("mnuReports_BRANCHES_SALES_CATEGORY_WISE_Click", _Category: "Food");
             Assert.Equal(new[] { "Food" }, run.Column("CategoryName"));
             Assert.Equal(new[] { 2m }, run.Amounts(Day(YESTERDAY)));
-            Assert.Equal(new[] { 7m }, run.Amounts(Day(TODAY)));
-            Assert.Equal(new[] { 9m }, run.Amounts("Total"));
+            Assert.Equal(new[] { 1m }, run.Amounts(Day(TODAY)));
+            Assert.Equal(new[] { 3m }, run.Amounts("Total"));
             Assert.Contains("Food\t2", run.Printout("BranchSalesItemCategoryWise"));
+
+            run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_CATEGORY_WISE_Click", _Category: "Drinks");
+            Assert.Equal(new[] { "Drinks" }, run.Column("CategoryName"));
+            Assert.Equal(new[] { 5m }, run.Amounts("Total"));
+
+            // The window's own menu items: every category of the office in its combo (Head Office), today.
+            Assert.Matches("Drinks\t.*\t4.0000\t", ReportDriver.RunReport(new AppMainWindowEx(), "mnuISSalesReportByOfficeItemCategoryWise_Click").Printout("BranchSalesItemWise"));
+            Assert.Matches("Drinks\t.*\t5.0000\t", ReportDriver.RunReport(new AppMainWindowEx(), "mnuISSalesReportRestuByOfficeItemCategoryWise_Click").Printout("BranchSalesItemWise"));
         }
 
         [Fact]
@@ -218,14 +226,6 @@ namespace LinkedPOS.Tests
             ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_ITEM_WISE_Click");
             Assert.Equal(new[] { "BRR-002" }, run.Column("ItemCode"));
             Assert.Equal(new[] { 5m }, run.Amounts("QuantitySold"));
-        }
-
-        [Fact]
-        public void BranchRestaurantSalesCategoryWiseSumTheCategoryByDay()
-        {
-            ReportRun run = RunReport("mnuReports_BRANCHES_RESTAURANT_SALES_CATEGORY_WISE_Click", _Category: "Drinks");
-            Assert.Equal(new[] { "Drinks" }, run.Column("CategoryName"));
-            Assert.Equal(new[] { 19m }, run.Amounts("Total"));
         }
 
         [Fact]

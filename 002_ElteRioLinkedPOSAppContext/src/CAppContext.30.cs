@@ -114,12 +114,12 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The callers pass the categories chosen (after a -1) and no office: the categories'
-        /// sales in every office.
+        /// The callers pass the categories chosen (after a -1) and the office: the categories'
+        /// sales in that office.
         /// </summary>
-        public DataTable GetBranchSalesItemCategoryWiseData(List<int> _SelectedOfficeIdList, object _NO, List<ElteRio.Windows.CFilter> _FiltersList)
+        public DataTable GetBranchSalesItemCategoryWiseData(List<int> _SelectedOfficeIdList, List<int> _Offices, List<ElteRio.Windows.CFilter> _FiltersList)
         {
-            m_DbContext.GetBranchSalesByCategoryAndDay(false, null, BranchCategories(_SelectedOfficeIdList), _FiltersList?.Transform(), out DataTable data);
+            m_DbContext.GetBranchSalesByCategoryAndDay(false, _Offices, BranchCategories(_SelectedOfficeIdList), _FiltersList?.Transform(), out DataTable data);
             return data;
         }
 

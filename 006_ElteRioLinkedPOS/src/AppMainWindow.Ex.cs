@@ -230,10 +230,8 @@ namespace ElteRio.LinkedPOS
                                     CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
                                     delegate
                                     {
-                                        // This fetch uses the category list built above, not the
-                                        // selected office id.
                                         reportManager.dtBranchSalesItemCategoryWiseData = CClientContext.Current.LinkedPOS.GetBranchSalesItemCategoryWiseData(reportManager.selectedOfficeIdList,
-                                                                                                                                        ElteRio.LinkedPOS.IntegrationKit.enRetained.NO,
+                                                                                                                                        selectedOfficeIdList,
                                                                                                                                         filtersList);
                                     });
 

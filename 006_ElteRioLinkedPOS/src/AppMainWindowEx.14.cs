@@ -160,8 +160,7 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Item-category-wise retail sales for the office in the combo. The same one-office list is
-        /// sent both as the office list and as the selected-office list.
+        /// Item-category-wise retail sales for the office in the combo, of every category.
         /// </summary>
         private void mnuISSalesReportByOfficeItemCategoryWise_Click(object sender, EventArgs e)
         {
@@ -176,7 +175,7 @@ namespace ElteRio.LinkedPOS
 
                 DataTable dtBranchSalesItemCategoryWiseData = null;
                 this.ExecuteBackGroundThenForeGround("Getting Data...",
-                    () => CClientContext.Current.LinkedPOS.GetBranchSaleItemCategoryWiseData(new List<Int32>() { selectedOffice.OfficeIdPK }, selectedOfficeIdList, filtersList?.Transform(), out dtBranchSalesItemCategoryWiseData),
+                    () => CClientContext.Current.LinkedPOS.GetBranchSaleItemCategoryWiseData(selectedOfficeIdList, null, filtersList?.Transform(), out dtBranchSalesItemCategoryWiseData),
                     (_ReportData) => CReportManagerEx.BranchSalesItemWiseReport(fromDate, toDate, _ReportData, selectedOffice.OfficeName, CClientGlobal.MainWindowInstance)
                 );
 
@@ -379,8 +378,8 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Item-category-wise restaurant sales. As in the retail version, the one-office list is
-        /// passed twice and the filter grid is read with true.
+        /// Item-category-wise restaurant sales. As in the retail version, every category of the
+        /// office counts and the filter grid is read with true.
         /// </summary>
         private void mnuISSalesReportRestuByOfficeItemCategoryWise_Click(object sender, EventArgs e)
         {
@@ -394,7 +393,7 @@ namespace ElteRio.LinkedPOS
 
                 DataTable dtBranchSalesItemCategoryWiseData = null;
                 this.ExecuteBackGroundThenForeGround("Getting Data...",
-                    () => CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(new List<Int32>() { selectedOffice.OfficeIdPK }, selectedOfficeIdList, filtersList?.Transform(), out dtBranchSalesItemCategoryWiseData),
+                    () => CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(selectedOfficeIdList, null, filtersList?.Transform(), out dtBranchSalesItemCategoryWiseData),
                     (_ReportData) => CReportManagerEx.BranchRestuSalesItemWiseReport(fromDate, toDate, _ReportData, selectedOffice.OfficeName, CClientGlobal.MainWindowInstance)
                 );
 

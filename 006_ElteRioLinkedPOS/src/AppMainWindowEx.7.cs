@@ -421,7 +421,6 @@ namespace ElteRio.LinkedPOS {
 				if (dlgDates.ShowDialog(this) == DialogResult.OK)
 				{
 					var selectedItemCategory = new List<int>();
-					// This list holds the office id, but it is not passed to the fetch below.
 					selectedItemCategory.Add(selOff.OfficeIdPK);
 					fromDate = CTypeHelper.ToStartOfDay(dlgDates.StartDate).Value;
 					toDate = CTypeHelper.ToEndOfDay(dlgDates.EndDate).Value;
@@ -444,7 +443,7 @@ namespace ElteRio.LinkedPOS {
 						CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
 						() =>
 						{
-							CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(null, selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesItemCategoryWiseData);
+							CClientContext.Current.LinkedPOS.GetBranchRestuSaleItemCategoryWiseData(selectedItemCategory, selectedOfficeIdList, filtersList.Transform(), out dtBranchSalesItemCategoryWiseData);
 						}
 					);
 

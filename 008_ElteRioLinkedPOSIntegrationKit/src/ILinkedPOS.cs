@@ -105,7 +105,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         DataTable GetBranchSaleItemWiseData(List<int> _p0, List<ElteRio.Common.CDFilter> _p1, out DataTable _DtBranchSalesItemWiseData);
         DataTable GetBranchSaleOrdersSummary(List<ElteRio.Common.CDFilter> _p0, out DataTable _DtSaleAndReturnSummaryData);
         DataTable GetBranchSaleWiseData(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2);
-        DataTable GetBranchSalesItemCategoryWiseData(List<int> _SelectedOfficeIdList, object _NO, List<ElteRio.Windows.CFilter> _FiltersList);
+        DataTable GetBranchSalesItemCategoryWiseData(List<int> _SelectedOfficeIdList, List<int> _Offices, List<ElteRio.Windows.CFilter> _FiltersList);
         DataTable GetBranchSalesItemWiseData(int _OfficeIdPK, object _NO, List<ElteRio.Windows.CFilter> _FiltersList);
         void GetBranchSalesList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtBranchSalesList);
         object GetChildItemBarcode(DataTable _DtDiscountData);
