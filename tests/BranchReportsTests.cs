@@ -280,6 +280,20 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
+        public void ItemsWithNoHandlerAreOnNoMenu()
+        {
+            string[] names = { "mnuISSalesReportRetailByDate", "mnuISSalesReportByOfficeDayWise", "mnuSOSalesReportRetailByDate",
+                "mnuISSalesReportRestuRetailByDate", "mnuISSalesReportRestuByOfficeDayWise", "mnuSOSalesReportRestuRetailByDate" };
+            string[] onMenus = null;
+            MainWindowTests.WithWindow(new AppMainWindowEx(), form =>
+            {
+                onMenus = names.Where(n => UiDriver.Field<ToolStripMenuItem>(form, n).Owner != null).ToArray();
+                MainWindowTests.CloseWindow(form);
+            });
+            Assert.Empty(onMenus);
+        }
+
+        [Fact]
         public void BranchReportsAreRefusedWithoutThePermission()
         {
             MainWindowTests.SignIn("Clerk", "pw");

@@ -1803,13 +1803,10 @@ namespace ElteRio.LinkedPOS
             this.toolStripSeparator46,
             this.tsmiBranchWiseSaleAndReturnsSummaryReports,
             this.mnuISSalesReportByDate,
-            this.mnuISSalesReportRetailByDate,
-            this.mnuISSalesReportByOfficeDayWise,
             this.mntISSalesReportByOfficeItemWise,
             this.mnuISSalesReportByOfficeItemCategoryWise,
             this.mnuISSalesOverviewRetailLast12Months,
             this.mnuISSalesOverviewRetailLast6Months,
-            this.mnuSOSalesReportRetailByDate,
             this.mnuSOSalesReportByOfficeDayWise,
             this.mnuSODetails,
             this.mnuSOSalesOverview});
@@ -2005,13 +2002,10 @@ namespace ElteRio.LinkedPOS
             this.toolStripSeparator47,
             this.tsmiRestuBranchWiseSaleAndReturnsSummaryReports,
             this.mnuISSalesReportRestuByDate,
-            this.mnuISSalesReportRestuRetailByDate,
-            this.mnuISSalesReportRestuByOfficeDayWise,
             this.mntISSalesReportRestuByOfficeItemWise,
             this.mnuISSalesReportRestuByOfficeItemCategoryWise,
             this.mnuISSalesOverviewRestuRetailLast12Months,
             this.mnuISSalesOverviewRestuRetailLast6Months,
-            this.mnuSOSalesReportRestuRetailByDate,
             this.mnuSODetailsRestu,
             this.mnuSOSalesOverviewRestu});
             // 
