@@ -392,14 +392,14 @@ namespace LinkedPOS.Tests
         public void ReportsOfTheSecondMainWindowPrintOnTheReceiptPrinter()
         {
             ReportRun run = RunReport(new AppMainWindowEx(), "mnuReports_SaleOrderReports_ItemsSalesAndReturnsReport_Click", ThenPrintOptions(ItemSales(enItemSalesReportType.Detail)));
-            Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
+            Assert.Equal(new[] { "INV-101|SR-001", "INV-101|SR-002", "INV-102|SR-001", "INV-102|SR-002", "RET-201|" }, run.Rows.Select(r => r["InvoiceNumber"] + "|" + r["ItemCode"]));
             string printout = run.Printout("ItemsSalesReport");
             Assert.Contains("INV-102\t", printout);
             Assert.Contains("SR-002\tSalt Pack\t7", printout);
 
             run = RunReport(new AppMainWindowEx(), "mnuReports_LaybyReports_SaleOrderOnLaybyListReport_Click", ThenPrintOptions(dialog => LastMonthOK(dialog)));
-            Assert.Equal(new[] { "INV-101", "INV-102" }, run.Column("InvoiceNumber"));
-            Assert.Contains("INV-102\t", run.Printout("SaleOrderOnLaybyList"));
+            Assert.Equal(new[] { "LB-603", "LB-601", "LB-602" }, run.Column("InvoiceNumber"));
+            Assert.Contains("LB-602\t", run.Printout("SaleOrderOnLaybyList"));
 
             run = RunReport(new AppMainWindowEx(), "mnuReports_RestuSaleOrderReports_SaleOrderListReport_Click", ThenPrintOptions(dialog => LastMonthOK(dialog)));
             Assert.Equal(new[] { "R-302", "R-301" }, run.Column("InvoiceNumber"));

@@ -91,11 +91,13 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The sales of the office (-1: of the user's offices) between the dates.
+        /// The current office's sales on lay-by made between the dates, as the lay-by list gives
+        /// them.
         /// </summary>
         public void GetBranchSalesList(int _p0, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtBranchSalesList)
         {
-            SaleOrdersReport((_p0 > 0) ? new List<int> { _p0 } : CurrentUser.Offices, 1, -1, -1, null, _FromDate, _ToDate, out _DtBranchSalesList);
+            _DtBranchSalesList = null;
+            GetLaybySalesList(ref _DtBranchSalesList, BranchDays(_FromDate, _ToDate));
         }
 
         public void RetailSaleOrdersList(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleOrdersList)
@@ -105,7 +107,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
         /// <summary>
         /// The sales and returns, a return's amounts negative: the report sums the rows as they
-        /// come.
+        /// come. The columns that AppMainWindowEx's printout heads Ser, Order No, Tax and Amount
+        /// come first, in that order.
         /// </summary>
         public void RetailSaleAndSaleReturnsReportData(List<int> _p0, int _OrderType, int _SaleDeskId, int _UserId, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtSaleAndSaleOrdersReturnedList)
         {
@@ -114,6 +117,11 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 row["GrandTotal"] = -(decimal)row["GrandTotal"];
                 row["PaidSettled"] = -(decimal)row["PaidSettled"];
+            }
+            string[] headed = { "SerNo", "InvoiceNumber", "GrandTaxAmount", "GrandTotal" };
+            for (int i = 0; (_DtSaleAndSaleOrdersReturnedList != null) && (i < headed.Length); i++)
+            {
+                _DtSaleAndSaleOrdersReturnedList.Columns[headed[i]].SetOrdinal(i);
             }
         }
 
@@ -154,9 +162,12 @@ namespace ElteRio.LinkedPOS.AppContext
             m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, !_BIsSummary || (_ItemSalesReportType == enItemSalesReportType.Detail), _FromDate, _ToDate, out _DtItemsSalesReportData);
         }
 
+        /// <summary>
+        /// The lines sold and the returns made, as the items sales and returns report gives them.
+        /// </summary>
         public void RetailGetItemSalesReportData(enItemSalesReportType _ItemSalesReportType, object _p1, object _p2, object _p3, System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtItemsSalesReportData)
         {
-            m_DbContext.GetItemsSalesReport(CurrentUser.Offices, false, _ItemSalesReportType == enItemSalesReportType.Detail, _FromDate, _ToDate, out _DtItemsSalesReportData);
+            GetItemSalesAndReturnsReport(_ItemSalesReportType, _FromDate, _ToDate, out _DtItemsSalesReportData);
         }
 
         /// <summary>

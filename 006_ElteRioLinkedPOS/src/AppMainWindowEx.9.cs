@@ -335,8 +335,9 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// Same flow and fetch arguments as the sale order list report, but it uses its own title
-        /// and report file, and its print header has no Payment Mode column.
+        /// Same flow as the sale order list report, but it fetches the sales and returns as
+        /// AppMainWindow's report does (a return's amounts negative), uses its own title and
+        /// report file, and its print header has no Payment Mode column.
         /// </summary>
         private void mnuReports_SaleOrderReports_SaleAndSaleReturnsReport_Click(object sender, EventArgs e)
         {
@@ -369,15 +370,14 @@ namespace ElteRio.LinkedPOS
                 CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."),
                 CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), () =>
                 {
-                    dtSaleOrdersList = CClientContext.Current.LinkedPOS.FetchSaleOrdersList(
+                    CClientContext.Current.LinkedPOS.RetailSaleAndSaleReturnsReportData(
+                        CClientContext.Current.LinkedPOS.CurrentUser.Offices,
+                        -1,
+                        -1,
+                        -1,
                         fromDate,
                         toDate,
-                        orderType,
-                        -1,
-                        null,
-                        null,
-                        null,
-                        null);
+                        out dtSaleOrdersList);
                 });
 
             salesOrderReports = "";
