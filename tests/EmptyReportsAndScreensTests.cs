@@ -117,7 +117,7 @@ namespace LinkedPOS.Tests
             Application.DoEvents();
 
             Assert.Null(failure);
-            Assert.Equal(new[] { "WELCOME", "Congratulations", "Welcome Message Opening Balance" }, welcome);
+            Assert.Equal(new[] { "Welcome", "Congratulations", "Welcome! Next you are asked for the opening balance, the amount the owner invests in the business." }, welcome);
             Assert.Equal(new[] { "Unknown error occurred." }, messages);
             Assert.Equal(0, TestDatabase.Query("SELECT * FROM LedgerGeneral").Rows.Count);
         }

@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ElteRio.Common;
 using ElteRio.FenreTor;
 using ElteRio.LinkedPOS;
+using ElteRio.LinkedPOS.IntegrationKit;
 using ElteRio.Windows;
 using Xunit;
 
@@ -67,6 +69,28 @@ namespace LinkedPOS.Tests
                 {
                     ids.AddRange(form.Controls.Cast<Control>().SelectMany(Shown).Where(t => TextId.IsMatch(t ?? "")));
                     MainWindowTests.CloseWindow(form);
+                });
+                window.Dispose();
+            }
+            Assert.Empty(ids.Distinct());
+        }
+
+        /// <summary>
+        /// Windows opened as the program opens them show their caption, grid column headers and
+        /// buttons in words.
+        /// </summary>
+        [Fact]
+        public void WindowsShowNoTextIdsInTheirCaptionsColumnsAndButtons()
+        {
+            var ids = new List<string>();
+            foreach (Form window in new Form[] { new RestaurantSalesTerminalWindow(), new RestaurantPaymentDialog { RestuOrder = new RestuOrderEx(enRestuOrderSourceType.DineIn) },
+                new ItemStockErrorDialog { ItemStockDetailList = new List<VMItemStockDetail> { new VMItemStockDetail { ItemCode = "B1", ItemName = "Burger" } } },
+                new ReportDataWindow { ReportTitle = "Sales", ReportData = new DataTable() }, new DeliveryOrdersReportDialog(), new AccountingTransactionsReportDialog(), new SaleTaxPayableReportDialog() })
+            {
+                MainWindowTests.WithWindow(window, form =>
+                {
+                    ids.AddRange(Shown(form).Where(t => TextId.IsMatch(t ?? "")));
+                    form.Close();
                 });
                 window.Dispose();
             }

@@ -1067,7 +1067,7 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
 -- look up without a default.
 INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'ABOUT', 'About'), ('EN', 'ACCOUNT', 'Account'), ('EN', 'ACCOUNTING', 'Accounting'),
-    ('EN', 'ACCOUNTINGTRANSACTIONSREPORTDIALOG', 'Accounting Transactions Report'),
+    ('EN', 'ACCOUNTING_TRANSACTIONS_REPORT', 'Accounting Transactions Report'),
     ('EN', 'ACCOUNTING_OPTIONS', 'Accounting Options'), ('EN', 'ACCOUNTS', 'Accounts'),
     ('EN', 'ACCOUNT_NAME', 'Account Name'), ('EN', 'ACCOUNT_NO', 'Account No'),
     ('EN', 'ACCOUNT_TITLE', 'Account Title'), ('EN', 'ACTIVITY_REPORT', 'Activity Report'), ('EN', 'ADD', 'Add'),
@@ -1284,7 +1284,7 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'SALES_SUMMARY', 'Sales Summary'),
     ('EN', 'SALES_TAX_ON_PURCHASES_REPORT', 'Sales Tax On Purchases Report'),
     ('EN', 'SALES_TAX_ON_SALES_REPORT', 'Sales Tax On Sales Report'), ('EN', 'SALES_TAX_VAT', 'Sales Tax / VAT'),
-    ('EN', 'SALETAXPAYABLEREPORTDIALOG', 'Sale Tax Payable Report'),
+    ('EN', 'SALE_TAX_PAYABLE_REPORT', 'Sale Tax Payable Report'),
     ('EN', 'SALE_CATEGORY_WISE', 'Sales Category Wise'), ('EN', 'SALE_DATE', 'Sale Date'),
     ('EN', 'SALE_ITEM_WISE', 'Sales Item Wise'), ('EN', 'SALE_ORDER', 'Sale Order'),
     ('EN', 'SALE_ORDERS_LIST', 'Sale Orders List'), ('EN', 'SALE_ORDERS_REPORT', 'Sale Orders Report'),
@@ -1344,7 +1344,7 @@ INSERT INTO Locale (LanguageISO, TextId, LocaleText) VALUES
     ('EN', 'WEIGHING_BARCODE_DIGITS_IN_QUANTITY', 'Decimal digits of the weight'),
     ('EN', 'WEIGHING_BARCODE_ITEM_CODE_LENGTH', 'Digits of the item code'),
     ('EN', 'WEIGHING_BARCODE_PREFIX', 'Weighing scale barcode prefix'), ('EN', 'WELCOME', 'Welcome'),
-    ('EN', 'WELCOME_MESSAGE_OPENING_BALANCE', 'Welcome Message Opening Balance'), ('EN', 'WHITE', 'White'),
+    ('EN', 'WELCOME_MESSAGE_OPENING_BALANCE', 'Welcome! Next you are asked for the opening balance, the amount the owner invests in the business.'), ('EN', 'WHITE', 'White'),
     ('EN', 'ZAPPER', 'Zapper'), ('EN', 'ZIP_POSTAL_CODE', 'Zip / Postal Code') ON CONFLICT DO NOTHING;
 
 INSERT INTO OrderDeliveryStatus (OrderDeliveryStatusIdPK, OrderDeliveryStatusName) VALUES

@@ -26,6 +26,7 @@ namespace ElteRio.LinkedPOS.WhiteLabel
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             if (DesignMode)
                 return;
 

@@ -3,6 +3,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ElteRio.Common;
 
 #endregion
 
@@ -10,7 +11,7 @@ namespace ElteRio.Windows
 {
     /// <summary>
     /// The base of the program's windows. Its icon is kept in m_ICON, which the white label (WL)
-    /// sets, and is applied when the window loads.
+    /// sets, and is applied when the window loads; its caption then shows in the current language.
     /// </summary>
     public class ThemedForm : Form
     {
@@ -37,6 +38,7 @@ namespace ElteRio.Windows
             {
                 Icon = m_ICON;
             }
+            Text = CLocale.GetTextByName(Text, Text);
             base.OnLoad(e);
         }
     }

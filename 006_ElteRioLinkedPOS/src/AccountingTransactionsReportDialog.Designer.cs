@@ -80,7 +80,7 @@ namespace ElteRio.LinkedPOS
             this.lblHeading.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lblHeading.Size = new System.Drawing.Size(404, 40);
             this.lblHeading.TabIndex = 0;
-            this.lblHeading.Text = "ACCOUNTINGTRANSACTIONSREPORTDIALOG";
+            this.lblHeading.Text = "ACCOUNTING_TRANSACTIONS_REPORT";
             // 
             // fldFromDate
             // 
@@ -204,7 +204,7 @@ namespace ElteRio.LinkedPOS
             this.Name = "AccountingTransactionsReportDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "ACCOUNTINGTRANSACTIONSREPORTDIALOG";
+            this.Text = "ACCOUNTING_TRANSACTIONS_REPORT";
             this.Load += new System.EventHandler(this.AccountingTransactionsReportDialog_Load);
             this.tblMain.ResumeLayout(false);
             this.tblButtons.ResumeLayout(false);

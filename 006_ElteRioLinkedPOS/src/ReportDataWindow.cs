@@ -59,6 +59,7 @@ namespace ElteRio.LinkedPOS
 
         private void ReportDataWindow_Load(object sender, EventArgs e)
         {
+            this.TranslateControls();
             dgvReportData.DataSource = ShownTable;
             btnPrint.Visible = OnPrintReportData != null;
             foreach (string column in HideColumns ?? new string[0])

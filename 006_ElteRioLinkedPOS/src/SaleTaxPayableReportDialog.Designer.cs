@@ -74,7 +74,7 @@ namespace ElteRio.LinkedPOS
             this.lblHeading.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lblHeading.Size = new System.Drawing.Size(404, 40);
             this.lblHeading.TabIndex = 0;
-            this.lblHeading.Text = "SALETAXPAYABLEREPORTDIALOG";
+            this.lblHeading.Text = "SALE_TAX_PAYABLE_REPORT";
             // 
             // fldFromDate
             // 
@@ -177,7 +177,7 @@ namespace ElteRio.LinkedPOS
             this.Name = "SaleTaxPayableReportDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "SALETAXPAYABLEREPORTDIALOG";
+            this.Text = "SALE_TAX_PAYABLE_REPORT";
             this.Load += new System.EventHandler(this.SaleTaxPayableReportDialog_Load);
             this.tblMain.ResumeLayout(false);
             this.tblButtons.ResumeLayout(false);

@@ -138,8 +138,8 @@ namespace ElteRio.Common
         }
 
         /// <summary>
-        /// Gives each control and menu item the text in the current language whose id its text
-        /// holds, as the designer sets it.
+        /// Gives each control, menu item and grid column header the text in the current language
+        /// whose id its text holds, as the designer sets it.
         /// </summary>
         public static void TranslateControls(this Control _Control)
         {
@@ -148,6 +148,13 @@ namespace ElteRio.Common
                 if (control is ToolStrip toolStrip)
                 {
                     TranslateItems(toolStrip.Items);
+                }
+                else if (control is DataGridView grid)
+                {
+                    foreach (DataGridViewColumn column in grid.Columns)
+                    {
+                        column.HeaderText = CLocale.GetTextByName(column.HeaderText, column.HeaderText);
+                    }
                 }
                 else if (!(control is TextBoxBase) && !string.IsNullOrEmpty(control.Text))
                 {
