@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -309,15 +308,7 @@ namespace LinkedPOS.Tests
             bool[] drawn = null;
             SellTwoBurgersAtT1(payment =>
             {
-                drawn = new[] { "lblTotalValue", "lblBalanceValue" }.Select(name =>
-                {
-                    Label label = UiDriver.Field<Label>(payment, name);
-                    using (Bitmap bitmap = new Bitmap(label.Width, label.Height))
-                    {
-                        label.DrawToBitmap(bitmap, new Rectangle(Point.Empty, label.Size));
-                        return Enumerable.Range(2, label.Width - 4).Any(x => Enumerable.Range(2, label.Height - 4).Any(y => bitmap.GetPixel(x, y).GetBrightness() < 0.5f));
-                    }
-                }).ToArray();
+                drawn = new[] { "lblTotalValue", "lblBalanceValue" }.Select(name => UiDriver.DrawsText(UiDriver.Field<Label>(payment, name))).ToArray();
                 payment.Close();
             });
             Assert.Equal(new[] { true, true }, drawn);

@@ -98,6 +98,20 @@ namespace LinkedPOS.Tests
             }
         }
 
+        /// <summary>
+        /// The sign-in dialog, created as the program creates it, draws the labels above its two boxes.
+        /// </summary>
+        [Fact]
+        public void SignInDialogDrawsBothFieldLabels()
+        {
+            using (var dialog = new UserAuthenticationDialog())
+            {
+                dialog.Show();
+                Assert.Equal(new[] { true, true }, new[] { "fldSignInId", "fldPassword" }
+                    .Select(name => UiDriver.DrawsText(UiDriver.Field<FieldBase>(dialog, name).Controls.OfType<Label>().Single())));
+            }
+        }
+
         [Fact]
         public void PinSignInIsOfferedWhenAllowed()
         {

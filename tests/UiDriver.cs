@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -69,6 +70,18 @@ namespace LinkedPOS.Tests
                 }
             }
             throw new MissingFieldException(window.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Whether the control, drawn as Mono draws it, shows anything dark inside its edge (text on its light face).
+        /// </summary>
+        public static bool DrawsText(Control control)
+        {
+            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+                return Enumerable.Range(2, control.Width - 4).Any(x => Enumerable.Range(2, control.Height - 4).Any(y => bitmap.GetPixel(x, y).GetBrightness() < 0.5f));
+            }
         }
     }
 }

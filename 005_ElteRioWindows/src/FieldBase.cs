@@ -15,7 +15,7 @@ namespace ElteRio.Windows
     /// </summary>
     public class FieldBase : UserControl
     {
-        private readonly Label m_Label = new Label { Dock = DockStyle.Top, Height = 18, TextAlign = ContentAlignment.BottomLeft };
+        private readonly Label m_Label = new Label { Dock = DockStyle.Top, TextAlign = ContentAlignment.BottomLeft };
         private string m_LabelText = "";
         private bool m_Mandatory;
         private bool m_BorderBottom;
@@ -88,6 +88,15 @@ namespace ElteRio.Windows
         private void ShowLabel()
         {
             m_Label.Text = _LabelDisplayText + (m_Mandatory ? " *" : "");
+        }
+
+        /// <summary>
+        /// Gives the label the height its font needs, whatever scaling made of it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            m_Label.Height = m_Label.PreferredHeight;
+            base.OnLayout(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)
