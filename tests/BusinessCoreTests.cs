@@ -263,6 +263,12 @@ namespace LinkedPOS.Tests
                 Assert.Equal(enReturnCode.Success, db.SaveUpdateTransaction(entries));
             }
 
+            // Paid by a coupon, the order is credited as with any other payment.
+            order.PaymentInfoList[0].PaymentMode = (int)enPaymentMode.Coupon;
+            entries = new DbEntityList();
+            CAccountingManager.CreateRestuOrderLedgerEntries(order, entries);
+            AssertBalanced(entries);
+
             foreach (decimal difference in new[] { 4m, -4m })
             {
                 var endOfDay = new DbEntityList();

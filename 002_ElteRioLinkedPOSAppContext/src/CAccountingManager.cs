@@ -51,8 +51,8 @@ namespace ElteRio.LinkedPOS.AppContext
 
                 _LedgerGeneral = new LedgerGeneral();
                 _LedgerGeneral.LedgerIdPK = Guid.NewGuid().ToString();
-                // The order total is debited to the order's own account. Each non-coupon payment
-                // below credits the same account by its settled amount, which brings it back down.
+                // The order total is debited to the order's own account. Each payment below
+                // credits the same account by its settled amount, which brings it back down.
                 _LedgerGeneral.AccountIdFK = _RestuOrder.AccountIdFK;
                 _LedgerGeneral.StartEndOfDayId = _RestuOrder.StartEndOfDayId;
                 _LedgerGeneral.EntrySequenceNumber = AppContext.CAccountingManager.NextEntrySequenceNumber;
@@ -383,9 +383,8 @@ namespace ElteRio.LinkedPOS.AppContext
                     //DR Tender Media
                     foreach (VMPaymentInfo _PaymentInfo in _RestuOrder.PaymentInfoList)
                     {
-                        // A coupon payment debits the coupon-discount account and has no matching
-                        // credit to the order account. Only the other payment modes below post
-                        // that offsetting credit.
+                        // A coupon payment debits the coupon-discount account and credits the
+                        // order account, as the other payment modes below also do.
                         if (_PaymentInfo.PaymentMode == (int)enPaymentMode.Coupon)
                         {
                             _LedgerGeneral = new LedgerGeneral();
@@ -411,6 +410,26 @@ namespace ElteRio.LinkedPOS.AppContext
                             // this client, not a value taken from the payment.
                             _LedgerGeneral.ApprovalAuthority = CClientContext.Current.LinkedPOS.CurrentUser.FullName;
 
+                            _LedgerGeneral.CreatedBy = _RestuOrder.CreatedBy;
+                            _LedgerGeneral.CreatedDate = _RestuOrder.CreatedDate;
+
+                            _DbEntities.Insert(_LedgerGeneral);
+
+                            // CR Accounts Receivable
+                            _LedgerGeneral = new LedgerGeneral();
+                            _LedgerGeneral.LedgerIdPK = Guid.NewGuid().ToString();
+                            _LedgerGeneral.AccountIdFK = _RestuOrder.AccountIdFK;
+                            _LedgerGeneral.StartEndOfDayId = _RestuOrder.StartEndOfDayId;
+                            _LedgerGeneral.EntrySequenceNumber = AppContext.CAccountingManager.NextEntrySequenceNumber;
+                            _LedgerGeneral.TransactionNumber = _TransactionNumber;
+                            _LedgerGeneral.EntryDescription = CLocale.GetTextByName("FOOD_ORDER", "Food Order");
+                            _LedgerGeneral.PaymentMode = _RestuOrder.PaymentModeIdFK;
+                            _LedgerGeneral.Debit = decimal.Zero;
+                            _LedgerGeneral.Credit = _PaymentInfo.SettledAmount;
+                            _LedgerGeneral.LedgerGeneralSourceTypeIdFK = ElteRio.LinkedPOS.Common.LedgerSourceType.FoodOrder;
+                            _LedgerGeneral.LedgerGeneralSourceSourceIdFK = _RestuOrder.RestuOrderIdPK;
+                            _LedgerGeneral.OfficeIdFK = _RestuOrder.OfficeIdFK;
+                            _LedgerGeneral.SalesDeskIdFK = _RestuOrder.SalesDeskIdFK;
                             _LedgerGeneral.CreatedBy = _RestuOrder.CreatedBy;
                             _LedgerGeneral.CreatedDate = _RestuOrder.CreatedDate;
 
