@@ -67,12 +67,12 @@ namespace ElteRio.LinkedPOS.AppContext
                         goto UPDATE_ITEM;
                     }
 
-                    if (discDev.AppliesToIdFK == CConstants.LP_DISCOUNTS_APPLIES_SPECIFIC_AUDIENCE)
+                    if (_SaleOrder != null && discDev.AppliesToIdFK == CConstants.LP_DISCOUNTS_APPLIES_SPECIFIC_AUDIENCE)
                     {
                         if (discDev.ConditionIdFK == CConstants.LP_DISCOUNT_CONDITIONS_CUSTOMER_BASED_ON_AUDIENCE_NON_MEMEBER)
                         {
-                            // _SaleOrder is dereferenced here without a null check, so
-                            // audience-specific rules reach this point only with an order present.
+                            // Audience-specific rules reach this point only with an order
+                            // present.
                             if (_SaleOrder.BadgeIdFK == CConstants.LP_CUSTOMER_BADGE_REGULAR)
                             {
                                 if (discDev.ConditionIdFK2 == CConstants.LP_DISCOUNT_CONDITIONS_ANY)
@@ -182,7 +182,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         goto APPEND_DISCOUNT_AMOUNT_TO_LINE_ITEM;
                     }
 
-                    if (discDev.AppliesToIdFK == CConstants.LP_DISCOUNTS_APPLIES_SPECIFIC_AUDIENCE)
+                    if (_SaleOrder != null && discDev.AppliesToIdFK == CConstants.LP_DISCOUNTS_APPLIES_SPECIFIC_AUDIENCE)
                     {
                         if (discDev.ConditionIdFK == CConstants.LP_DISCOUNT_CONDITIONS_CUSTOMER_BASED_ON_AUDIENCE_NON_MEMEBER)
                         {
