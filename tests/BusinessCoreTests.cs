@@ -48,7 +48,7 @@ namespace LinkedPOS.Tests
             var rules = m_LinkedPOS.Cache.ItemSaleTaxDefinations;
             rules.Add(Tax(enTaxType.Addition, enTaxableEntry.WholeSaleOrder, 5));
             rules.Add(Tax(enTaxType.Inclusive, enTaxableEntry.ItemCategory, 10, (int)enTaxApplyconditions.ItemSaleTotalPriceNotLessThan, 150));
-            rules.Add(Tax(enTaxType.Inclusive, enTaxableEntry.ItemCategory, 50, (int)enTaxApplyconditions.ItemSaleQuantityNotExceeds, 3));
+            rules.Add(Tax(enTaxType.Inclusive, enTaxableEntry.ItemCategory, 50, (int)enTaxApplyconditions.ItemSaleQuantityNotExceeds, 1));
             rules.Add(Tax(enTaxType.Addition, enTaxableEntry.Item, 7, (int)enTaxApplyconditions.ItemSaleQuantityNotExceeds, 1, null, "OTHER-ITEM"));
             rules.Add(Tax(enTaxType.Addition, enTaxableEntry.WholeSaleOrder, 9, endedAt: DateTime.Now.AddDays(-1)));
 

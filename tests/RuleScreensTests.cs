@@ -147,7 +147,7 @@ namespace LinkedPOS.Tests
         public void SaleAppliesTheItemTaxAndCustomerItemDiscountRulesOfTheTables()
         {
             TestDatabase.Execute(@"INSERT INTO TaxDefinitions (TaxDefinitionIdPK, RuleSetIdFK, TaxDefinitionName, TaxTypeIdFK, AppliesToIdFK, ConditionIdFK, MaxLimit, TaxAmountOrPercent, AccountIdFK, EndedAt) VALUES
-                    ('t-1', 1, 'Juice duty', 1, 1, 6, 1, 2.5, '" + SALES_TAX_PAYABLE + @"', NULL),
+                    ('t-1', 1, 'Juice duty', 1, 1, 6, 3, 2.5, '" + SALES_TAX_PAYABLE + @"', NULL),
                     ('t-2', 2, 'Invoice levy', 1, 0, 0, 0, 3, NULL, NULL),
                     ('t-3', 1, 'Ended tax', 1, 0, 0, 0, 9, NULL, now() - interval '1 day');
                 INSERT INTO TaxDefinitionEntities (TaxDefinitionEntityIdPK, TaxDefinitionIdFK, TaxableEntityIdFK) VALUES ('te-1', 't-1', 'JUICE');

@@ -69,8 +69,8 @@ namespace ElteRio.LinkedPOS.AppContext
                         else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                         {
                             // The quantity check compares the sold quantity with MaxLimit using
-                            // >=, so it passes when the quantity reaches or goes past MaxLimit.
-                            if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                            // <=, so it passes when the quantity does not go past MaxLimit.
+                            if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                             {
                                 vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                 vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(vTaxRule.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -94,7 +94,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                             else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                             {
-                                if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                                if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                                 {
                                     vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                     vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(vTaxRule.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -125,7 +125,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                         else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                         {
-                            if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                            if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                             {
                                 vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                 vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount / 100.0M * vTaxRule.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -146,7 +146,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                             else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                             {
-                                if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                                if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                                 {
                                     vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                     vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount / 100.0M * vTaxRule.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -254,7 +254,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                         else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                         {
-                            if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                            if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                             {
                                 vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                 vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(vTaxRule.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -275,7 +275,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                             else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                             {
-                                if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                                if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                                 {
                                     vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                     vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(vTaxRule.TaxAmountOrPercent, CLocale.DigitsAfterDecimalInAmount);
@@ -307,7 +307,7 @@ namespace ElteRio.LinkedPOS.AppContext
                         }
                         else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                         {
-                            if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                            if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                             {
                                 vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                 vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount * vTaxRule.TaxAmountOrPercent / (100.0M + vTaxRule.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
@@ -328,7 +328,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             }
                             else if (vTaxRule.ConditionIdFK == (int)(enTaxApplyconditions.ItemSaleQuantityNotExceeds))
                             {
-                                if (_ItemSold.QuantitySold >= vTaxRule.MaxLimit)
+                                if (_ItemSold.QuantitySold <= vTaxRule.MaxLimit)
                                 {
                                     vTaxRuleInstance = new VMTaxDefinitionSold(vTaxRule);
                                     vTaxRuleInstance.UnitTaxAmountCalculated = Math.Round(_ItemSold.PriceTaxableAmount * vTaxRule.TaxAmountOrPercent / (100.0M + vTaxRule.TaxAmountOrPercent), CLocale.DigitsAfterDecimalInAmount);
