@@ -7,6 +7,7 @@ using ElteRio.LinkedPOS.IntegrationKit;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace ElteRio.LinkedPOS.DbContext
@@ -582,7 +583,7 @@ FROM AccountingMainHeads INNER JOIN
 	INNER JOIN LedgerGeneral ON LedgerGeneral.AccountIdFK=Accounts.AccountIdPK
     WHERE LedgerGeneral.CreatedDate <= '{0}'
 	GROUP BY AccountingMainHeads.MainHeadIdPK
-) LedgerGeneral ON LedgerGeneral.MainHeadIdPK=AccountingMainHeads.MainHeadIdPK", new DateTime(_EndingDate.Year,_EndingDate.Month,_EndingDate.Day,23,59,59));
+) LedgerGeneral ON LedgerGeneral.MainHeadIdPK=AccountingMainHeads.MainHeadIdPK", new DateTime(_EndingDate.Year,_EndingDate.Month,_EndingDate.Day,23,59,59).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
                             _DataTable = dbcQ.Query(db.Text);
                             enRC = enReturnCode.Success;
                         }
