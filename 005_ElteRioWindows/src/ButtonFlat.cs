@@ -184,6 +184,8 @@ namespace ElteRio.Windows
             }
         }
         enButtonState enmState;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ThemeChanged m_OnThemeChanged;
         #endregion
 
         #region method
@@ -197,7 +199,7 @@ namespace ElteRio.Windows
             Font = new Font("Tahoma", 9.5f);
             // Repaints the button as soon as the theme changes; Refresh forces the paint now
             // instead of leaving it queued.
-            ThemeChanged OnThemeChanged = (theme) =>
+            m_OnThemeChanged = (theme) =>
             {
                 Invalidate();
                 Refresh();
@@ -205,7 +207,17 @@ namespace ElteRio.Windows
 
             // The handler goes on a static event, one per button instance, and it holds a
             // reference to this control.
-            ElteRio.Windows.Theme.ThemeRenderer.OnThemeChanged += OnThemeChanged;
+            ElteRio.Windows.Theme.ThemeRenderer.OnThemeChanged += m_OnThemeChanged;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (m_OnThemeChanged != null))
+            {
+                ElteRio.Windows.Theme.ThemeRenderer.OnThemeChanged -= m_OnThemeChanged;
+                m_OnThemeChanged = null;
+            }
+            base.Dispose(disposing);
         }
 
         private void DrawBorder(Graphics g, Pen p, Rectangle rc)
