@@ -241,6 +241,13 @@ namespace ElteRio.LinkedPOS
         //===========================================================================================================
         private void mnuReports_ExpenseReport_Click(object sender, EventArgs e)
         {
+            if (CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 100 }) != enReturnCode.Success)
+            {
+                enReturnCode errorCode = enReturnCode.AccessDenied;
+                Msg.Err(CLocale.GetTextByName(errorCode.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, errorCode]), null);
+                return;
+            }
+
             int retailVersion = -1;
             fromDate = CTypeHelper.ToStartOfDay(CDT.GetCurrentDateTime()).Value;
             toDate = CTypeHelper.ToEndOfDay(CDT.GetCurrentDateTime()).Value;
