@@ -36,6 +36,10 @@ namespace ElteRio.LinkedPOS
                 });
                 // This return is outside the try/finally below, so that finally block does not run
                 // on this path, and this method does not set the completion flag here.
+                ElteRio.Common.CUtility.InvokeUIMethod(this.FindForm(), () =>
+                {
+                    ElteRio.Windows.WaitDialog.HideWaitDialog();
+                });
                 return;
             }
 
