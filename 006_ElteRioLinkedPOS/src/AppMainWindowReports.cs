@@ -147,6 +147,7 @@ namespace ElteRio.LinkedPOS
             }
 
             dtCustomerStatement = null;
+            enReturnCode statementRetCode = enReturnCode.Failed;
             // Cleared first so an earlier customer's statement cannot be shown if this fetch does
             // not complete.
             WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."), delegate()
@@ -154,6 +155,7 @@ namespace ElteRio.LinkedPOS
                 enReturnCode retCode = enReturnCode.Failed;
 
                 retCode = CClientContext.Current.LinkedPOS.GetCustomerStatementForReport(customerId, fromDate, toDate, out dtCustomerStatement);
+                statementRetCode = retCode;
 
 
             });
@@ -163,6 +165,12 @@ namespace ElteRio.LinkedPOS
             if (item != null)
             {
                 menuText = item.Text;
+            }
+
+            if (statementRetCode != enReturnCode.Success)
+            {
+                Msg.Err(CLocale.GetTextByName(statementRetCode.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, statementRetCode]), this);
+                return;
             }
 
             // The description has the form "<menu text> - <customer name> (<from> TO <to>)", so
