@@ -249,6 +249,11 @@ namespace ElteRio.LinkedPOS
                     // calls below.
                     CClientContext.Current.LinkedPOS.RetailGetSaleOrder(saleOrderNo, out saleOrder);
                 });
+            if (saleOrder == null)
+            {
+                Msg.Err(CLocale.GetTextByName("ERR_SALE_ORDER_NOT_FOUND", "Sale order not found."), this);
+                return;
+            }
 
             string reportName = "";
             if (sender is ToolStripMenuItem)
