@@ -358,7 +358,7 @@ namespace ElteRio.LinkedPOS
                         // The output file is opened before any work starts, so a locked or
                         // unwritable path fails fast. Because that early return happens before the
                         // try block, its finally is not reached.
-                        fileStream = File.OpenWrite(filePath);
+                        fileStream = File.Create(filePath);
                     }
                     catch (Exception ex)
                     {
@@ -369,7 +369,8 @@ namespace ElteRio.LinkedPOS
                         // on a pool thread started by Task.Run.
                         CUtility.InvokeUIMethod(FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items."), null); });
                         // At this point the stream is null and nothing has been written; the task
-                        // ends after logging and showing the error.
+                        // ends after logging, showing the error and hiding the wait dialog.
+                        CUtility.InvokeUIMethod(FindForm(), () => { WaitDialog.HideWaitDialog(); });
                         return;
                     }
                     try
@@ -831,7 +832,7 @@ namespace ElteRio.LinkedPOS
                     {
                         // The file is opened first, exactly as in the other export branch, and a
                         // failure returns before the fetch is attempted.
-                        fileStream = File.OpenWrite(filePath);
+                        fileStream = File.Create(filePath);
                     }
                     catch (Exception ex)
                     {
@@ -839,6 +840,7 @@ namespace ElteRio.LinkedPOS
                         CLoggingHelper.INSTANCE.Write(ex);
 
                         CUtility.InvokeUIMethod(FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."), null); });
+                        CUtility.InvokeUIMethod(FindForm(), () => { WaitDialog.HideWaitDialog(); });
                         return;
                     }
                     try
