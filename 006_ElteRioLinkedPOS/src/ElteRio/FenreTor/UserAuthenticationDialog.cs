@@ -113,7 +113,7 @@ namespace ElteRio.FenreTor
         Dictionary<int, string> tFaceNameCol = new Dictionary<int, string>();
         if (m_FaceRecognizerDialog == null)
           CClientContext.Current.FenreTor.GetUsersFaceImagesTemplates(out tFaceIdCol, out tFaceNameCol, out tImages);
-        if (tFaceIdCol?.Count > 0 && CAppConfig.VideoDevice >= 0)
+        if ((m_FaceRecognizerDialog != null || tFaceIdCol?.Count > 0) && CAppConfig.VideoDevice >= 0)
         {
           if (m_FaceRecognizerDialog == null)
           {
@@ -231,6 +231,7 @@ namespace ElteRio.FenreTor
               this.DialogResult = DialogResult.OK;
             }
           }
+          m_ScreenText = "";
           lFlagEntered = true;
           break;
         case Keys.Back:
@@ -405,7 +406,8 @@ namespace ElteRio.FenreTor
     private void FingerPrintVerified(KeyValuePair<string, byte[]> _VerifiedTemplate)
     {
       VMCurrentUser lCurrentUser = null;
-      CClientContext.Current.FenreTor.AuthenticateUser(CTypeHelper.ToInt32(_VerifiedTemplate.Key, -1).Value, new CAuthProperties { LoginAsExpress = false }, out lCurrentUser);
+      if (CClientContext.Current.FenreTor.AuthenticateUser(CTypeHelper.ToInt32(_VerifiedTemplate.Key, -1).Value, new CAuthProperties { LoginAsExpress = false }, out lCurrentUser) != enReturnCode.OK)
+        return;
       this.m_AuthenticatedUser = lCurrentUser;
       CClientContext.Current.FenreTor.SetAutnenticatedUser(lCurrentUser);
       VMOrgOffices tOffice = null;
@@ -531,7 +533,7 @@ namespace ElteRio.FenreTor
       using (OnlineSignInDialog tsignin = new OnlineSignInDialog() { OnlineSigninUrl = tFullURL, QueryStringParameter = tString })
         if (tsignin.ShowDialog(this) == DialogResult.Cancel) return;
 
-      using (CObjAction reqAction = new CObjAction()
+      CObjAction reqAction = new CObjAction()
       {
         Version = 3,
         LanguageCode = CLocale.LanguageISO,
@@ -541,12 +543,13 @@ namespace ElteRio.FenreTor
           Version = 1,
           Data = Convert.ToBase64String(tByteArray)
         })
-      })
+      };
       {
         Task.Run(() =>
         {
           try
           {
+            using (reqAction)
             using (var resAction = CPOSClient.INSTANCE.Post(reqAction))
             {
               if (resAction.Code == 0)
