@@ -286,6 +286,8 @@ namespace ElteRio.LinkedPOS
 					}
 					else
 					{
+						var v = sender as Button;
+						if (v != null) v.ContextMenuStrip = null;
 						return;
 					}
 					return;
