@@ -448,9 +448,9 @@ namespace LinkedPOS.Tests
                 return true;
             });
 
-            Assert.Equal(new[] { "1:T01:15.0000:0.0000", "1:S01:0.0000:0.0000", "2:T01:15.0000:0.0000", "2:S01:0.0000:1.0000" }, seen);
+            Assert.Equal(new[] { "1:T01:15.0000:0.0000", "1:S01:0.0000:1.0000", "2:T01:15.0000:0.0000", "2:S01:0.0000:2.0000" }, seen);
             DataRow salt = TestDatabase.Query("SELECT * FROM ItemsStockAuditDetails WHERE ItemIdFK = 'salt'").Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { DBNull.Value, 3, 1m, 1m, 1m }, new[] { "itemstockidfk", "itemstockauditserialnumber", "stockcounted", "stockover", "cashdifference" }.Select(c => salt[c]));
+            Assert.Equal(new object[] { DBNull.Value, 3, 2m, 2m, 2m }, new[] { "itemstockidfk", "itemstockauditserialnumber", "stockcounted", "stockover", "cashdifference" }.Select(c => salt[c]));
         }
 
         [Fact]

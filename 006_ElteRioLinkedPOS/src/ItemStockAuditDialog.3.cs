@@ -284,6 +284,19 @@ namespace ElteRio.LinkedPOS
                                 AddUpdateStockAuditSummaryItem(_MasterItemAudit);
 
                             }
+
+                            if (_MasterItemAudit != null && m_ItemStockAuditSummaryRowMap.ContainsKey(_MasterItemAudit))
+                            {
+                                _Row = m_ItemStockAuditSummaryRowMap[_MasterItemAudit];
+                                foreach (var _Col in GridStockItemSummary.Header.Cells)
+                                {
+                                    if (string.Compare(_Col.Col.Key, "StockCounted", true) == 0)
+                                    {
+                                        _Row.Cells[_Col.Col.Key].Value = _Item.DefaultSellingQuantity;
+                                        GridStockItemSummary_OnCellValueChanged(GridStockItemSummary, new iGAfterCommitEditEventArgs(_Row.Index, _Col.Col.Index));
+                                    }
+                                }
+                            }
                         }
                     }
                     else
@@ -555,7 +568,7 @@ namespace ElteRio.LinkedPOS
             var _ItemsNotFoundBySerNo = new List<Tuple<string, string>>();
             var _ItemsNotFoundByAuditPk = new List<Tuple<string, string>>();
 
-            // This mirrors the toolbar import, but the grids are not reloaded afterwards.
+            // This mirrors the toolbar import.
             Task.Run(() =>
             {
                 _ReturnCode = CClientContext.Current.LinkedPOS.ImportInventoryAuditDetailsFromExcel(
@@ -573,6 +586,8 @@ namespace ElteRio.LinkedPOS
                 CLocale.GetTextByName("INFO_IMPORTING_AUDIT", "Importing Inventory Audit. Please wait..."),
                 CLocale.GetTextByName("INFO_IMPORTING_AUDIT", "Importing Audit. Please wait...")
             );
+
+            RefreshSummaryAndInventoryGrids();
 
             var _ItemNotFoundMsg = new StringBuilder();
             if (_ItemsNotFound.Count > 0)
