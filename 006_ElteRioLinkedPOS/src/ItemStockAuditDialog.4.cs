@@ -46,7 +46,7 @@ namespace ElteRio.LinkedPOS
             {
                 // The file is opened before the wait dialog, so a locked or denied path is
                 // reported before any sheet is built.
-                fs = File.OpenWrite(filePath);
+                fs = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None);
             }
             catch (Exception ex)
             {
@@ -364,6 +364,7 @@ namespace ElteRio.LinkedPOS
 
                 if (itemInfo != null)
                 {
+                    _ItemId = itemInfo.ItemIdFK;
                     List<VMItemsStockAuditDetails> itemStockInfoList = null;
                     // Adds the item to this audit and gets its new batches back. The recursion
                     // then splits the same count over them, with the item code taken from the
