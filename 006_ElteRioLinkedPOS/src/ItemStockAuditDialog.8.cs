@@ -166,6 +166,7 @@ namespace ElteRio.LinkedPOS
                     {
                         // The package is written into the stream opened above, and that stream is
                         // disposed in the finally block on every path.
+                        fs.SetLength(0);
                         excelPackage.SaveAs(fs);
                     }
                     catch (Exception ex)
@@ -268,10 +269,14 @@ namespace ElteRio.LinkedPOS
                                 excelStockDetails.ItemCode = CTypeHelper.ToStr(worksheet.Cells[currentRowIndex, 2].Value);
                                 excelStockDetails.ItemName = CTypeHelper.ToStr(worksheet.Cells[currentRowIndex, 3].Value);
                                 // Non-numeric stock cells become -1 through itemsNotConfigured.
-                                // For column 5 that -1 is what gets stored as the counted
-                                // quantity.
+                                // For column 5 that -1 marks the row as not counted, and the row
+                                // is skipped.
                                 excelStockDetails.StockAvailable = CTypeHelper.ToDecimal(worksheet.Cells[currentRowIndex, 4].Value, itemsNotConfigured).Value;
                                 excelStockDetails.StockCounted = CTypeHelper.ToDecimal(worksheet.Cells[currentRowIndex, 5].Value, itemsNotConfigured).Value;
+                                if (excelStockDetails.StockCounted == itemsNotConfigured)
+                                {
+                                    continue;
+                                }
                                 excelStockDetails.PurchaseReferenceNumber = CTypeHelper.ToStr(worksheet.Cells[currentRowIndex, 6].Value);
                                 // The line id is read as text, so an empty cell yields a blank
                                 // value and matching moves on to the serial.
