@@ -72,6 +72,7 @@ namespace ElteRio.LinkedPOS
                             // form's UI thread instead of being shown from the worker.
                             CUtility.InvokeUIMethod(FindForm(), () =>
                             {
+                                WaitDialog.HideWaitDialog();
                                 Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
                             });
 
@@ -94,12 +95,28 @@ namespace ElteRio.LinkedPOS
                             // Returning here still runs the finally block, so the stream is closed
                             // and the wait dialog is hidden even when no rows are written.
                             if (retCode != enReturnCode.SUCCESS)
+                            {
+                                CDisposable.DisposeSafely(fs);
+                                System.IO.File.Delete(filePath);
+                                CUtility.InvokeUIMethod(FindForm(), () =>
+                                {
+                                    Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
+                                });
                                 return;
+                            }
 
-                            // A null or empty result ends the export the same way, with no message
-                            // to the user.
+                            // A null or empty result ends the export the same way, removing the
+                            // empty file and telling the user.
                             if (stockAuditDetails == null || stockAuditDetails.Count == 0)
+                            {
+                                CDisposable.DisposeSafely(fs);
+                                System.IO.File.Delete(filePath);
+                                CUtility.InvokeUIMethod(FindForm(), () =>
+                                {
+                                    Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
+                                });
                                 return;
+                            }
 
                             // Rows are written in serial-number order, whatever order the details
                             // arrive in.
