@@ -569,7 +569,7 @@ namespace ElteRio.LinkedPOS
                         // The target file is opened before any workbook work is done. A locked or
                         // unwritable path is then reported up front and the export stops before
                         // reading any rows.
-                        theFileStream = File.OpenWrite(filePath);
+                        theFileStream = File.Open(filePath, FileMode.Create, FileAccess.Write);
                     }
                     catch (Exception exp)
                     {
@@ -579,6 +579,7 @@ namespace ElteRio.LinkedPOS
                         // form's UI thread through InvokeUIMethod.
                         CUtility.InvokeUIMethod(FindForm(), () =>
                         {
+                            WaitDialog.HideWaitDialog();
                             Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items."));
                         });
 
@@ -1003,7 +1004,7 @@ namespace ElteRio.LinkedPOS
 
                     try
                     {
-                        theFileStream = File.OpenWrite(filePath);
+                        theFileStream = File.Open(filePath, FileMode.Create, FileAccess.Write);
                     }
                     catch (Exception exp)
                     {
@@ -1011,6 +1012,7 @@ namespace ElteRio.LinkedPOS
                         CLoggingHelper.INSTANCE.Write(exp);
                         CUtility.InvokeUIMethod(FindForm(), () =>
                         {
+                            WaitDialog.HideWaitDialog();
                             Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."));
                         });
 
