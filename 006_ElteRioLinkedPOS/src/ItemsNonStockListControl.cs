@@ -397,6 +397,7 @@ namespace ElteRio.LinkedPOS
 						// The message box is raised through InvokeUIMethod because this catch runs
 						// on the task's thread, not the UI thread.
 						CUtility.InvokeUIMethod(this.FindForm(), () => Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items.")));
+						CUtility.InvokeUIMethod(this.FindForm(), () => WaitDialog.HideWaitDialog());
 						return;
 					}
 
@@ -831,6 +832,7 @@ namespace ElteRio.LinkedPOS
 						CLoggingHelper.INSTANCE.Write(ex);
 
 						CUtility.InvokeUIMethod(this.FindForm(), () => Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items.")));
+						CUtility.InvokeUIMethod(this.FindForm(), () => WaitDialog.HideWaitDialog());
 						return;
 					}
 
@@ -1397,7 +1399,7 @@ namespace ElteRio.LinkedPOS
 			}
 
 			// The export task is already running when this call shows the wait dialog. The task
-			// hides the dialog from its finally block through InvokeUIMethod.
+			// hides the dialog when it ends, through InvokeUIMethod.
 			WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_EXPORTING_ITEMS", "Exporting Items. Please wait..."), CLocale.GetTextByName("INFO_EXPORTING_ITEMS", "Exporting Items. Please wait..."));
       // importExportCompletedSunccessfully is written only by the export task, after the save and
       // the Explorer launch have succeeded.
