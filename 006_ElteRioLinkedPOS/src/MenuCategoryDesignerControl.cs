@@ -282,7 +282,8 @@ namespace ElteRio.LinkedPOS
 		{
 			// The main tab can never be removed, so the remove button is live only on sub-category
 			// tabs.
-			btnRemoveMenuSubCategory.Enabled = ctrlTabMenuItemsPlan.SelectedTab != tabItems;
+			btnRemoveMenuSubCategory.Enabled = ctrlTabMenuItemsPlan.SelectedTab != tabItems &&
+				CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 70 }) == enReturnCode.Ok;
 		}
 		#endregion
 
@@ -666,7 +667,7 @@ namespace ElteRio.LinkedPOS
 			{
 				if(Departments.Count > 1)
 				{
-					VMItem selectedMenuItem = m_SelctedButton.Tag as VMItem;
+					VMItem selectedMenuItem = (m_SelctedButton.Tag as List<VMItem>)?.FirstOrDefault();
 					if (selectedMenuItem != null)
 					{
 						using (MenuItemPropertiesDialog dlg = new MenuItemPropertiesDialog()
@@ -737,7 +738,7 @@ namespace ElteRio.LinkedPOS
 				m_SelctedButton = _sender;
 			}
 
-			VMItem selectedMenuItem = _sender.Tag as VMItem;
+			VMItem selectedMenuItem = (_sender.Tag as List<VMItem>)?.FirstOrDefault();
 
 			if (m_SelctedButton != null)
 			{
