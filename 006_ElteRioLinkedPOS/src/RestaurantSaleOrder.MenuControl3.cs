@@ -41,6 +41,7 @@ namespace ElteRio.LinkedPOS {
         /// </summary>
         private void RestaurantSaleOrderMenuControl3_Load(object sender, EventArgs e) {
             LoadMenu(MenuName);
+            SetViewSize();
         }
         #endregion
 
