@@ -620,10 +620,10 @@ namespace ElteRio.LinkedPOS
                         _RestuOrderItem.PriceTaxAmount = Math.Round(new decimal(0.0), ElteRio.Common.CLocale.DigitsAfterDecimalInAmount);
                         _RestuOrderItem.PriceNetPerUnit = Math.Round(_Item.SellingPricePerUnit, ElteRio.Common.CLocale.DigitsAfterDecimalInAmount);
 
-                        // The new quantity is the default plus the sum of every matching row.
-                        // Example: rows of 2 and 3 with a default of 1 set the last row to 6, and
+                        // The new quantity is the default plus this row's own quantity.
+                        // Example: rows of 2 and 3 with a default of 1 set the last row to 4, and
                         // the row of 2 stays as it is.
-                        _RestuOrderItem.QuantitySold = _RequestedQuantity + _DisplayedRequestedQuantity;
+                        _RestuOrderItem.QuantitySold = _RequestedQuantity + _RestuOrderItem.QuantitySold;
 
                         // The scale totals are taken from the stored barcode price, not rebuilt
                         // from the quantity.
