@@ -159,7 +159,7 @@ namespace ElteRio.LinkedPOS
                     {
                         foreach (DataGridViewRow mr in ssg.ModifierItemRows)
                         {
-                            if (string.Compare(((VMRestuOrderItemModifier)(mr.Cells[2].Tag as VMRestuOrderItemModifierSold)).ItemIdFK, item.ItemIdFK, true) == 0)
+                            if (string.Compare(((VMRestuOrderItemModifier)(mr.Cells[2].Tag as VMRestuOrderItemModifierSold)).ItemIdFK, item.ItemIdPK, true) == 0)
                             {
                                 existingRow = mr;
                                 break;
