@@ -453,9 +453,27 @@ namespace ElteRio.LinkedPOS
 
         private void ApplySelectedDiscountRules(Dictionary<int, DataRow> _SelectedRows)
         {
-            // Precondition: m_AppliedDiscountRuleList was set from the item during grid load. It
-            // is cleared here before any null check and rebuilt from the selected rows plus at
-            // most one special entry.
+            // m_AppliedDiscountRuleList was set from the item during grid load; when the item had
+            // no list, a new one is given to it. It is cleared here and rebuilt from the selected
+            // rows plus at most one special entry.
+            if (m_AppliedDiscountRuleList == null)
+            {
+                m_AppliedDiscountRuleList = new List<VMDiscountDefinitionSold>();
+
+                if (this.SoldItem != null)
+                {
+                    this.SoldItem.AppliedDiscountRuleList = m_AppliedDiscountRuleList;
+                }
+                else if (this.RestuSoldItem != null)
+                {
+                    this.RestuSoldItem.AppliedDiscountRuleList = m_AppliedDiscountRuleList;
+                }
+                else if (this.RestuSoldItemModifier != null)
+                {
+                    this.RestuSoldItemModifier.AppliedDiscountRuleList = m_AppliedDiscountRuleList;
+                }
+            }
+
             m_AppliedDiscountRuleList.Clear();
 
             if (this.SoldItem != null)
