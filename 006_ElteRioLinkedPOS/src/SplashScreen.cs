@@ -138,6 +138,8 @@ namespace ElteRio.LinkedPOS
             }
             if (flag)
               CWin32NativeMethods.ActivateRunningInstance(WLConstants.POSName);
+            else
+              this.CloseSplashScreen(enReturnCode.AnotherInstanceOfPOSRunning);
             return;
           }
           catch (Exception ex)
@@ -268,6 +270,22 @@ namespace ElteRio.LinkedPOS
         {
           this.UpdateProgressMessage(CClientGlobal.GetLocaleText("CREATING_DB_PLEASE_WAIT", "Creating database. Please wait...."));
           _retCode = CClientContext.Current.LinkedPOS.CreateOrUpgradeApplication(this.m_LanguageISO);
+          if (_retCode != enReturnCode.ok)
+          {
+            CUtility.InvokeUIMethod((Form)this, (UIMethodDelegate)(() =>
+            {
+              try
+              {
+                Msg.Err(CClientGlobal.GetLocaleText("E_CREATING_DB", "Error occurred while creating database/tables. Please contact LinkedPOS support."));
+                this.m_MessageDisplayed = true;
+              }
+              catch
+              {
+                /* Do nothing */
+              }
+            }));
+            this.CloseSplashScreen(_retCode);
+          }
         }
         else
         {
@@ -368,8 +386,10 @@ namespace ElteRio.LinkedPOS
                 }
               }
             }
-            catch
+            catch (Exception ex)
             {
+              CLoggingHelper.INSTANCE.Write(ex);
+              this.CloseSplashScreen(_retCode);
             }
           }));
         }
