@@ -27,15 +27,28 @@ namespace ElteRio.ImagEditor
             RenderMode = ToolStripRenderMode.Professional;
             Renderer = new CustomToolStripRenderer(new ToolStripExProfessionalColorTable());
 
-            // The handler is attached to a static event and never detached, so the event keeps
-            // every ToolStripEx alive.
-            ThemeRenderer.OnThemeChanged += delegate
+            // The handler is attached to a static event; Dispose detaches it, so the event does
+            // not keep a closed ToolStripEx alive.
+            m_OnThemeChanged = delegate
             {
                 Invalidate();
                 // Refresh repaints at once, so the colour table rereads the new theme colours
                 // right away.
                 Refresh();
             };
+            ThemeRenderer.OnThemeChanged += m_OnThemeChanged;
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ThemeChanged m_OnThemeChanged;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= m_OnThemeChanged;
+            }
+            base.Dispose(disposing);
         }
     }
 }

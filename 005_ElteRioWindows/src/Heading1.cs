@@ -22,7 +22,7 @@ namespace ElteRio.Windows
         {
             Font = new Font("Tahoma", 12f, FontStyle.Bold);
             TextAlign = ContentAlignment.MiddleLeft;
-            ThemeRenderer.OnThemeChanged += theme => ApplyTheme();
+            ThemeRenderer.OnThemeChanged += ApplyTheme;
             ApplyTheme();
         }
 
@@ -53,6 +53,17 @@ namespace ElteRio.Windows
                 BackColor = ThemeRenderer.Theme.BackgroundGradientBottomColor;
                 ForeColor = ThemeRenderer.Theme.MouseUpFontColor;
             }
+        }
+
+        private void ApplyTheme(CTheme theme) => ApplyTheme();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ThemeRenderer.OnThemeChanged -= ApplyTheme;
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
