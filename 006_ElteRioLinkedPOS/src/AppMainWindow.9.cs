@@ -27,6 +27,13 @@ namespace ElteRio.LinkedPOS
 	{
 		private void mnuReports_ExpenseReport_Click(object sender, EventArgs e)
 		{
+			enReturnCode returnCode = CClientContext.Current.LinkedPOS.CheckAnyPermissions(new ushort[] { 0, 100 });
+			if (returnCode != 0)
+			{
+				returnCode = enReturnCode.AccessDenied;
+				Msg.Err(CLocale.GetTextByName(returnCode.ToString(), MsgMap.INST[CClientContext.Current.CurrentLanguage.LanguageISO2, returnCode]), this);
+				return;
+			}
 			// This sign is applied to credits copied into Debit. Changing it changes the sign of
 			// every expense credit in the report.
 			int multiplier = -1;
