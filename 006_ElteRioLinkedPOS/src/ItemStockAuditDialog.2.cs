@@ -718,9 +718,9 @@ namespace ElteRio.LinkedPOS
             System.IO.FileStream fs = null;
             try
             {
-                // File.OpenWrite opens an existing file without truncating it. If the new workbook
-                // is shorter than the old file, bytes from the old file can remain after it.
-                fs = System.IO.File.OpenWrite(filePath);
+                // File.Create truncates an existing file, so no bytes of an older, longer workbook
+                // remain after the new one.
+                fs = System.IO.File.Create(filePath);
             }
             catch (Exception exc)
             {
