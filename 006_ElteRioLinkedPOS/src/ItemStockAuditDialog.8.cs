@@ -56,16 +56,14 @@ namespace ElteRio.LinkedPOS
                 WaitDialog.UpdateWaitDialogMessage(CLocale.GetTextByName("INFO_EXPORTING_AUDIT", "Exporting Inventory Audit. Please wait..."));
 
                 List<VMItemsStockAuditDetails> itemDetails = null;
-                // On a failed fetch or an empty audit the method returns without a message. The
-                // finally block still disposes the stream and hides the wait dialog.
+                // On a failed fetch or an empty audit the method removes the empty file, tells the
+                // user and returns. The finally block still hides the wait dialog.
                 retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, out itemDetails);
-                if(retCode != enReturnCode.Success)
+                if(retCode != enReturnCode.Success || itemDetails == null || itemDetails.Count == 0)
                 {
-                    return;
-                }
-
-                if(itemDetails == null || itemDetails.Count == 0)
-                {
+                    fs.DisposeSafely();
+                    File.Delete(filePath);
+                    Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."));
                     return;
                 }
 
