@@ -1,4 +1,4 @@
-// Stand-in: the namespace ShopifySharp, which CAppContext.2.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ShopifySharp, which CAppContext.CustomerDiscountRules.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ShopifySharp
 {
