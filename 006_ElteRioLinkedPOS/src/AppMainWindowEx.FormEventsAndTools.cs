@@ -69,7 +69,7 @@ namespace ElteRio.LinkedPOS
         private DataTable dtExpensesData;
 
         /// <summary>
-        /// The periods and filters of the reports in AppMainWindowEx.14.cs: all one period, the
+        /// The periods and filters of the reports in AppMainWindowEx.DateRangeReports.cs: all one period, the
         /// days from the "from" to the "to" date that the user sets in the purchase reports menu.
         /// </summary>
         private readonly CReportPeriod dtBranchesReport, dtSaleOrdersReport, dtRetailSalesReport,
@@ -313,7 +313,7 @@ namespace ElteRio.LinkedPOS
         }
 
         /// <summary>
-        /// The office the reports of AppMainWindowEx.14.cs are about: the one chosen in the
+        /// The office the reports of AppMainWindowEx.DateRangeReports.cs are about: the one chosen in the
         /// purchase reports menu's office combo.
         /// </summary>
         private VMOrgOffices GetCurrentOfficeComboFilter()
@@ -675,7 +675,7 @@ namespace ElteRio.LinkedPOS
         #region Report Inputs
 
         /// <summary>
-        /// The period a report of AppMainWindowEx.14.cs covers, from the start of the "from" date
+        /// The period a report of AppMainWindowEx.DateRangeReports.cs covers, from the start of the "from" date
         /// to the end of the "to" date that the user sets, and the filter that keeps the report's
         /// query to that period.
         /// </summary>

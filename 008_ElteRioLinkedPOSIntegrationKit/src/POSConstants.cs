@@ -30,7 +30,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         }
 
         /// <summary>
-        /// Named by a using alias in AppMainWindowEx.2.cs, which uses nothing of it.
+        /// Named by a using alias in AppMainWindowEx.BackgroundTasksAndSecurity.cs, which uses nothing of it.
         /// </summary>
         public static class PartnershipRatio
         {

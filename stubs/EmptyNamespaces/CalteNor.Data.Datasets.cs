@@ -1,4 +1,4 @@
-// Stand-in: the typed data set CalteNor.Data.Datasets.dsMainAppEx, which AppMainWindowEx.14.cs imports with "using static" and takes nothing from.
+// Stand-in: the typed data set CalteNor.Data.Datasets.dsMainAppEx, which AppMainWindowEx.DateRangeReports.cs imports with "using static" and takes nothing from.
 // A "using static" needs the type to exist.
 namespace CalteNor.Data.Datasets
 {

@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.LinkedPOS.Common.FastReport, which Appmainwindowex.6.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.LinkedPOS.Common.FastReport, which AppMainWindowEx.ToolbarAndBranchSales.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.LinkedPOS.Common.FastReport
 {

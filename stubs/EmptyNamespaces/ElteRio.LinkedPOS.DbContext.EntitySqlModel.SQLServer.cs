@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.LinkedPOS.DbContext.EntitySqlModel.SQLServer, which ItemStockAuditDialog.2.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.LinkedPOS.DbContext.EntitySqlModel.SQLServer, which ItemStockAuditDialog.SummaryGrid.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.LinkedPOS.DbContext.EntitySqlModel.SQLServer
 {

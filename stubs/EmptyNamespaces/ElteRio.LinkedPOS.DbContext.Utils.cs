@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.LinkedPOS.DbContext.Utils, which AppMainWindow.9.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.LinkedPOS.DbContext.Utils, which AppMainWindow.AccountingReports.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.LinkedPOS.DbContext.Utils
 {

@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.LinkedPOS.IntegrationKit.Report, which AppMainWindow.10.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.LinkedPOS.IntegrationKit.Report, which AppMainWindow.CashFlowReportsAndTools.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.LinkedPOS.IntegrationKit.Report
 {

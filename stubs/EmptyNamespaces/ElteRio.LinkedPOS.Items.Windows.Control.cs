@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.LinkedPOS.Items.Windows.Control, which ItemStockAuditDialog.8.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.LinkedPOS.Items.Windows.Control, which ItemStockAuditDialog.AuditExcelButtons.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.LinkedPOS.Items.Windows.Control
 {

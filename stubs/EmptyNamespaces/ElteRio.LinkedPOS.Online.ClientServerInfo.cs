@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.LinkedPOS.Online.ClientServerInfo, which AppMainWindowEx.13.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.LinkedPOS.Online.ClientServerInfo, which AppMainWindowEx.Fields.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.LinkedPOS.Online.ClientServerInfo
 {

@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.Messaging, which AppMainWindow.5.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.Messaging, which AppMainWindow.ImportAndRulesMenus.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.Messaging
 {

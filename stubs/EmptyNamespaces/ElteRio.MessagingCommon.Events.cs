@@ -1,4 +1,4 @@
-// Stand-in: the namespace ElteRio.MessagingCommon.Events, which AppMainWindowEx.12.cs names in a using line and takes nothing from.
+// Stand-in: the namespace ElteRio.MessagingCommon.Events, which AppMainWindowEx.TaxAndFinancialReports.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace ElteRio.MessagingCommon.Events
 {

@@ -1,4 +1,4 @@
-// Stand-in: the namespace FastReport.Preview, which AppMainWindowEx.7.cs names in a using line and takes nothing from.
+// Stand-in: the namespace FastReport.Preview, which AppMainWindowEx.BranchRestaurantSalesReports.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace FastReport.Preview
 {

@@ -1,4 +1,4 @@
-// Stand-in: the namespace LinkedPOSDataSyncAPI.DataSync_MsgParams, which AppMainWindow.3.cs names in a using line and takes nothing from.
+// Stand-in: the namespace LinkedPOSDataSyncAPI.DataSync_MsgParams, which AppMainWindow.SecurityAndAccountingMenus.cs names in a using line and takes nothing from.
 // A namespace exists only through a type in it.
 namespace LinkedPOSDataSyncAPI.DataSync_MsgParams
 {
