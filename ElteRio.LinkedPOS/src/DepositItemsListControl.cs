@@ -367,10 +367,9 @@ namespace ElteRio.LinkedPOS
 
                         // The message is shown through the form's UI thread because this code runs
                         // on a pool thread started by Task.Run.
-                        CUtility.InvokeUIMethod(FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items."), null); });
                         // At this point the stream is null and nothing has been written; the task
                         // ends after logging, showing the error and hiding the wait dialog.
-                        CUtility.InvokeUIMethod(FindForm(), () => { WaitDialog.HideWaitDialog(); });
+                        CUtility.InvokeUIMethod(FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items."), null); WaitDialog.HideWaitDialog(); });
                         return;
                     }
                     try
@@ -839,8 +838,7 @@ namespace ElteRio.LinkedPOS
                         CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.ERROR, "Failed to export Items.");
                         CLoggingHelper.INSTANCE.Write(ex);
 
-                        CUtility.InvokeUIMethod(FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."), null); });
-                        CUtility.InvokeUIMethod(FindForm(), () => { WaitDialog.HideWaitDialog(); });
+                        CUtility.InvokeUIMethod(FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."), null); WaitDialog.HideWaitDialog(); });
                         return;
                     }
                     try

@@ -92,22 +92,10 @@ namespace ElteRio.LinkedPOS
 
                             retCode = CClientContext.Current.LinkedPOS.GetItemsStockAuditDetails(ItemsStockAudit.ItemStockAuditPK, out stockAuditDetails);
 
-                            // Returning here still runs the finally block, so the stream is closed
-                            // and the wait dialog is hidden even when no rows are written.
-                            if (retCode != enReturnCode.SUCCESS)
-                            {
-                                CDisposable.DisposeSafely(fs);
-                                System.IO.File.Delete(filePath);
-                                CUtility.InvokeUIMethod(FindForm(), () =>
-                                {
-                                    Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_AUDIT", "Error occurred while exporting Inventory Audit."), null);
-                                });
-                                return;
-                            }
-
-                            // A null or empty result ends the export the same way, removing the
-                            // empty file and telling the user.
-                            if (stockAuditDetails == null || stockAuditDetails.Count == 0)
+                            // A failed fetch, or a null or empty result, removes the empty file and
+                            // tells the user. Returning here still runs the finally block, so the
+                            // wait dialog is hidden even when no rows are written.
+                            if (retCode != enReturnCode.SUCCESS || stockAuditDetails == null || stockAuditDetails.Count == 0)
                             {
                                 CDisposable.DisposeSafely(fs);
                                 System.IO.File.Delete(filePath);

@@ -396,8 +396,7 @@ namespace ElteRio.LinkedPOS
 
 						// The message box is raised through InvokeUIMethod because this catch runs
 						// on the task's thread, not the UI thread.
-						CUtility.InvokeUIMethod(this.FindForm(), () => Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items.")));
-						CUtility.InvokeUIMethod(this.FindForm(), () => WaitDialog.HideWaitDialog());
+						CUtility.InvokeUIMethod(this.FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting items.")); WaitDialog.HideWaitDialog(); });
 						return;
 					}
 
@@ -831,8 +830,7 @@ namespace ElteRio.LinkedPOS
 						CLoggingHelper.INSTANCE.Write(CLoggingHelper.enLogEntryType.Warning, "Failed to export Items.");
 						CLoggingHelper.INSTANCE.Write(ex);
 
-						CUtility.InvokeUIMethod(this.FindForm(), () => Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items.")));
-						CUtility.InvokeUIMethod(this.FindForm(), () => WaitDialog.HideWaitDialog());
+						CUtility.InvokeUIMethod(this.FindForm(), () => { Msg.Info(CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items.")); WaitDialog.HideWaitDialog(); });
 						return;
 					}
 
