@@ -408,7 +408,7 @@ namespace ElteRio.LinkedPOS.AppContext
                             dbEntityList.Insert(new SyncTracking
                             {
                                 EntityState = (int)enEntityState._Added,
-                                SyncEntityId = (int)enSyncEntity.PropertyValue,
+                                SyncEntityId = (int)enSyncEntity.PropertyValue2,
                                 SyncFlag = (int)enSyncFlag._NotSynced,
                                 RECID1NVARCHAR50 = _PropertyValue.PropertyName,
                                 RECID2NVARCHAR50 = _PropertyValue.PropertyValue,

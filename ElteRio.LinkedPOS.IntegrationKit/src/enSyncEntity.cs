@@ -2,6 +2,7 @@ namespace ElteRio.LinkedPOS.IntegrationKit
 {
     public enum enSyncEntity
     {
-        PropertyValue = 1
+        PropertyValue = 1,
+        PropertyValue2 = 2
     }
 }
