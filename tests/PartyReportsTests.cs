@@ -126,6 +126,13 @@ namespace LinkedPOS.Tests
             Assert.Contains("Gina Lopez", printout);
             Assert.DoesNotContain("Old Guest", printout);
             Assert.DoesNotContain("Branch Guest", printout);
+
+            // The user chosen in the dialog filters the stays: the clerk took none.
+            run = RunReport(new AppMainWindow(), "mnuReports_PropertySaleOrderReports_SaleOrderListReport_Click", dialog => Answer(dialog, new Dictionary<string, object>
+            {
+                { "OrderType", (short)-1 }, { "SalesDeskId", -1 }, { "UserId", 8 }, { "FromDate", TODAY.AddDays(-30) }, { "ToDate", CTypeHelper.ToEndOfDay(TODAY).Value },
+            }));
+            Assert.Empty(run.Rows);
         }
 
         [Fact]

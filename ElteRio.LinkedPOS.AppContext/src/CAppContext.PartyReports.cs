@@ -237,11 +237,6 @@ namespace ElteRio.LinkedPOS.AppContext
             return rc;
         }
 
-        public enReturnCode GetSaleOrderListForReport(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList)
-        {
-            return PropertySales(CurrentUser.Offices, -1, -1, _FromDate, _ToDate, out _DtRestuSaleOrderList);
-        }
-
         /// <summary>
         /// The stays of the offices between the dates with their payments, and the payments on
         /// their own; of one sales desk and one user when they are given (not -1). Every stay is

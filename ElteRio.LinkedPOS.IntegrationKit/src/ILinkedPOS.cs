@@ -176,7 +176,6 @@ namespace ElteRio.LinkedPOS.IntegrationKit
         void GetRestuOrdersList(ref List<VMRestuOrder> _Orders, List<ElteRio.Common.CDFilter> _p1);
         DataTable GetRetailSalesOrdersByOfficeId(List<int> _SelectedOfficeIdList, List<ElteRio.Windows.CFilter> _FiltersList, object _p2);
         void GetSaleOrder(out VMSaleOrder _SaleOrder, object _p1, string _SaleOrderNo);
-        enReturnCode GetSaleOrderListForReport(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList);
         void GetSaleOrderOnLaybyItemsStock(out DataTable _DtLayItemsStock, object _p1);
         void GetSaleOrderOnLaybyList(int _CurrentOffice, int _CurrentSaleDesk, List<ElteRio.Common.CDFilter> _p2, out DataTable _DtSaleOrdersOnLaybyList);
         void GetSaleOrdersByDate(System.DateTime _FromDate, System.DateTime _ToDate, out DataTable _DtRestuSaleOrderList, int _OrderType, int _SaleDeskId, int _UserId, enSaleOrderStatus _Any);

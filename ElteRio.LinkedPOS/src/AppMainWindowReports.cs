@@ -71,7 +71,7 @@ namespace ElteRio.LinkedPOS
 
                 // The out argument is the form field itself, so the table outlives the delegate
                 // and is the one passed to the report window and its print handler.
-                retCode = CClientContext.Current.LinkedPOS.GetSaleOrderListForReport(fromDate, toDate, out dtRestuSaleOrderList);
+                CClientContext.Current.LinkedPOS.PropertyOrdersListReportData(CClientContext.Current.LinkedPOS.CurrentUser.Offices, orderType, saleDeskId, userId, fromDate, toDate, out dtRestuSaleOrderList, out dtPayments);
 
 
             });
