@@ -194,6 +194,35 @@ namespace LinkedPOS.Tests
             Assert.Equal(new[] { "P1" }, plan.Floors.Single().FloorObjectList.Select(t => t.Text).ToArray());
         }
 
+        [Fact]
+        public void TablesAndFloorsKeepTheirIdsWhenOthersAreRemoved()
+        {
+            PutFloorPlan();
+            Drive(new AppMainWindow(), "mainToolbar_BTN_RESTAURANT_TABLES_LAYOUT_Click", screen =>
+            {
+                TabControl floors = UiDriver.Field<TabControl>(screen, "tabFloors");
+                ToolStripTextBox name = UiDriver.Field<ToolStripTextBox>(screen, "txtName");
+                FloorDisplayCanvas ground = floors.TabPages[0].Controls.OfType<FloorDisplayCanvas>().Single();
+                Invoke(screen, "Canvas_OnFloorDisplayObjectActivated", ground.FloorObjectList.Single(t => t.FloorObject.Text == "T1"));
+                UiDriver.Field<ToolStripButton>(screen, "btnRemoveTable").PerformClick();
+                name.Text = "T3";
+                UiDriver.Field<ToolStripButton>(screen, "btnAddTable").PerformClick();
+                foreach (string floor in new[] { "Terrace", "Roof" })
+                {
+                    name.Text = floor;
+                    UiDriver.Field<ToolStripButton>(screen, "btnAddFloor").PerformClick();
+                }
+                floors.SelectedIndex = 1;
+                UiDriver.Field<ToolStripButton>(screen, "btnRemoveFloor").PerformClick();
+                UiDriver.Field<ToolStripButton>(screen, "btnSave").PerformClick();
+            });
+            CRestaurantFloorPlan plan = new CRestaurantFloorPlan();
+            plan.Open((string)TestDatabase.Query("SELECT SettingValueEx FROM Settings WHERE SettingName = 'RESTAURANT_FLOOR_PLAN' AND OfficeIdFK = 1").Rows[0][0]);
+            // Orders are kept by floor and table id: those left keep theirs, and new ones take the next.
+            Assert.Equal(new[] { "Ground:0", "Roof:2" }, plan.Floors.Select(f => f.FloorName + ":" + f.OrderId));
+            Assert.Equal(new[] { "T2:1", "T3:2" }, plan.Floors[0].FloorObjectList.Select(t => t.Text + ":" + t.OrderId));
+        }
+
         /// <summary>
         /// At the terminal that the main window's handler opens, table T1 is chosen and a burger of
         /// the menu added twice (_Reopen: then T2 and T1 again); the payment dialog goes to _Pay,

@@ -24,8 +24,8 @@ namespace ElteRio.LinkedPOS
 		#region Methods
 
 		/// <summary>
-		/// Does nothing when parentElem is null. It rewrites each object's OrderId to its list
-		/// index, so after a save, ids run 0..n-1 in list order.
+		/// Does nothing when parentElem is null. Each object keeps its OrderId, which orders are
+		/// keyed to.
 		/// </summary>
 		public void Save(XElement parentElem)
 		{
@@ -41,11 +41,8 @@ namespace ElteRio.LinkedPOS
 
 			var floorObjsElem = new XElement("FloorObjects");
 			floorElem.Add(floorObjsElem);
-			// Order ids change here. An object at index 2 is saved with OrderId 2 whatever it had
-			// before, so orders keyed to the old table id no longer match.
 			for (int i = 0, l = FloorObjectList.Count; i < l; ++i)
 			{
-				FloorObjectList[i].OrderId = i;
 				FloorObjectList[i].Save(floorObjsElem);
 			}
 		}
@@ -75,7 +72,7 @@ namespace ElteRio.LinkedPOS
 					}
 				}
 
-				// Restores saved order, since Save wrote OrderId as the list index.
+				// Restores the order of the ids.
 				m_FloorObjects = m_FloorObjects.OrderBy(o => o.OrderId).ToList();
 			}
 		}
@@ -113,7 +110,7 @@ namespace ElteRio.LinkedPOS
 					m_Floors.Add(floor);
 				}
 
-				// Floors are sorted by the index Save gave them, so tab order follows save order.
+				// Floors are sorted by their ids, so tab order follows the order they were added in.
 				m_Floors = m_Floors.OrderBy(o => o.OrderId).ToList();
 			}
 		}
@@ -126,10 +123,9 @@ namespace ElteRio.LinkedPOS
 			var floorsElem = new XElement("Floors");
 			doc.Root.Add(floorsElem);
 
-			// Floor OrderId is renumbered to the list index, the same way as for objects.
+			// Each floor keeps its OrderId, which orders are filtered on.
 			for (int i = 0, l = m_Floors.Count; i < l; ++i)
 			{
-				m_Floors[i].OrderId = i;
 				m_Floors[i].Save(floorsElem);
 			}
 

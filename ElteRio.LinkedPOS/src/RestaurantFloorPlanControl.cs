@@ -120,7 +120,7 @@ namespace ElteRio.LinkedPOS
             {
                 return;
             }
-            CRestaurantFloor floor = new CRestaurantFloor { OrderId = m_FloorPlan.Floors.Count, FloorName = floorName };
+            CRestaurantFloor floor = new CRestaurantFloor { OrderId = m_FloorPlan.Floors.Select(f => f.OrderId + 1).DefaultIfEmpty(0).Max(), FloorName = floorName };
             m_FloorPlan.Floors.Add(floor);
             TabPage page = new TabPage(floorName) { Tag = floor };
             tabFloors.TabPages.Add(page);
@@ -155,7 +155,7 @@ namespace ElteRio.LinkedPOS
             }
             int count = floor.FloorObjectList.Count;
             IFloorObject table = FloorObjectFactory.CreateObject((enRestaurantFloorObjectType)cboTableShape.SelectedItem, 20 + (count % 6) * 130, 20 + (count / 6) * 110);
-            table.OrderId = count;
+            table.OrderId = floor.FloorObjectList.Select(t => t.OrderId + 1).DefaultIfEmpty(0).Max();
             table.Text = tableName;
             floor.FloorObjectList.Add(table);
             ShowFloor(tabFloors.SelectedTab);
