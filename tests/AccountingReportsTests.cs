@@ -96,6 +96,26 @@ namespace LinkedPOS.Tests
         }
 
         [Fact]
+        public void CashFlowCoversTheOfficesChosen()
+        {
+            PostTheDay();
+            TestDatabase.Execute("DELETE FROM OrgOffices WHERE OfficeIdPK > 1; INSERT INTO OrgOffices (OfficeIdPK, OfficeCode, OfficeName) VALUES (2, 'BR2', 'Branch Two');");
+            CClientContext.Current.LinkedPOS.CurrentUser.Offices.Add(2);
+            string cashflow = RunReport(new AppMainWindow(), "mnuReports_FinancialStatements_CashFlowStatementReport_Click", dialog =>
+            {
+                if (dialog is SelectOfficesDialog)
+                {
+                    CheckedListBox offices = UiDriver.Field<CheckedListBox>(dialog, "lstOffices");
+                    offices.SetItemChecked(offices.Items.Cast<CListBoxInt32Item>().ToList().FindIndex(i => i.Text == "Branch Two"), true);
+                }
+                PressOK(dialog);
+            }).Printout("CashflowStatement");
+            // The day's cash was all taken at the head office.
+            Assert.Contains("valCurrentCashIn = 0.00", cashflow);
+            Assert.Contains("valCurrentClosingCash = 0.00", cashflow);
+        }
+
+        [Fact]
         public void DayCashFlowShowsTheCashHeldAtTheEndOfTheDay()
         {
             PostTheDay();

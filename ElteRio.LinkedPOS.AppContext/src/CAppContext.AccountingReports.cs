@@ -98,14 +98,15 @@ namespace ElteRio.LinkedPOS.AppContext
         }
 
         /// <summary>
-        /// The cash flows of the current user's office over the period, against those from the
-        /// financial statements' starting date to the period's start; a period from that date (the
-        /// day report) against the same up to a day before its end.
+        /// The cash flows of the offices given, else of the current user's office, over the
+        /// period, against those from the financial statements' starting date to the period's
+        /// start; a period from that date (the day report) against the same up to a day before its
+        /// end.
         /// </summary>
-        public enReturnCode ReportGetCashflowStatement(DateTime _CurrentPeriodStartingFrom, DateTime _CurrentPeriodEndingAt, out VMFinancialStatement _FinancialStatement)
+        public enReturnCode ReportGetCashflowStatement(DateTime _CurrentPeriodStartingFrom, DateTime _CurrentPeriodEndingAt, out VMFinancialStatement _FinancialStatement, List<int> _Offices = null)
         {
             DateTime previousPeriodEndingAt = (_CurrentPeriodStartingFrom > CClientGlobal.FinancialStatementsStartingDate) ? _CurrentPeriodStartingFrom.AddTicks(-1) : _CurrentPeriodEndingAt.AddDays(-1);
-            _FinancialStatement = m_DbContext.DetailCashflowStatement(CurrentUser.CurrentOffice, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, CClientGlobal.FinancialStatementsStartingDate, previousPeriodEndingAt, out enReturnCode rc);
+            _FinancialStatement = m_DbContext.DetailCashflowStatement((_Offices == null) ? CurrentUser.CurrentOffice : 0, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, CClientGlobal.FinancialStatementsStartingDate, previousPeriodEndingAt, out enReturnCode rc, _Offices);
             return rc;
         }
 

@@ -170,11 +170,12 @@ namespace ElteRio.LinkedPOS.DbContext
         /// The cash account's movements over each period, one line per kind of entry (its
         /// description) with the cash it brought in less the cash it took out, and the cash held
         /// before each period, taken in and out in it, and held at its end. An office of 0 takes
-        /// the entries of every office.
+        /// the entries of every office, or of the offices given.
         /// </summary>
-        public VMFinancialStatement DetailCashflowStatement(int _OfficeId, DateTime? _CurrentPeriodStartingFrom, DateTime? _CurrentPeriodEndingAt, DateTime? _PreviousPeriodStartingFrom, DateTime? _PreviousPeriodEndingAt, out enReturnCode _ReturnCode)
+        public VMFinancialStatement DetailCashflowStatement(int _OfficeId, DateTime? _CurrentPeriodStartingFrom, DateTime? _CurrentPeriodEndingAt, DateTime? _PreviousPeriodStartingFrom, DateTime? _PreviousPeriodEndingAt, out enReturnCode _ReturnCode, List<int> _Offices = null)
         {
             List<NpgsqlParameter> parameters = PeriodParameters(_OfficeId, _CurrentPeriodStartingFrom, _CurrentPeriodEndingAt, _PreviousPeriodStartingFrom, _PreviousPeriodEndingAt, out string officeClause);
+            officeClause += OfficesClause("l.OfficeIdFK", _Offices, parameters);
             parameters.Add(new NpgsqlParameter("@Cash", POSConstants.ACCOUNT_Cash.AccountIdPK));
             _ReturnCode = ReportQuery("CashMovements", string.Format(CASH_MOVEMENTS, officeClause), parameters, out DataTable movements);
             if (_ReturnCode != enReturnCode.Success)

@@ -46,6 +46,7 @@ namespace ElteRio.LinkedPOS
             // prior calendar year. For example, a run during 2024 gives 31 Dec 2023 23:59:59.999.
             DateTime previousPeriodEndingAt = new DateTime(DateTime.Today.Year - 1, 12, 31, 23, 59, 59, 999);
             DateTime currentPeriodEndingAt = CTypeHelper.ToEndOfDay(CDT.GetCurrentDateTime()).Value;
+            List<int> offices = null;
             using (DateRangeDialog dlg = new DateRangeDialog())
             {
                 dlg.StartDate = currentPeriodStartingFrom;
@@ -72,12 +73,12 @@ namespace ElteRio.LinkedPOS
                     using (SelectOfficesDialog soff = new SelectOfficesDialog())
                     {
                         if (soff.ShowDialog(this) != DialogResult.OK) return;
-                        List<int> offices = new List<int>(soff.SelectedOffices);
+                        offices = new List<int>(soff.SelectedOffices);
                     }
                 }
                 else
                 {
-                    List<int> offices = CClientContext.Current.LinkedPOS.CurrentUser.Offices;
+                    offices = CClientContext.Current.LinkedPOS.CurrentUser.Offices;
                 }
             }
 
@@ -90,7 +91,7 @@ namespace ElteRio.LinkedPOS
             WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_FETCHING_DATA", "Fetching data..."), CLocale.GetTextByName("INFO_FETCHING_DATA_PLEASE_WAIT", "Fetching data. Please wait..."),
                 () =>
                 {
-                    retCode = CClientContext.Current.LinkedPOS.ReportGetCashflowStatement(currentPeriodStartingFrom, currentPeriodEndingAt, out financialStatement);
+                    retCode = CClientContext.Current.LinkedPOS.ReportGetCashflowStatement(currentPeriodStartingFrom, currentPeriodEndingAt, out financialStatement, offices);
                 });
 
             // The audit entry and the report are produced only when the fetch succeeded and
