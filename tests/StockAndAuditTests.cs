@@ -380,7 +380,7 @@ namespace LinkedPOS.Tests
             int fileWindows = 0;
             string[] messages = RunAuditJob(list => OpenAudit(list, 1), form =>
             {
-                if (ChooseFile(form, (fileWindows == 0) ? exported : imported))
+                if (ChooseFile(form, (fileWindows < 2) ? exported : imported))
                 {
                     fileWindows++;
                     return true;
@@ -391,6 +391,10 @@ namespace LinkedPOS.Tests
                 }
                 Later(form, () =>
                 {
+                    // No audit is being counted once it waits for approval: the export says so.
+                    TestDatabase.Execute("UPDATE ItemsStockAudit SET ItemsStockAuditStatusIdFK = 2");
+                    UiDriver.Field<ToolStripMenuItem>(form, "btnExportItemsSummary").PerformClick();
+                    TestDatabase.Execute("UPDATE ItemsStockAudit SET ItemsStockAuditStatusIdFK = 0");
                     UiDriver.Field<ToolStripMenuItem>(form, "btnExportItemsSummary").PerformClick();
                     using (var package = new ExcelPackage(new FileInfo(exported)))
                     {
@@ -409,7 +413,7 @@ namespace LinkedPOS.Tests
             });
 
             Assert.Equal(new[] { "2", "R01", "Basmati Rice", "8", "0", "PO-1", "rice" }, rice);
-            Assert.Equal(new[] { "Inventory Audit exported successfully!", "Inventory Audit imported successfully!" }, messages);
+            Assert.Equal(new[] { CLocale.GetErrMsg(enReturnCode.InvalidArgument), "Inventory Audit exported successfully!", "Inventory Audit imported successfully!" }, messages);
             Assert.Equal(new[] { "T01:12.0000", "R01:8.0000" }, summary.Select(s => s.ItemCode + ":" + s.StockCounted));
             Assert.Equal(new object[] { 12m, 0m, 8m }, new[] { "tea1", "tea2", "rice1" }.Select(b => (object)Counted(audit.ItemStockAuditPK, b)));
         }

@@ -500,7 +500,7 @@ namespace ElteRio.LinkedPOS.AppContext
         /// <summary>
         /// Writes the summary of the newest audit of the current office that is still being
         /// counted to an Excel sheet, one row per item with its id, as the summary import reads
-        /// it. The wait dialog the caller shows meanwhile is closed when it is done.
+        /// it.
         /// </summary>
         public enReturnCode ExportStockAuditSummaryDetails(string _FilePath)
         {
@@ -540,10 +540,6 @@ namespace ElteRio.LinkedPOS.AppContext
             {
                 CLoggingHelper.INSTANCE.Write(ex);
                 return enReturnCode.ERR_DATA_OPERATION_FAILED;
-            }
-            finally
-            {
-                WaitDialog.HideWaitDialog();
             }
         }
 

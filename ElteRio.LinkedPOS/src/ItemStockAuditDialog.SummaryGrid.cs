@@ -303,8 +303,10 @@ namespace ElteRio.LinkedPOS
                             retCode = CClientContext.Current.LinkedPOS.DataStore.SaveUpdateItemStockAuditDetail(newItemStockAuditSummary);
                             if (retCode != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
                             {
-                                // A failed save ends the task at this point, so the rest of the
-                                // rows are not saved and the success flag is not set.
+                                // A failed save ends the task at this point with its error, so
+                                // the rest of the rows are not saved and the success flag is not
+                                // set.
+                                CUtility.InvokeUIMethod(this.FindForm(), () => ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(retCode), this.FindForm()));
                                 return;
                             }
                         }
@@ -326,11 +328,15 @@ namespace ElteRio.LinkedPOS
                             retCode = CClientContext.Current.LinkedPOS.DataStore.SaveUpdateItemStockAuditDetail(newItemStockAuditSummary);
                             if (retCode != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
                             {
+                                CUtility.InvokeUIMethod(this.FindForm(), () => ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(retCode), this.FindForm()));
                                 return;
                             }
                         }
                         #endregion Load by Code
                     }
+                    // The flag is set before the finally block hides the wait dialog, so it is
+                    // set when the UI thread reads it, and never after an error.
+                    importExportCompletedSunccessfully = true;
                 }
                 catch (Exception exc)
                 {
@@ -346,9 +352,6 @@ namespace ElteRio.LinkedPOS
                 {
                     WaitDialog.HideWaitDialog();
                 }
-                // The flag is set after the catch block as well, so a caught exception still leads
-                // to the success message after the error message.
-                importExportCompletedSunccessfully = true;
             });
             ElteRio.Windows.WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_IMPORTING_AUDIT", "Importing Inventory Audit. Please wait..."),
                                                       CLocale.GetTextByName("INFO_IMPORTING_AUDIT", "Importing Audit. Please wait..."));
@@ -412,10 +415,12 @@ namespace ElteRio.LinkedPOS
                     retCode = CClientContext.Current.LinkedPOS.ExportStockAuditSummaryDetails(filePath);
                     if (retCode != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
                     {
-                        // When the export returns something other than SUCCESS, the method returns
-                        // without setting the flag, so no message is shown at all.
+                        // When the export returns something other than SUCCESS, its error is
+                        // shown and the method returns without setting the flag.
+                        CUtility.InvokeUIMethod(this.FindForm(), () => ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(retCode), this.FindForm()));
                         return;
                     }
+                    importExportCompletedSunccessfully = true;
                 }
                 catch (Exception exc)
                 {
@@ -425,9 +430,10 @@ namespace ElteRio.LinkedPOS
                         ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(ElteRio.LinkedPOS.Exceptions.enReturnCode.ERR_DATA_OPERATION_FAILED), this.FindForm());
                     });
                 }
-                // This line is also reached after a caught exception, so the error message and the
-                // success message can both appear.
-                importExportCompletedSunccessfully = true;
+                finally
+                {
+                    WaitDialog.HideWaitDialog();
+                }
             });
             ElteRio.Windows.WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_EXPORTING_AUDIT", "Exporting Inventory Audit. Please wait..."),
                                                       CLocale.GetTextByName("INFO_EXPORTING_AUDIT", "Exporting Audit. Please wait..."));
@@ -519,6 +525,7 @@ namespace ElteRio.LinkedPOS
                             retCode = CClientContext.Current.LinkedPOS.DataStore.SaveUpdateItemStockAuditDetail(newItemStockAuditSummary);
                             if (retCode != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
                             {
+                                CUtility.InvokeUIMethod(this.FindForm(), () => ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(retCode), this.FindForm()));
                                 return;
                             }
                         }
@@ -538,11 +545,13 @@ namespace ElteRio.LinkedPOS
                             retCode = CClientContext.Current.LinkedPOS.DataStore.SaveUpdateItemStockAuditDetail(newItemStockAuditSummary);
                             if (retCode != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
                             {
+                                CUtility.InvokeUIMethod(this.FindForm(), () => ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(retCode), this.FindForm()));
                                 return;
                             }
                         }
                         #endregion Load by Code
                     }
+                    importExportCompletedSunccessfully = true;
                 }
                 catch (Exception exc)
                 {
@@ -552,8 +561,10 @@ namespace ElteRio.LinkedPOS
                         ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(ElteRio.LinkedPOS.Exceptions.enReturnCode.ERR_DATA_OPERATION_FAILED), this.FindForm());
                     });
                 }
-                // The flag is set after a caught exception too, the same as in the toolbar import.
-                importExportCompletedSunccessfully = true;
+                finally
+                {
+                    WaitDialog.HideWaitDialog();
+                }
             });
             // Unlike the toolbar import, the grids are not refreshed here, so the rows on screen
             // can still show the old counts.
@@ -611,8 +622,10 @@ namespace ElteRio.LinkedPOS
                     retCode = CClientContext.Current.LinkedPOS.ExportStockAuditSummaryDetails(filePath);
                     if (retCode != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
                     {
+                        CUtility.InvokeUIMethod(this.FindForm(), () => ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(retCode), this.FindForm()));
                         return;
                     }
+                    importExportCompletedSunccessfully = true;
                 }
                 catch (Exception exc)
                 {
@@ -622,7 +635,10 @@ namespace ElteRio.LinkedPOS
                         ElteRio.Windows.Msg.Err(CLocale.GetErrMsg(ElteRio.LinkedPOS.Exceptions.enReturnCode.ERR_DATA_OPERATION_FAILED), this.FindForm());
                     });
                 }
-                importExportCompletedSunccessfully = true;
+                finally
+                {
+                    WaitDialog.HideWaitDialog();
+                }
             });
             ElteRio.Windows.WaitDialog.ShowWaitDialog(CLocale.GetTextByName("INFO_EXPORTING_AUDIT", "Exporting Inventory Audit. Please wait..."),
                                                       CLocale.GetTextByName("INFO_EXPORTING_AUDIT", "Exporting Audit. Please wait..."));
