@@ -50,17 +50,17 @@ namespace ElteRio.LinkedPOS
                 // over between iterations.
                 VMItem itemObj = null;
                 List<VMItem> items = new List<VMItem>();
-                // Any return code other than SUCCESS ends the export without a message to the
-                // user. The finally block below still disposes the stream and runs the wait dialog
-                // step.
-                if (CClientContext.Current.LinkedPOS.GetItemsListForExport(ref items, null) != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS)
+                // Any return code other than SUCCESS, or a null or empty list (items is passed by
+                // ref, so the call may replace it), removes the empty file, tells the user and ends
+                // the export. The finally block below still runs the wait dialog step.
+                if (CClientContext.Current.LinkedPOS.GetItemsListForExport(ref items, null) != ElteRio.LinkedPOS.Exceptions.enReturnCode.SUCCESS || items == null || items.Count == 0)
                 {
-                    return;
-                }
-                // items is passed by ref, so the call may replace the list. A null list and an
-                // empty list both end the export here, the same way as a failed call.
-                if (items == null || items.Count == 0)
-                {
+                    CDisposable.DisposeSafely(fs);
+                    File.Delete(filePath);
+                    ElteRio.Common.CUtility.InvokeUIMethod(this.FindForm(), () =>
+                    {
+                        ElteRio.Windows.Msg.Info(ElteRio.Common.CLocale.GetTextByName("ERR_FAILED_EXPORTING_ITEMS", "Error occurred while exporting Items."));
+                    });
                     return;
                 }
                 // Read once; the list is not changed inside the loops, so the count holds for all
