@@ -263,7 +263,10 @@ namespace LinkedPOS.Tests
                 Assert.Equal(enReturnCode.Success, db.SaveUpdateTransaction(entries));
             }
 
-            // Paid by a coupon, the order is credited as with any other payment.
+            // Paid by a coupon, the order is credited as with any other payment; the user signed in
+            // approves it, as at the terminal.
+            TestDatabase.Execute(TestDatabase.ADMIN_AND_CLERK);
+            MainWindowTests.SignIn("Admin", "Admin");
             order.PaymentInfoList[0].PaymentMode = (int)enPaymentMode.Coupon;
             entries = new DbEntityList();
             CAccountingManager.CreateRestuOrderLedgerEntries(order, entries);
