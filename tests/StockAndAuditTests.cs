@@ -406,6 +406,20 @@ namespace LinkedPOS.Tests
                     }
                     UiDriver.Field<ToolStripMenuItem>(form, "btnImportItemsSummary").PerformClick();
                     summary = RowsOf(form, "GridStockItemSummary");
+                    // A blank count leaves the item's count as it was, and a first sheet with no
+                    // cells imports nothing.
+                    using (var package = new ExcelPackage(new FileInfo(imported)))
+                    {
+                        package.Workbook.Worksheets.First().Cells[4, 5].Value = null;
+                        package.Save();
+                    }
+                    UiDriver.Field<ToolStripMenuItem>(form, "btnImportItemsSummary").PerformClick();
+                    using (var package = new ExcelPackage())
+                    {
+                        package.Workbook.Worksheets.Add("Empty");
+                        package.SaveAs(new FileInfo(imported));
+                    }
+                    UiDriver.Field<ToolStripMenuItem>(form, "btnImportItemsSummary").PerformClick();
                     form.Close();
                     CloseWindow();
                 });
@@ -413,7 +427,7 @@ namespace LinkedPOS.Tests
             });
 
             Assert.Equal(new[] { "2", "R01", "Basmati Rice", "8", "0", "PO-1", "rice" }, rice);
-            Assert.Equal(new[] { CLocale.GetErrMsg(enReturnCode.InvalidArgument), "Inventory Audit exported successfully!", "Inventory Audit imported successfully!" }, messages);
+            Assert.Equal(new[] { CLocale.GetErrMsg(enReturnCode.InvalidArgument), "Inventory Audit exported successfully!", "Inventory Audit imported successfully!", "Inventory Audit imported successfully!", "No items found to import." }, messages);
             Assert.Equal(new[] { "T01:12.0000", "R01:8.0000" }, summary.Select(s => s.ItemCode + ":" + s.StockCounted));
             Assert.Equal(new object[] { 12m, 0m, 8m }, new[] { "tea1", "tea2", "rice1" }.Select(b => (object)Counted(audit.ItemStockAuditPK, b)));
         }

@@ -59,8 +59,8 @@ namespace ElteRio.LinkedPOS
                     // Fallback used when a serial cell cannot be converted; a value of -1 fails
                     // the "> 0" test below, so that row is never looked up by serial.
                     int invalidInt32 = -1;
-                    // Fallback used when a stock cell cannot be converted; -1 is then stored and
-                    // compared like any other quantity.
+                    // Fallback used when a stock cell cannot be converted; a row whose count is
+                    // -1 was not counted and is skipped.
                     decimal invalidDecimal = -1;
 
                     try
@@ -114,6 +114,10 @@ namespace ElteRio.LinkedPOS
                                             PurchaseReferenceNumber    = CTypeHelper.ToStr(worksheet.Cells[row, 6].Value, string.Empty),
                                             ItemsStockAuditDetailPK    = CTypeHelper.ToStr(worksheet.Cells[row, 7].Value, string.Empty)
                                         };
+                                        if (itmStckAudDet.StockCounted == invalidDecimal)
+                                        {
+                                            continue;
+                                        }
 
                                         // The key in column 7 takes priority here, and the serial
                                         // is tried only when that cell is blank.
@@ -557,6 +561,10 @@ namespace ElteRio.LinkedPOS
                                             PurchaseReferenceNumber    = CTypeHelper.ToStr(worksheet.Cells[row, 6].Value, string.Empty),
                                             ItemsStockAuditDetailPK    = CTypeHelper.ToStr(worksheet.Cells[row, 7].Value, string.Empty)
                                         };
+                                        if (itmStckAudDet.StockCounted == invalidDecimal)
+                                        {
+                                            continue;
+                                        }
 
                                         var itmStckAudDetToUpdate = default(VMItemsStockAuditDetails);
                                         // Serial takes priority here, and the key in column 7 is

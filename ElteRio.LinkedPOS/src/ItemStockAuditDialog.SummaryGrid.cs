@@ -248,8 +248,9 @@ namespace ElteRio.LinkedPOS
                         {
                             VMItemsStockAuditDetails new_ItemStockAuditDetail = null;
                             // Dimension.End.Row is the last used row of the sheet, so the loop
-                            // covers rows 3 through that row, inclusive.
-                            int totalRows = worksheet.Dimension.End.Row;
+                            // covers rows 3 through that row, inclusive. A sheet with no cells
+                            // has no Dimension and gives no rows.
+                            int totalRows = worksheet.Dimension?.End.Row ?? 0;
                             for (int i = 3; i <= totalRows; i++)
                             {
                                 new_ItemStockAuditDetail = new VMItemsStockAuditDetails();
@@ -257,9 +258,11 @@ namespace ElteRio.LinkedPOS
                                 new_ItemStockAuditDetail.ItemCode = CTypeHelper.ToStr(worksheet.Cells[i, 2].Value, string.Empty);
                                 new_ItemStockAuditDetail.ItemName = CTypeHelper.ToStr(worksheet.Cells[i, 3].Value, string.Empty);
                                 // When the available or counted cell cannot be parsed, its value
-                                // becomes -1.
+                                // becomes -1; a row whose count is -1 was not counted and is skipped.
                                 new_ItemStockAuditDetail.StockAvailable = CTypeHelper.ToDecimal(worksheet.Cells[i, 4].Value, nDefaultInt).Value;
                                 new_ItemStockAuditDetail.StockCounted = CTypeHelper.ToDecimal(worksheet.Cells[i, 5].Value, nDefaultInt).Value;
+                                if (new_ItemStockAuditDetail.StockCounted == nDefaultInt)
+                                    continue;
                                 new_ItemStockAuditDetail.PurchaseReferenceNumber = CTypeHelper.ToStr(worksheet.Cells[i, 6].Value, string.Empty);
                                 new_ItemStockAuditDetail.ItemIdFK = CTypeHelper.ToStr(worksheet.Cells[i, 7].Value, string.Empty);
                                 l_ImportedItemStockAuditSummaryList.Add(new_ItemStockAuditDetail);
@@ -478,8 +481,8 @@ namespace ElteRio.LinkedPOS
                         {
                             VMItemsStockAuditDetails new_ItemStockAuditDetail = null;
                             // Reading starts at row 3, with the same column layout as the toolbar
-                            // import.
-                            int totalRows = worksheet.Dimension.End.Row;
+                            // import, and a sheet with no cells gives no rows.
+                            int totalRows = worksheet.Dimension?.End.Row ?? 0;
                             for (int i = 3; i <= totalRows; i++)
                             {
                                 new_ItemStockAuditDetail = new VMItemsStockAuditDetails();
@@ -488,6 +491,8 @@ namespace ElteRio.LinkedPOS
                                 new_ItemStockAuditDetail.ItemName = CTypeHelper.ToStr(worksheet.Cells[i, 3].Value, string.Empty);
                                 new_ItemStockAuditDetail.StockAvailable = CTypeHelper.ToDecimal(worksheet.Cells[i, 4].Value, nDefaultInt).Value;
                                 new_ItemStockAuditDetail.StockCounted = CTypeHelper.ToDecimal(worksheet.Cells[i, 5].Value, nDefaultInt).Value;
+                                if (new_ItemStockAuditDetail.StockCounted == nDefaultInt)
+                                    continue;
                                 new_ItemStockAuditDetail.PurchaseReferenceNumber = CTypeHelper.ToStr(worksheet.Cells[i, 6].Value, string.Empty);
                                 new_ItemStockAuditDetail.ItemIdFK = CTypeHelper.ToStr(worksheet.Cells[i, 7].Value, string.Empty);
                                 l_ImportedItemStockAuditSummaryList.Add(new_ItemStockAuditDetail);
